@@ -1,0 +1,12 @@
+namespace RENMENO.SDesign.System
+{
+    /// <summary>
+    /// Has no members beyond a default constructor.
+    /// </summary>
+    internal class Types
+    {
+        public Types()
+        {
+        }
+    }
+}

@@ -258,7 +258,7 @@ namespace GUI1Main
                 DrawMainFrame(xcontrolSystem[0] - 5, ycontrolSystem[1] - 80, 485, (ycontrolSystem[0] - ycontrolSystem[1]) + 65, _printData.TitelSystem, writer);
                 cb.BeginText();
                 cb.SetFontAndSize(_baseFontBold, 10f);
-                cb.SetColorFill(Color.BLACK);
+                cb.SetColorFill(BaseColor.Black);
                 cb.ShowTextAligned(0, _printData.TitlePvTemperature, xcontrolSystem[0], ycontrolSystem[0] - 78, 0f);
                 cb.SetFontAndSize(_baseFont, 7f);
                 cb.ShowTextAligned(0, _printData.TempMin, xcontrolSystem[0], ycontrolSystem[0] - 91, 0f);
@@ -315,7 +315,7 @@ namespace GUI1Main
                     jpg.SetAbsolutePosition(110, 140);
                     cb.AddImage(jpg);
                 }
-                cb.SetColorFill(Color.BLACK);
+                cb.SetColorFill(BaseColor.Black);
 
 
                 cb.SetFontAndSize(_baseFont, 10f);
@@ -331,12 +331,12 @@ namespace GUI1Main
 
                 cb.SetFontAndSize(_baseFontBold, FontSizeSmall);
                 // White fill, because the caption is written over the graphic placed at 110,140.
-                cb.SetColorFill(Color.WHITE);
+                cb.SetColorFill(BaseColor.White);
                 cb.BeginText();
 
                 cb.ShowTextAligned(0, strings[0], 112, 235, 0f);
                 cb.EndText();
-                cb.SetColorFill(Color.BLACK);
+                cb.SetColorFill(BaseColor.Black);
 
 
                 ColumnText ct = new ColumnText(cb);
@@ -352,7 +352,7 @@ namespace GUI1Main
 
                 //#################################Druck der Controll Daten ####################################
                     cb.BeginText();
-                    cb.SetColorFill(Color.BLACK);
+                    cb.SetColorFill(BaseColor.Black);
                     cb.SetFontAndSize(_baseFont, FontSizeSmall);
 
                     float yControllData = 550;
@@ -552,7 +552,7 @@ namespace GUI1Main
                 ColumnText ct = new ColumnText(cb);
 
                 cb.SetFontAndSize(_baseFontBold, FontSizeBig);     // Schriftart des Hifetextes
-                cb.SetColorFill(Color.RED);
+                cb.SetColorFill(BaseColor.Red);
 
                 Phrase phrInfo = new Phrase(_printData.HinweisErgebnisTxt, new Font(_baseFontBold, 10f));
                 ct.SetSimpleColumn(_xsystem[2], _ysystem[0] - 30, _xsystem[2] + 400, _ysystem[0], 13f, Element.ALIGN_CENTER);
@@ -577,16 +577,16 @@ namespace GUI1Main
             cb.SetFontAndSize(_baseFont, 7f);
             // In this CMYK overload 255 on every channel means full black, and 0 on every channel
             // (line 518) means white.
-            cb.SetCMYKColorFill(255, 255, 255, 255);
+            cb.SetCmykColorFill(255, 255, 255, 255);
             cb.ShowTextAligned(0, _printData.ModTemp, _xsystem[1] + 75, _ysystem[4] - 105, 0f);
             cb.EndText();
 
             //#################################SystemUebersicht####################################
             cb.BeginText();
             cb.SetFontAndSize(_baseFontBold, FontSizeTitel);
-            cb.SetCMYKColorFill(0, 0, 0, 0);
+            cb.SetCmykColorFill(0, 0, 0, 0);
             cb.ShowTextAligned(0, _printData.TitelSysUeb, _xsystem[1], _ysystem[4], 0f);
-            cb.SetCMYKColorFill(255, 255, 255, 255);
+            cb.SetCmykColorFill(255, 255, 255, 255);
             cb.EndText();
 
             float yOut = _ysystem[1] + ZeilenabstandSystem;
@@ -706,9 +706,9 @@ namespace GUI1Main
             cb.BeginText();
             cb.SetFontAndSize(_baseFontBold, FontSizeTitel);
 
-            cb.SetCMYKColorFill(0, 0, 0, 0);
+            cb.SetCmykColorFill(0, 0, 0, 0);
             cb.ShowTextAligned(0, _printData.TitelTechDat, _xErgebnisse[0] + XErgLinkerRand, _yErgebnisse[1], 0);
-            cb.SetCMYKColorFill(255, 255, 255, 255);
+            cb.SetCmykColorFill(255, 255, 255, 255);
 
             int nrL = 1;                        //number of Layouts to be printed 
             int switch_i = 0;                   //5 lines for 1.column  -  4 lines for 2.column
@@ -796,7 +796,7 @@ namespace GUI1Main
 
             PdfContentByte cb = writer.DirectContent;
             cb.BeginText();
-            cb.SetColorFill(Color.BLACK);
+            cb.SetColorFill(BaseColor.Black);
             cb.SetFontAndSize(_baseFontBold, FontSizeTitel);
             cb.ShowTextAligned(0, _printData.TitelNotizen, _xsystem[0] + 3, _yComments[1], 0);
 
@@ -844,15 +844,15 @@ namespace GUI1Main
         private void DrawMainFrame(int xpos, int ypos, int widthRect, int heightRect, string titel, PdfWriter writer)
         {
             PdfContentByte cb = writer.DirectContent;
-            cb.SetRGBColorFill(238, 238, 238);
-            cb.SetRGBColorStroke(72, 87, 121);
+            cb.SetRgbColorFill(238, 238, 238);
+            cb.SetRgbColorStroke(72, 87, 121);
             cb.RoundRectangle(xpos, ypos, widthRect, heightRect, 10);
             cb.FillStroke();
-            cb.SetRGBColorFill(62, 91, 121);
+            cb.SetRgbColorFill(62, 91, 121);
 
             cb.Rectangle(xpos, ypos + heightRect - 10, widthRect - 0, 15);
             cb.FillStroke();
-            cb.SetColorFill(Color.WHITE);
+            cb.SetColorFill(BaseColor.White);
             cb.SetFontAndSize(_baseFontBold, FontSizeTitel);
             cb.BeginText();
             cb.ShowTextAligned(0, titel, xpos + 10, ypos + heightRect - 5, 0);

@@ -12,6 +12,7 @@ namespace GUI1Main
         ModuleEntry,
         ModuleEdit,
         MultiString,
-        Cabling
+        Cabling,
+        SIEntry
     }
 }

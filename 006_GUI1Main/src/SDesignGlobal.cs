@@ -432,7 +432,7 @@ namespace GUI1Main
             if (!string.IsNullOrEmpty(strTextTag))
             {
                 // das control hat Text
-                if (!(c is Panel) && !( c is GroupBox))
+                if (!(c is System.Windows.Forms.Panel) && !( c is GroupBox))
                 {
                     // mit Control invoke oder nicht?
                     if (c.InvokeRequired == true)
@@ -487,7 +487,7 @@ namespace GUI1Main
                 if (!string.IsNullOrEmpty(tooltipTag))
                 {
                     // das control hat Text
-                    if (!(c is Panel) && !(c is GroupBox))
+                    if (!(c is System.Windows.Forms.Panel) && !(c is GroupBox))
                     {
                         // mit Control invoke oder nicht?
                         if (c.InvokeRequired == true)

@@ -58,6 +58,7 @@ namespace GUI1Main.Panel
         private ITranslate _translator;          // zur Übersetzung der im Beipackzettel vorkommenden Texte
         private ToolTip _toolTip;                // ToolTip Control
         private ButtonColor _pageindex = ButtonColor.InAktivGrau;
+        private bool _changeValues;
         #endregion
 
         #region designer functions
@@ -890,6 +891,20 @@ namespace GUI1Main.Panel
             // The panel becomes visible only after both labels are filled, so stale values are not
             // shown first.
             this.Visible = true;            // Nicht alle Controls müssen zwingend immer neu gesetzt werden.
+        }
+
+        public bool ChangeValues
+        {
+            get { return _changeValues; }
+            set { _changeValues = value; }
+        }
+
+        /// <summary>
+        /// The result page has no input fields of its own, so nothing on it can be missing.
+        /// </summary>
+        public bool CheckMandatoryFields()
+        {
+            return true;
         }
         #endregion // ILanbeTorPanel member
 

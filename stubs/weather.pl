@@ -1,5 +1,5 @@
 #!/usr/bin/perl
-# Makes the sample weather files: a year of hourly global irradiance and air temperature per
+# Stand-in for the weather database that cannot be had: makes the sample weather files, a year of hourly global irradiance and air temperature per
 # location of LOCATIONS.xml, from a clear-sky formula, day-to-day clouds and a seasonal and daily
 # temperature course. Writes OUTDIR/W<id>.csv (plain text, packed by pack.sh for the CSV adapter)
 # and OUTDIR/W<id>.bin (read as is by the BIN adapter). Irradiance in mW/m2, temperature in m°C.

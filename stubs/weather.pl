@@ -1,8 +1,9 @@
 #!/usr/bin/perl
-# Stand-in for the weather database that cannot be had: makes the sample weather files, a year of hourly global irradiance and air temperature per
-# location of LOCATIONS.xml, from a clear-sky formula, day-to-day clouds and a seasonal and daily
-# temperature course. Writes OUTDIR/W<id>.csv (plain text, packed by pack.sh for the CSV adapter)
-# and OUTDIR/W<id>.bin (read as is by the BIN adapter). Irradiance in mW/m2, temperature in m°C.
+# Stand-in for the weather database that cannot be had: makes the sample weather files, a year
+# of hourly global irradiance and air temperature per location of LOCATIONS.xml, from a clear-sky
+# formula, day-to-day clouds and a seasonal and daily temperature course. Writes OUTDIR/W<id>.csv
+# (plain text, packed by pack.sh for the CSV adapter) and OUTDIR/W<id>.bin (read as is by the BIN
+# adapter). Irradiance in mW/m2, temperature in m°C.
 # Usage: weather.pl LOCATIONS.xml OUTDIR
 use strict;
 my ($src, $out) = @ARGV;

@@ -59,6 +59,62 @@ namespace RENMENO.SDesign.CalculationLib
         /// bound loops; new outputs go before ALL.
         /// </summary>
         ALL,
-        MAX
+        MAX,
+
+        /// <summary>
+        /// Other names of the outputs above, as the calculation manager and the result copy use
+        /// them.
+        /// </summary>
+        CALCModuleMinTemp = GUIminTemperature,
+        CALCModuleMinTempCorrected = GUIminTemperatureCorrection,
+        CALCModuleDesignTemp = GUIdesignTemperature,
+        CALCModuleMaxTemp = GUImaxTemperature,
+        CALCnumberOfPVModulesDesign = GUImoduleNumber,
+        CALCDesignPowrStc = GUIpeakpower,
+        CALCNumberofInverters = GUIinverterNumber,
+        GUInumberOfStrings = GUIstringNumber,
+        GUInumberOfModulesperStrings = GUImodulesPerStringNumber,
+        CALCnumberOfPVModules = CALCtotalModulNumber,
+        CALCtotalPVGeneratorArea = CALCPvGeneratorArea,
+        CALCNominalPVpower = CALCPvGeneratorPeakpower,
+        CALCNominalPowerInvDC = CALCInverterMaxDCPower,
+        CALCNominalPowerInvAC = CALCInverterMaxACPower,
+        CALCRatioInvPVpower = CALCPowerRatio,
+        CALCstringPower = CALCStringPower,
+        CALCLoadRatio = CALCPowerProportion,
+        CALCMPPVoltageStringAtMinTemp = CALCMPPvoltageMinTemp,
+        CALCMPPVoltageStringAtDesignTemp = CALCMPPvoltageDesignTemp,
+        CALCMPPVoltageStringAtMaxTemp = CALCMPPvoltageMaxTemp,
+        CALCVoltageMinMPPTInput = CALCMPPminVoltage,
+        CALCNoLoadVoltageString = CALCStringOpenCircuitVoltage,
+        CALCMaxSystemVoltage = CALCMaxDCVoltage,
+        CALCMaxPossibleCurrent = CALCPvGeneratorMaxCurrent,
+        CALCMaxCurrentInv = CALCMaxDCCurrent,
+        CALCEfficiencyInverterDC = CALCInverterEffectiveness,
+        CALCEnergyFeedIn = CALCEnergyYieldYearly,
+        CALCEnergyUtilization = CALCEnergyUsabilityFactor,
+        CALCEnergyYield = CALCEnergyYieldspecific,
+        CALCQualityDCCable = CALCCableResultsDC,
+        CALCQualityACCable = CALCCableResultsAC,
+        Calculation_Inputerror = CALCProjectState,
+
+        /// <summary>
+        /// Outputs the calculation manager can show but this library does not calculate. They lie
+        /// past MAX, so no result slot is kept for them.
+        /// </summary>
+        Calculation_PowerPhotonGloabl = MAX + 1,
+        Calculation_PowerPhotonModuleTilted,
+        Calculation_PowerPhotonModuleModelTilted,
+        Calculation_PowerPhotonModuleModelMounted,
+        Calculation_PowerDCOptimizedMax,
+        Calculation_PowerDCOptimizedMax_prepared,
+        Calculation_ScenarioParameter,
+        Calculation_Climatezone,
+        Calculation_TransformerLossesAbsolete,
+        Calculation_TransformerLosses,
+        Calculation_Scenarios,
+        Calculation_ScenariosAllocated,
+        Calculation_AdditionalOutputValid,
+        Calculation_EnergyConsumptionValid
     };
 }

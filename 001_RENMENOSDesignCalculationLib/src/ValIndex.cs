@@ -226,5 +226,38 @@ namespace RENMENO.SDesign.CalculationLib {
                    + Func9DC
                    + Func9AC,
 
+        /// <summary>
+        /// Other names of the inputs above, as the calculation manager uses them.
+        /// </summary>
+        GUI_Tilt = GUI_Inklination,
+        Manuelle_Ertragsvorgabe = GUI_GeneratorSize,
+        Location_Wetterstation_PVGIS = DB_Wetter,
+        Location_Data = DB_Ort,
+        Module_Datensatz = DB_Module,
+        Wechselrichter_Datensatz = DB_WR,
+        Projekt_Feld_Anz_WR = GUI_NumberOfInverter,
+        Projekt_Feld_Anz_Strings = GUI_NumberOfStrings,
+        Projekt_Feld_Anz_Module = GUI_NumberOfModules,
+        Tabelle_Anz_WR = GUI_NumberOfInverter,
+        Tabelle_Anz_Strings = GUI_NumberOfStrings,
+        Tabelle_Anz_Module = GUI_NumberOfModules,
+
+        /// <summary>
+        /// Inputs the calculation manager sends that no calculation step uses; SetValue reports
+        /// them as UNKNOWN. Each has its own bit from 2^40 up, so they can be combined as flags.
+        /// </summary>
+        Projekt_Feld_Anz = 1024L * 1024 * 1024 * 1024,
+        Tabelle_Anz = 1024L * 1024 * 1024 * 1024 * 2,
+        Tabelle_Vorschlag = 1024L * 1024 * 1024 * 1024 * 4,
+        Tabelle_Vorschlag_WR = 1024L * 1024 * 1024 * 1024 * 8,
+        Tabelle_Vorschlag_Strings = 1024L * 1024 * 1024 * 1024 * 16,
+        Tabelle_Vorschlag_Module = 1024L * 1024 * 1024 * 1024 * 32,
+        Wechselrichter = 1024L * 1024 * 1024 * 1024 * 64,
+        Location_Laengengrad = 1024L * 1024 * 1024 * 1024 * 128,
+        Location_Delta_time = 1024L * 1024 * 1024 * 1024 * 256,
+        Location_Faktor = 1024L * 1024 * 1024 * 1024 * 512,
+        Location_Nennleistungsverhaeltnis_von = 1024L * 1024 * 1024 * 1024 * 1024,
+        Allocation_NumberOfInverter = 1024L * 1024 * 1024 * 1024 * 1024 * 2,
+        Allocation_NumberOfModulestrings = 1024L * 1024 * 1024 * 1024 * 1024 * 4,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RENMENO.SDesign.CalculationLib.Data;
-using RENMENO.SDesign.Data.Handling;
 
 namespace RENMENO.SDesign.CalculationLib.Functions
 {
@@ -2102,7 +2101,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 }
             }
 
-            var num5 = _location.Nennleistungsverhaeltnis_von;
+            double num5 = _location.Nennleistungsverhaeltnis_von;
             if (_wr.DeltaNennleistungverhaeltnisVon != -999d)
             {
                 num5 += _wr.DeltaNennleistungverhaeltnisVon;
@@ -3000,7 +2999,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
             if (_ergebnis.WR_DCLeistung != 0.0)
             {
-                var location_Nennleistungsverhaeltnis_von = _location.Nennleistungsverhaeltnis_von;
+                double location_Nennleistungsverhaeltnis_von = _location.Nennleistungsverhaeltnis_von;
                 if (_wr.DeltaNennleistungverhaeltnisVon != -999d)
                 {
                     location_Nennleistungsverhaeltnis_von += _wr.DeltaNennleistungverhaeltnisVon;

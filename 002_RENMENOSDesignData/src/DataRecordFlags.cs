@@ -19,6 +19,8 @@ namespace RENMENO.SDesign.Data
         /// <summary>
         /// Record should be contained within User module file
         /// </summary>
-        UserDefined = 2
+        UserDefined = 2,
+        IsPublished = Visible,
+        PUBLISHED = Visible
     }
 }

@@ -7,7 +7,7 @@ namespace RENMENO.SDesign.Data
     /// </summary>
     public enum SDCalculationModell
     {
-        Unknown = 0, Standard, Duennschicht
+        Unknown = 0, Standard, Duennschicht, CM_Duennschicht = Duennschicht
     };
 
     /// <summary>
@@ -29,7 +29,8 @@ namespace RENMENO.SDesign.Data
     /// </summary>
     public enum SDWildCard
     {
-        NO = 0, ONEINPUT, TWOINPUTS, THREEINPUTS, POWERFACTOR_EQ1, POWERFACTOR_DC, POWERFACTOR_AC
+        NO = 0, ONEINPUT, TWOINPUTS, THREEINPUTS, POWERFACTOR_EQ1, POWERFACTOR_DC, POWERFACTOR_AC,
+        cell_technology = POWERFACTOR_DC, PowerFactor = POWERFACTOR_DC, CosPhi = POWERFACTOR_AC
     }
 
     /// <summary>
@@ -48,7 +49,7 @@ namespace RENMENO.SDesign.Data
         /// <summary>
         /// LAST puts the unit after the last value only; ALWAYS puts it after every value.
         /// </summary>
-        NEVER = 0, LAST, ALWAYS
+        NEVER = 0, LAST, ALWAYS, Value = ALWAYS, ValueCalc = ALWAYS, Count = LAST
     }
 
     /// <summary>
@@ -60,7 +61,10 @@ namespace RENMENO.SDesign.Data
         /// kWp and MWp are aliases of KW and MW, so they share values and names with them. MAX
         /// marks the end of the list.
         /// </summary>
-        UNKNOWN = -1, NO, W, KW, MW, WP, KWH, MWH, V, MV, A, MA, Degree, DegreeCelsius, SQM, Percent, KWHKWP, HZ, MM, KG, PercentPerDegrCelcius, mVPerDegrCelcius, mAPerDegrCelcius, SQMM, M, VA, kVA, MAX, kWp = KW, MWp = MW
+        UNKNOWN = -1, NO, W, KW, MW, WP, KWH, MWH, V, MV, A, MA, Degree, DegreeCelsius, SQM, Percent, KWHKWP, HZ, MM, KG, PercentPerDegrCelcius, mVPerDegrCelcius, mAPerDegrCelcius, SQMM, M, VA, kVA, Watt_per_sm, MAX, kWp = KW, MWp = MW,
+        None = NO, Part = NO, Watt = W, Watt2 = W, Kilowatt = KW, Kilo = KW, KiloWattPeak3 = KW, WattPeak = WP, KiloWattHourPerYear = KWH,
+        Volt = V, Voltage = V, Ampere = A, Current = A, Hertz = HZ, Milimeter = MM, Metre = M, Squaremetre = SQM, SquareMilimetre = SQMM,
+        VoltAmpere = VA, VoltPerKelvin = mVPerDegrCelcius, AmperePerKelvin = mAPerDegrCelcius
     }
 
     /// <summary>
@@ -78,7 +82,14 @@ namespace RENMENO.SDesign.Data
         REACTIVEPOWER,
         Location,
         Module,
-        Inverter
+        Inverter,
+        MPPT_Input,
+        MPPT_String,
+        MPPT_TB,
+        PHASE_ANGLE,
+        PowerFactor1_0,
+        Result_ClimatezoneInBase,
+        Result_ClimatezoneNotInBase
     }
 
     /// <summary>
@@ -111,6 +122,17 @@ namespace RENMENO.SDesign.Data
         OK = State1 | State1Upper | State1Lower | State1Voltage,
         Warning = State2 | State3 | State4 | State9,
         Error = State5 | State6 | State7 | State8 | State11, 
+
+        // Names used by the calculation manager and the window for the same states
+        NotSelected = Unknown, NotDefined = Unknown, Undefined = Unknown, undefined = Unknown,
+        WrOk = OK, ErrLb = Warning, ErrUM = Error,
+        Error_PVNotInRange = State1, Error_MppNotInRange = State1Lower, Error_MaxStings = State1Upper, Error_CountModulesInString = State11,
+        // One name per figure state, in the order of SDesignGlobal.StateItem
+        ProjectNeedsUpdate = State1, P_PlanningEasy = State1Upper, ProjectCompleted = State1Lower, PV_PlantDesigned = State2,
+        SP_SystemParti = State3, BACKUP_PowerSupply = State4, GRID_GridConnection = State5, GRID_ConnectionPack = State6,
+        RES_RenewableSource = State7, TiP_TechnicalPara = State8, CNF_Single = State9, CNF_DevicesReplaced = State11, DEMO_Cassette = State1Voltage,
+        // Battery states of the help texts; this program never reaches them
+        ButeryAndModuleWithoutSecCombiner = 0x2000, ButeryAndModuleWithSecCombiner = 0x4000
     }
     
 }

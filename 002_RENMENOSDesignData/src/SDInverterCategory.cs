@@ -30,6 +30,13 @@ namespace RENMENO.SDesign.Data
         /// <summary>
         /// All 31 low bits set, so any combination tests as included.
         /// </summary>
-        Alle= Int32.MaxValue
+        Alle= Int32.MaxValue,
+        SparBySelectableAbroad = UseLocation,
+        Multi_MPPT_Tracker = MultiString, Multistring = MultiString, IsMultiString = MultiString, Parallel = MultiString, Inverter_Category_Multistring = MultiString,
+        TransformerLess = Trafolos, TechnicsModul = Trafolos, Inverter_Category_Trafolos = Trafolos,
+        Archive = Archiv,
+        IgnoredPhaseRange = SunnyCentral, Inverter_Category_MR = SunnyCentral,
+        reactive_Power = Blindleistung, ReactivPowerPFRange = Blindleistung, OnlyReactivePower = Blindleistung, UndFactor = Blindleistung, Inverter_Category_Blind = Blindleistung,
+        Tripower = TriPower, Inverter_Category_Tripower = TriPower
     }
 }

@@ -11,6 +11,8 @@ namespace RENMENO.SDesign.Data
         RELEVANT   = 0x01,
         GROUND     = 0x02,
         GROUND_NEG = 0x04,
-        GROUND_POS = 0x08
+        GROUND_POS = 0x08,
+        ThinFilm   = GROUND,
+        RSK        = GROUND_POS
     }
 }

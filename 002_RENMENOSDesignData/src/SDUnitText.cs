@@ -41,7 +41,8 @@ namespace RENMENO.SDesign.Data
                                         "mm²",
                                         "m",
                                         "VA",
-                                        "kVA"
+                                        "kVA",
+                                        "W/m²"
                                     };
 
             // fill faktor table 

@@ -188,6 +188,11 @@ namespace RENMENO.SDesign.Data.ObjectList
         /// </summary>
         /// <param name="index">index</param>
         /// <returns>value of index</returns>
+        public double Value()
+        {
+            return Value(0);
+        }
+
         public override double Value(int index)
         {
             // Reads in the stored unit, so no conversion takes place.
@@ -228,6 +233,11 @@ namespace RENMENO.SDesign.Data.ObjectList
         public override string ValueToString(int index)
         {
             return ValueToString(index, _unit, FormatString);
+        }
+
+        public string ValueToString()
+        {
+            return ValueToString(0);
         }
 
         /// <summary>
@@ -323,6 +333,11 @@ namespace RENMENO.SDesign.Data.ObjectList
         /// </summary>
         /// <param name="index">index</param>
         /// <returns>status of value</returns>
+        public SDObjectState Status()
+        {
+            return Status(0);
+        }
+
         public SDObjectState Status(int index)
         {
             // Out of range gives Error and does not throw, unlike SetStatus.

@@ -13,6 +13,41 @@ namespace RENMENO.SDesign.Data.ObjectList
             : base(id, count, transDescription, transInfo, translator) { }
 
         /// <summary>
+        /// Items are resource keys; TranslateItem and TranslateItems return their texts.
+        /// </summary>
+        public SDStringObject(SDObjectNo id, string[] itemKeys, string transDescription, ITranslate translator)
+            : base(id, itemKeys.Length, transDescription, string.Empty, translator)
+        {
+            Items = itemKeys;
+            IsValid = true;
+        }
+
+        /// <summary>
+        /// Unnumbered row of a table, one item.
+        /// </summary>
+        public SDStringObject(string transDescription, ITranslate translator)
+            : base(SDObjectNo.Unknown, 1, transDescription, string.Empty, translator) { }
+
+        /// <summary>
+        /// Text of the item's key; arguments fill its {0}, {1}, ... placeholders.
+        /// </summary>
+        public string TranslateItem(int index, params string[] args)
+        {
+            string text = Translator.GetString(ValueToString(index)) ?? string.Empty;
+            return args.Length > 0 ? string.Format(text, args) : text;
+        }
+
+        public string[] TranslateItems()
+        {
+            string[] texts = new string[Count];
+            for (int i = 0; i < Count; i++)
+            {
+                texts[i] = TranslateItem(i);
+            }
+            return texts;
+        }
+
+        /// <summary>
         /// Returns value as string
         /// </summary>
         /// <param name="index">index of value</param>

@@ -24,6 +24,9 @@ namespace RENMENO.SDesign.Data.Settings
         CSV = 3,
         BIN = 4,
         ODB = 5,
-        OTHER = 6
+        OTHER = 6,
+        None = NO,
+        XMLData = CSV,
+        XMLIndex = BIN
     }
 }

@@ -24,6 +24,8 @@ namespace RENMENO.SDesign.Data.Source
         /// read (and write) access
         /// </summary>
         ReadWrite = Read | Write,
+        ReadOnly = Read,
+        WriteOnly = Write,
     }
 
     /// <summary>
@@ -49,6 +51,8 @@ namespace RENMENO.SDesign.Data.Source
         /// indicates that the datasource misses one or more SourceInfo(s)
         /// </summary>
         MissingSourceInfo = 0x4,
+        IsNotAccessible = NotAccessible,
+        IsNotValid = MissingTable,
     }
 
     /// <summary>
@@ -88,6 +92,11 @@ namespace RENMENO.SDesign.Data.Source
         /// GetModuleManufacturerList does, leaves the other.
         /// </summary>
         RenmenoAndUserData = RenmenoData | UserData,
+        RENMENOStandard = RenmenoData,
+        Local = RenmenoData,
+        USE_XMLFILES_FILTERED = RenmenoData,
+        USE_XMLFILES_USERDATA = UserData,
+        USE_XMLFILES_UNFILTERED = RenmenoAndUserData,
     } // enum
 
     /// <summary>

@@ -42,5 +42,9 @@ namespace RENMENO.SDesign.Data.Source
         /// MaxDbVersion should be considered 
         /// </summary>
         MaxDbVersion = 0x40,
+        RecordID = RecordId, ById = RecordId, ModuleId = RecordId,
+        CategoryId = Category, Country = Category, ModuleManufacturer = Category,
+        RecordFlags = Flag,
+        DataSource = DataSourceType, ByDataSource = DataSourceType, DataSourcType = DataSourceType, MaterialId = DataSourceType,
     }
 }

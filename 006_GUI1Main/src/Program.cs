@@ -5,7 +5,6 @@ using System.Reflection;
 
 using RENMENO.SDesign.Data.ObjectList;
 using RENMENO.SDesign.Data.Settings;
-using RENMENO.SDesign.Data.Translate;
 using RENMENO.SDesign.System;
 
 namespace GUI1Main

@@ -4,13 +4,10 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using GUI1Main.Helper;
-using GUI1Main.Pdf.Data;
 using RENMENO.SDesign.Data;
 using RENMENO.SDesign.Data.Inverter;
 using RENMENO.SDesign.Data.Module;
 using RENMENO.SDesign.Data.ObjectList;
-using RENMENO.SDesign.Data.Project;
 using RENMENO.SDesign.System;
 
 namespace GUI1Main

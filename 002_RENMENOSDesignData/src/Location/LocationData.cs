@@ -117,6 +117,15 @@ namespace RENMENO.SDesign.Data.Location
         public double[] SunsetHourAngle { get; set; }
 
         public LocationAngleSingleDataSet[] LocationAngles { get; set; }
+
+        public bool IsLocationAnglesFromFile { get; set; }
+
+        /// <summary>
+        /// Angle between the module's normal and the sun, one a record
+        /// </summary>
+        public double[] IncidenceAngle { get; set; }
+
+        public bool IsIncidenceAngleFromFile { get; set; }
     }
 
     public class LocationAngleSingleDataSet

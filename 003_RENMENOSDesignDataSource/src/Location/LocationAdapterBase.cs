@@ -20,15 +20,15 @@ namespace RENMENO.SDesign.Data.Source.Location
         
         protected abstract CountryList CountryListMainSource();
 
-        protected abstract CountryList CountryListMainSource(RENMENO.SDesign.Data.QueryConstraint constraint);
+        protected abstract CountryList CountryListMainSource(QueryConstraint constraint);
 
-        protected abstract CountryData CountryDataMainSource(RENMENO.SDesign.Data.QueryConstraint constraint);
+        protected abstract CountryData CountryDataMainSource(QueryConstraint constraint);
 
         protected abstract LocationList LocationListMainSource();
 
-        protected abstract LocationList LocationListMainSource(RENMENO.SDesign.Data.QueryConstraint constraint);
+        protected abstract LocationList LocationListMainSource(QueryConstraint constraint);
 
-        protected abstract LocationData LocationDataMainSource(RENMENO.SDesign.Data.QueryConstraint constraint);
+        protected abstract LocationData LocationDataMainSource(QueryConstraint constraint);
         
         #endregion
 

@@ -7,7 +7,6 @@ using RENMENO.SDesign.Data;
 using RENMENO.SDesign.Data.ObjectList;
 using RENMENO.SDesign.Data.Inverter;
 using RENMENO.SDesign.Data.Location;
-using RENMENO.SDesign.Data.Environment;
 
 
 

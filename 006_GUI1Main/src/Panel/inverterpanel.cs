@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using RENMENO.SDesign.Data;
 using RENMENO.SDesign.Data.Inverter;
 using RENMENO.SDesign.Data.Location;
-using RENMENO.SDesign.Data.ModuleList;
 using RENMENO.SDesign.Data.ObjectList;
 using RENMENO.SDesign.System;
 using RENMENO_ToolBox;

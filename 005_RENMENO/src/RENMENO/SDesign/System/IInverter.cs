@@ -1,7 +1,6 @@
 using System;
 
 using RENMENO.SDesign.Data;
-using RENMENO.SDesign.Data.Source.XML.Inverter;
 
 namespace RENMENO.SDesign.System
 {

@@ -95,11 +95,11 @@ namespace RENMENO.SDesign.Data.Source.XML
 			  data.Temp = new int[numOfDataRecords];
 
 			  count = 0;
-			  while(r.BaseStream.Position != r.BaseStream.Length)
+			  while(r.BaseStream.Position != r.BaseStream.Length && currentDataRecordCount < numOfDataRecords)
 			  {
 				// Each record is five Int32 values (month, day, minute, radiation, temperature),
 				// 20 bytes in total. A truncated final record throws EndOfStreamException.
-				if(currentDataRecordCount < numOfDataRecords) {
+				if(currentDataRecordCount++ < numOfDataRecords) {
 						data.Monat[count] = r.ReadInt32();
 						data.Tag[count] = r.ReadInt32();
 						data.Minute[count] = r.ReadInt32();
@@ -178,7 +178,7 @@ namespace RENMENO.SDesign.Data.Source.XML
 		protected override LocationAngleData LoadLocationAngles(QueryConstraint constraints)
 		{
 			int id = constraints.RecordIds[0];
-			string fileName = this.IncidenceAngleFile + id + this.ResultSuffix;
+			string fileName = this.LocationFile + id.ToString(IdFormat) + this.ResultSuffix;
 
 			if(!File.Exists(fileName))
 			{
@@ -297,8 +297,7 @@ namespace RENMENO.SDesign.Data.Source.XML
 		protected override void SaveLocationAngles(LocationAngleData angles, QueryConstraint constraints)
 		{
 			int id = constraints.RecordIds[0];
-			// This path is built from LocationFile and IdFormat, while LoadLocationAngles reads
-			// from IncidenceAngleFile with the ID unformatted.
+			// The same path LoadLocationAngles reads.
 			string fileName = LocationFile + id.ToString(IdFormat) + ResultSuffix;
 
 			FileStream fs = new FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
@@ -347,6 +346,54 @@ namespace RENMENO.SDesign.Data.Source.XML
 
 			r.Close();
 		}
+		#endregion
+
+		#region ISDesignDataSource Methods
+
+		protected override bool AccessToDataSource(DataSourceAccess accessType) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool CreateDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			throw new NotImplementedException();
+		}
+
+		public override bool ExistsDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool ExistsSourceInfoKey(string identifier) {
+			return XMLBasics.ExistsSourceInfoKey(identifier);
+		}
+
+		protected override bool ExistsDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			return XMLBasics.ExistsDataSourceTable(dataSourceTable);
+		}
+
+		public override string GetSourceInfoValue(string identifier) {
+			return XMLBasics.GetSourceInfoValue(identifier);
+		}
+
+		protected override bool InsertSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool IsValidDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool LockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UnlockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UpdateSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
 		#endregion
 	}
 }

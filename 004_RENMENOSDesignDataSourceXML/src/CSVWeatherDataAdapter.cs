@@ -125,6 +125,78 @@ namespace RENMENO.SDesign.Data.Source.XML {
 		}
 
 		#endregion
+
+		#region ISDesignDataSource Methods
+
+		protected override bool AccessToDataSource(DataSourceAccess accessType) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool CreateDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			throw new NotImplementedException();
+		}
+
+		public override bool ExistsDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool ExistsSourceInfoKey(string identifier) {
+			return XMLBasics.ExistsSourceInfoKey(identifier);
+		}
+
+		protected override bool ExistsDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			return XMLBasics.ExistsDataSourceTable(dataSourceTable);
+		}
+
+		public override string GetSourceInfoValue(string identifier) {
+			return XMLBasics.GetSourceInfoValue(identifier);
+		}
+
+		protected override bool InsertSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool IsValidDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool LockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UnlockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UpdateSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
+		#endregion
+
+		#region Angles
+
+		protected override LocationWeatherData[] LoadWeatherDataNew(QueryConstraint constraints) {
+			throw new NotImplementedException();
+		}
+
+		protected override LocationAngleData LoadLocationAngles(QueryConstraint constraints) {
+			throw new NotImplementedException();
+		}
+
+		protected override double[] LoadIncidenceAngles(QueryConstraint constraints) {
+			throw new NotImplementedException();
+		}
+
+		protected override void SaveLocationAngles(LocationAngleData angles, QueryConstraint constraints) {
+			throw new NotImplementedException();
+		}
+
+		protected override void SaveIncidenceAngles(double[] angles, QueryConstraint constraints) {
+			throw new NotImplementedException();
+		}
+
+		#endregion
 	}
 
 }

@@ -228,6 +228,46 @@ namespace RENMENO.SDesign.Data.Source.XML {
 			return XMLBasics.AccessToDataSource(accessType, _fileNameInverter) & XMLBasics.AccessToDataSource(accessType, _fileNameNet);
 		}
 
+		protected override bool CreateDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			throw new NotImplementedException();
+		}
+
+		public override bool ExistsDataSource() {
+			return XMLBasics.ExistsDataSource(_fileNameInverter) && XMLBasics.ExistsDataSource(_fileNameNet);
+		}
+
+		public override bool ExistsDataSource(int id) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool ExistsSourceInfoKey(string identifier) {
+			return XMLBasics.ExistsSourceInfoKey(identifier);
+		}
+
+		protected override bool ExistsDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			return XMLBasics.ExistsDataSourceTable(dataSourceTable);
+		}
+
+		protected override bool InsertSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool IsValidDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool LockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UnlockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UpdateSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
 		public override string GetSourceInfoValue(string identifier) {
 			if (identifier == "inv") {
 				// The inverter file is encrypted and the grid file is plain, hence the different

@@ -66,6 +66,40 @@ namespace RENMENO.SDesign.Data.Source.XML {
 			return regionList;
 		}
 
+		protected override int CountRegionMainSource() {
+			return RegionListMainSource().Count;
+		}
+
+		protected override int CountCountryMainSource() {
+			return CountryListMainSource().Count;
+		}
+
+		protected override int CountLocationMainSource() {
+			return LocationListMainSource().Count;
+		}
+
+		/// <summary>
+		/// Lists every country, each filled from its child elements as in the region list.
+		/// </summary>
+		protected override CountryList CountryListMainSource() {
+			XPathNavigator nav = XMLBasics.LoadXPathDocument(this._fileNameCountry).CreateNavigator();
+			XPathNodeIterator pathC = nav.Select("//" + XMLBasics.GetXMLNodeName(SDxmlNodes.Country));
+
+			CountryList countryList = new CountryList(pathC.Count);
+			while (pathC.MoveNext()) {
+				if (pathC.Current.HasChildren) {
+					pathC.Current.MoveToFirstChild();
+					CountryListData country = new CountryListData();
+					do {
+						XMLBasics.SetXMLAttributeToDataStruct(pathC.Current.Name, pathC.Current.Value, country);
+					} while (pathC.Current.MoveToNext());
+
+					countryList.Add(country);
+				}
+			}
+			return countryList;
+		}
+
 		/// <summary>
 		/// Returns an empty CountryData instead of null when no id is given or nothing matches.
 		/// </summary>
@@ -284,6 +318,46 @@ namespace RENMENO.SDesign.Data.Source.XML {
 		/// </summary>
 		protected override bool AccessToDataSource(DataSourceAccess accessType) {
 			return XMLBasics.AccessToDataSource(accessType, _fileNameRegion) && XMLBasics.AccessToDataSource(accessType, _fileNameCountry) && XMLBasics.AccessToDataSource(accessType, _fileNameLocation);
+		}
+
+		protected override bool CreateDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			throw new NotImplementedException();
+		}
+
+		public override bool ExistsDataSource() {
+			return XMLBasics.ExistsDataSource(_fileNameRegion) && XMLBasics.ExistsDataSource(_fileNameCountry) && XMLBasics.ExistsDataSource(_fileNameLocation);
+		}
+
+		public override bool ExistsDataSource(int id) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool ExistsSourceInfoKey(string identifier) {
+			return XMLBasics.ExistsSourceInfoKey(identifier);
+		}
+
+		protected override bool ExistsDataSourceTable(DataSourceTablesAll dataSourceTable) {
+			return XMLBasics.ExistsDataSourceTable(dataSourceTable);
+		}
+
+		protected override bool InsertSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
+		}
+
+		protected override bool IsValidDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool LockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UnlockDataSource() {
+			throw new NotImplementedException();
+		}
+
+		protected override bool UpdateSourceInfoValue(string identifier, string value) {
+			throw new NotImplementedException();
 		}
 
 		public override string GetSourceInfoValue(string identifier) {

@@ -58,6 +58,11 @@ namespace RENMENO.SDesign.Data.ObjectList
             return index >= 0 && index < Count ? this[index] : string.Empty;
         }
 
+        public string ValueToString()
+        {
+            return ValueToString(0);
+        }
+
         public string ToString(string separateDescription, string separateUnit)
         {
             // The unit separator is ignored, since strings carry no unit.

@@ -526,7 +526,7 @@ namespace RENMENO.SDesign.System
                         // arrived.
                         if (CheckForProjectValue(no, e.Index))
                         {
-                            SDObjectState state2 = e.Status;
+                            SDObjectState state2 = (SDObjectState)e.Status;
 
                             _accessLayer.SetState(no, e.Index, state2);
                             _accessLayer.SetValue(no, e.Index, d);

@@ -43,6 +43,14 @@ namespace RENMENO.SDesign.System
     /// <summary>
     /// Convenience overload for subscriptions that are not limited to valid values.
     /// </summary>
+    /// <summary>
+    /// Called on every change, valid or not.
+    /// </summary>
+    public void RegisterValueHandler(EventHandler<SDEventArgs> handler, SDObjectNo no)
+    {
+      RegisterValueHandler(handler, no, false, false);
+    }
+
     public void RegisterValueHandler(EventHandler<SDEventArgs> handler, SDObjectNo no, bool once)
     {
       RegisterValueHandler(handler, no, once, false);

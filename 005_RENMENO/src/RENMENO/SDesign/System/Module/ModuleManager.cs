@@ -238,6 +238,19 @@ namespace RENMENO.SDesign.System.Module
 
             return manufacturerData;
         }
+
+        /// <summary>
+        /// Saves the user's module: a user module is updated, any other is inserted as a new user
+        /// module. New IDs come back through data.
+        /// </summary>
+        public bool UpdateUserModule(ref ModuleData data)
+        {
+            if (data.ModuleId >= GLOBAL.FIRSTUSERDATAID)
+                return _moduleAdapter.UpdateModuleData(ref data);
+
+            data.ModuleId = -1;
+            return _moduleAdapter.InsertModuleData(ref data);
+        }
         #endregion
      
     

@@ -22,6 +22,9 @@ namespace RENMENO.SDesign.Data.ObjectList
             IsValid = true;
         }
 
+        public SDStringObject(string[] itemKeys, string transDescription, ITranslate translator)
+            : this(SDObjectNo.Unknown, itemKeys, transDescription, translator) { }
+
         /// <summary>
         /// Unnumbered row of a table, one item.
         /// </summary>

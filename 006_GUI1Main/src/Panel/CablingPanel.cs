@@ -423,10 +423,10 @@ namespace GUI1Main.Panel
                     SDesignGlobal.SetValue(nudACSpecResistance, (decimal)resistance.Value());
                 }
 
-                if (cmbACCableMaterial.Items.Contains(sd.ValueToString()))
+                if (cmbACCableMaterial.Items.Contains(sd.ValueToString(0)))
                 {
-                    _defaultACMaterial = sd.ValueToString();
-                    SDesignGlobal.SetValue(cmbACCableMaterial, sd.ValueToString());
+                    _defaultACMaterial = sd.ValueToString(0);
+                    SDesignGlobal.SetValue(cmbACCableMaterial, sd.ValueToString(0));
                 }
 
                 SDNumericObject length = (SDNumericObject)sd[2];

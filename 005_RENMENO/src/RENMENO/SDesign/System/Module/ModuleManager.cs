@@ -249,7 +249,12 @@ namespace RENMENO.SDesign.System.Module
                 return _moduleAdapter.UpdateModuleData(ref data);
 
             data.ModuleId = -1;
-            return _moduleAdapter.InsertModuleData(ref data);
+            bool inserted = _moduleAdapter.InsertModuleData(ref data);
+            // The first insert creates the user files; the user source is checked again so it is
+            // read from now on, not only after a restart.
+            if (_moduleAdapter.SecondSource != null)
+                _moduleAdapter.SecondSource.ExistsDataSource();
+            return inserted;
         }
         #endregion
      

@@ -87,6 +87,7 @@ namespace LanbeTor.Tests.DataSource
             Assert.Equal(2, m.CellTechnology.CalculationModel);
             Assert.Equal(1.7, m.CellTechnology.k0);
             Assert.True(m.IsDuennschicht());
+            Assert.Equal(new[] { 1, 2, 3 }, ((CellTechnologyList)Call("GetCellTechnologyList", false)).Select(c => c.CellTechnologyId));
             Assert.Null(Module(99));
         }
 
@@ -101,10 +102,12 @@ namespace LanbeTor.Tests.DataSource
             Assert.True(saved.ModuleId >= GLOBAL.FIRSTUSERDATAID);
             Assert.True(saved.ManufacturerID >= GLOBAL.FIRSTUSERDATAID);
             Assert.Equal(new[] { saved.ModuleId }, Ids((ModuleList)Call("GetModuleList", saved.ManufacturerID)));
+            Assert.Equal("Sonnenfeld Solar", ((ModuleManufacturerData)Call("GetModuleManufacturerData", saved.ManufacturerID)).ManufacturerName);
 
             ModuleData copy = Module(saved.ModuleId);
-            Assert.Equal("SF-240P", copy.ModuleName);
-            Assert.Equal(240, copy.Nennleistung);
+            Func<ModuleData, object[]> values = x => new object[] { x.ModuleName, x.Nennleistung, x.MppSpannung, x.MppStrom, x.StcWirkungsgrad,
+                x.TKMppSpannung, x.TKMppStromAbsolut, x.AnzahlZellenInModul, x.Laenge, x.Flaeche, x.Gewicht, x.Kategorie, x.MaterialID };
+            Assert.Equal(values(Module(2)), values(copy));
             Assert.Equal("Polykristallin", copy.CellTechnology.CellTechnologyName);
 
             copy.ModuleName = "SF-245P";

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using RENMENO.SDesign.Data.Settings;
-using RENMENO.SDesign.Data.Source.XML;
 
 namespace LanbeTor.Tests.DataSource
 {
@@ -14,17 +13,6 @@ namespace LanbeTor.Tests.DataSource
         public static readonly string OutDir = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string UserDir = Path.Combine(Path.GetTempPath(), "lanbetor-test-" + Guid.NewGuid().ToString("N"));
         public readonly DatabaseSetting Settings;
-
-        /// <summary>
-        /// The test runner runs shadow copies of the assemblies, each in a folder of its own, and
-        /// Mono looks for the native reader beside the assembly that imports it.
-        /// </summary>
-        static SampleDb()
-        {
-            string dir = Path.GetDirectoryName(typeof(XMLModuleAdapter).Assembly.Location);
-            if (!File.Exists(Path.Combine(dir, "libCalcMultiC.so")))
-                File.Copy(Path.Combine(OutDir, "libCalcMultiC.so"), Path.Combine(dir, "libCalcMultiC.so"), true);
-        }
 
         public SampleDb()
         {

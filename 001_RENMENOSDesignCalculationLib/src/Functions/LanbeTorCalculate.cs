@@ -2963,7 +2963,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void CalcFunction5A()
         {
-            var num = 1.0;
+            var num = 1000.0;
 
             if (_mod[0].Vorgabe_Auslegung == VorgabeAuslegung.V_Leistung)
             {

@@ -172,7 +172,7 @@ namespace RENMENO.SDesign.System
                     if (e.Index == 1 || e.Index == table.Count)
                     {
                         SDNumericObject no = (SDNumericObject) table[1];
-                        _calcManager.SetObject(ValIndex.Allocation_NumberOfInverter, 0, no.Value(0));
+                        _calcManager.SetObject(ValIndex.GUI_CableDCDefault, 0, no.Value(0));
                     }
                 }
                 else if (e.ObjectNo == SDObjectNo.Calculation_TransformerLosses)
@@ -180,7 +180,7 @@ namespace RENMENO.SDesign.System
                     if (e.Index == 1 || e.Index == table.Count)
                     {
                         SDNumericObject no = (SDNumericObject) table[1];
-                        _calcManager.SetObject(ValIndex.Allocation_NumberOfModulestrings, 0, no.Value(0));
+                        _calcManager.SetObject(ValIndex.GUI_CableACDefault, 0, no.Value(0));
                     }
 
                     // Columns 1 and 2 go to slots 0 and 1 of the same engine input; a whole-table
@@ -188,7 +188,7 @@ namespace RENMENO.SDesign.System
                     if (e.Index == 2 || e.Index == table.Count)
                     {
                         SDNumericObject no = (SDNumericObject) table[2];
-                        _calcManager.SetObject(ValIndex.Allocation_NumberOfModulestrings, 1, no.Value(0));
+                        _calcManager.SetObject(ValIndex.GUI_CableACDefault, 1, no.Value(0));
                     }
                 }
             }
@@ -314,12 +314,12 @@ namespace RENMENO.SDesign.System
                     _accessLayer.SetArgsForDescription(SDObjectNo.Calculation_PowerPhotonModulModelMountedoutput, arg3);
                     break;
 
-                case OutValIndex.Calculation_PowerDCOptimizedMax:
+                case OutValIndex.GUImoduleNumber:
                     _accessLayer.SetValueForTableItem(
                         SDObjectNo.Generator_Size, 1, d, null, true);
                     break;
 
-                case OutValIndex.Calculation_PowerDCOptimizedMax_prepared :
+                case OutValIndex.GUIpeakpower :
                     SDEnumObject unit = (SDEnumObject)
                                         ((SDTableObject)
                                          _accessLayer.GetSDObject(SDObjectNo.Generator_Size))[
@@ -338,7 +338,7 @@ namespace RENMENO.SDesign.System
                         SDObjectNo.Generator_Size, 2, value, null, true);
 
                     break;
-                case OutValIndex.Calculation_ScenarioParameter:
+                case OutValIndex.GUImodulesPerStringMinMax:
 
                     object obj = null;
                     val.GetValue(ref obj);
@@ -348,7 +348,7 @@ namespace RENMENO.SDesign.System
                     }
                     break;
 
-                case OutValIndex.Calculation_Climatezone:
+                case OutValIndex.CALCMaxDCVoltageAddInfo:
                     object objCZ = null;
                     val.GetValue(ref objCZ);
                     // A null result throws here, unlike the other array outputs, which are checked
@@ -371,7 +371,7 @@ namespace RENMENO.SDesign.System
                     _accessLayer.SetArgsForDescription(SDObjectNo.Calculation_ClimatezoneCheck, args);
                     break;
 
-                case OutValIndex.Calculation_TransformerLossesAbsolete:
+                case OutValIndex.CALCCableDefaultValuesAC:
                     object objTLa = null;
                     val.GetValue(ref objTLa);
                     if (objTLa != null)
@@ -384,7 +384,7 @@ namespace RENMENO.SDesign.System
                     }
                     break;
 
-                case OutValIndex.Calculation_TransformerLosses:
+                case OutValIndex.CALCCableDefaultValuesDC:
                     object objTL = null; 
                     val.GetValue(ref objTL);
                     if (objTL != null)
@@ -406,7 +406,7 @@ namespace RENMENO.SDesign.System
                     }
                     break;
 
-                case OutValIndex.Calculation_Scenarios:
+                case OutValIndex.CALCCableResultsAC:
                     object objSC = null;
                     val.GetValue(ref objSC);
                     if (objSC != null)
@@ -428,7 +428,7 @@ namespace RENMENO.SDesign.System
                     }
                     break;
 
-                case OutValIndex.Calculation_ScenariosAllocated:
+                case OutValIndex.CALCCableResultsDC:
                     object objSC1 = null;
                     val.GetValue(ref objSC1);
                     if (objSC1 != null)
@@ -509,8 +509,8 @@ namespace RENMENO.SDesign.System
                     break;
 
 
-                case OutValIndex.Calculation_AdditionalOutputValid:
-                case OutValIndex.Calculation_EnergyConsumptionValid:
+                case OutValIndex.CALCIsModuleNumberRoundedUp:
+                case OutValIndex.CALCIsModuleNumberRoundedDown:
 
                     object o1 = null;
                     val.GetValue(ref o1);
@@ -587,7 +587,7 @@ namespace RENMENO.SDesign.System
                     {
                         _calcManager.SetObject(ValIndex.Projekt_Feld_Anz_Strings, i,
                             ((SDNumericObject)table[2]).Value(i));    
-                        _calcManager.SetObject(ValIndex.Projekt_Feld_Anz_WR, i,
+                        _calcManager.SetObject(ValIndex.GUI_NumberOfModules, i,
                             ((SDNumericObject)table[1]).Value(i));
                     }
 
@@ -608,40 +608,40 @@ namespace RENMENO.SDesign.System
             switch (e.ObjectNo)
             {
                 case SDObjectNo.Location_Latitude:
-                    // Latitude, longitude and the longitude correction share one engine input and
-                    // are separated by slots 0, 1 and 2.
-                    inputindex = ValIndex.Location_Laengengrad;
+                    // The minimum, design and maximum temperatures share one engine input and are
+                    // separated by slots 0, 1 and 2.
+                    inputindex = ValIndex.GUI_Temperature;
                     valueindex = 0;
                     break;
 
                 case SDObjectNo.Location_Longitude:
-                    inputindex = ValIndex.Location_Laengengrad;
+                    inputindex = ValIndex.GUI_Temperature;
                     valueindex = 1;
                     break;
 
                 case SDObjectNo.Location_Longitude_Correction:
-                    inputindex = ValIndex.Location_Laengengrad;
+                    inputindex = ValIndex.GUI_Temperature;
                     valueindex = 2;
                     break;
 
                 case SDObjectNo.Location_Delta_Time:
-                    inputindex = ValIndex.Location_Delta_time;
+                    inputindex = ValIndex.GUI_Tilt;
                     break;
 
                 case SDObjectNo.Location_Impedance_Factor:
-                    inputindex = ValIndex.Location_Faktor;
+                    inputindex = ValIndex.GUI_Azimuth;
                     break;
 
                 case SDObjectNo.Location_Nominal_Power_From:
-                    inputindex = ValIndex.Location_Nennleistungsverhaeltnis_von;
+                    inputindex = ValIndex.GUI_Tracking;
                     break;
 
                 case SDObjectNo.Calculation_NumberOfDesigns:
-                    inputindex = ValIndex.Projekt_Feld_Anz;
+                    inputindex = ValIndex.GUI_NumberOfInverter;
                     break;
                 
                 case SDObjectNo.InverterArray_Allocation_NumberOfInverter:
-                    inputindex = ValIndex.Projekt_Feld_Anz_WR;
+                    inputindex = ValIndex.GUI_NumberOfModules;
                     break;
 
                 case SDObjectNo.InverterArray_Allocation_NumberOfModuleStrings:
@@ -649,43 +649,43 @@ namespace RENMENO.SDesign.System
                     break;
 
                 case SDObjectNo.InverterArray_Allocation_CountModulesInStrings:
-                    inputindex = ValIndex.Projekt_Feld_Anz_Module;
+                    inputindex = ValIndex.GUI_PowerFactor;
                     break;
 
                 case SDObjectNo.Rec_TypedInverterNo:
-                        inputindex = ValIndex.Wechselrichter;
+                        inputindex = ValIndex.GUI_GridVoltage;
                         break;                 
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_NumberOfInverter:
-                        inputindex = ValIndex.Tabelle_Anz_WR;
+                        inputindex = ValIndex.GUI_CableDCResistivity;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_NumberOfModuleStrings:
-                        inputindex = ValIndex.Tabelle_Anz_Strings;
+                        inputindex = ValIndex.GUI_CableDCLength;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_CountModulesInStrings:
-                        inputindex = ValIndex.Tabelle_Anz_Module;
+                        inputindex = ValIndex.GUI_CableDCCrossSection;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_NumberOfStrings:
-                        inputindex = ValIndex.Tabelle_Anz;
+                        inputindex = ValIndex.GUI_CableDCRelevant;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_ProposalInverter:
-                        inputindex = ValIndex.Tabelle_Vorschlag_WR;
+                        inputindex = ValIndex.GUI_CableACResistivity;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_ProposalModuleStrings:
-                        inputindex = ValIndex.Tabelle_Vorschlag_Strings;
+                        inputindex = ValIndex.GUI_CableACLength;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_ProposalCountModulesInStrings:
-                        inputindex = ValIndex.Tabelle_Vorschlag_Module;
+                        inputindex = ValIndex.GUI_CableACCrossSection;
                         break;
 
                 case SDObjectNo.Inverter_Table_ModuleStrings_ProposalStrings:
-                        inputindex = ValIndex.Tabelle_Vorschlag;
+                        inputindex = ValIndex.GUI_CableACRelevant;
                         break;
 
                 case SDObjectNo.Location_Weather_Data :

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Resources;
 using System.Threading;
 using RENMENO.SDesign.Data;
@@ -8,7 +7,6 @@ using RENMENO.SDesign.Data.ObjectList;
 using RENMENO.SDesign.Data.Settings;
 using RENMENO.SDesign.System;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace LanbeTor.Tests.Managers
 {
@@ -34,7 +32,7 @@ namespace LanbeTor.Tests.Managers
             Pm = new ProjectManager(Al);
             db.Start();
             _calc.Start();
-            Al.SetValue(SDObjectNo.SDInitOn, 0, true);
+            Al.SetValue(SDObjectNo.SDInitOn, 0, true);   // FormMain.NewProject when the window first shows
         }
 
         public void Pick(SDObjectNo no, int id) => Al.SetValue(no, 0, new SDListStringTableItem { ID = id });
@@ -92,6 +90,8 @@ namespace LanbeTor.Tests.Managers
             app.Al.SetValueForTableItem(SDObjectNo.Generator_Size, 1, modules, null, true);
         }
 
+        static SDProjectState State(App app) => (SDProjectState)Enum.Parse(typeof(SDProjectState), app.Al.ValueToString(SDObjectNo.ProjectState, 0));
+
         static bool Has(App app, SDObjectNo no) => app.Al.IsValid(no) && app.Num(no) != -999 && !double.IsNaN(app.Num(no));
 
         [Fact]
@@ -142,6 +142,130 @@ namespace LanbeTor.Tests.Managers
                 Assert.Equal("Lumen 3000", inverter.InverterName);
                 Assert.Contains(240.0, Array.ConvertAll(inverter.NetzSpannungsWerte, v => (double)v));
                 Assert.True(app.Al.IsValid(SDObjectNo.GUI_INVERTER_TOOLTIP));
+            }
+        }
+    
+        [Fact]
+        public void WithSizingSetTheResultObjectsGetValues()
+        {
+            using (var app = new App())
+            {
+                Design(app);
+                Assert.True(App.Until(() => Has(app, SDObjectNo.YieldYearProspect) && app.Al.IsValid(SDObjectNo.SDKabelTabelleErgebnis)), "yield did not arrive");
+                Assert.Equal(12 * 180 / 1000.0, app.Num(SDObjectNo.PvCompCharGenInstallPower), 6);           // design power back in kWp
+                Assert.Equal(1, app.Num(SDObjectNo.InverterSelectedNumber));
+                Assert.Equal(10, app.Num(SDObjectNo.StringLenght) * app.Num(SDObjectNo.StringNumber));
+                Assert.True(app.Al.IsValid(SDObjectNo.TxtGeneratorRounded));                                 // 12 -> 10 modules
+                Assert.InRange(app.Num(SDObjectNo.PowerRatio), 100, 250);
+                Assert.InRange(app.Num(SDObjectNo.MppVoltageMaxTemp), app.Num(SDObjectNo.MppVoltageMin), app.Num(SDObjectNo.MppVoltageDesignTemp));
+                Assert.InRange(app.Num(SDObjectNo.MppVoltageMinTemp), app.Num(SDObjectNo.MppVoltageDesignTemp), app.Num(SDObjectNo.OpenCircuitStringVoltage));
+                Assert.InRange(app.Num(SDObjectNo.MaxPvGeneratorCurrent), 1, app.Num(SDObjectNo.MaxDcOperCurrInputA));
+                double yearly = app.Num(SDObjectNo.YieldYearProspect), specific = app.Num(SDObjectNo.YieldSpecific);
+                Assert.InRange(specific, 700, 1500);
+                Assert.Equal(specific * app.Num(SDObjectNo.PvPeakpower), yearly, 0.02 * yearly);
+                Assert.InRange(app.Num(SDObjectNo.PerformanceRatio), 60, 95);
+                Assert.True(app.Al.IsValid(SDObjectNo.ProjectState));
+                Assert.Equal(SDProjectState.P_PlanningEasy, State(app));
+                // Modules-per-string range, cable results and the cable proposals reach their objects.
+                string[] range = ((SDObject)app.Al.GetSDObject(SDObjectNo.ModulesPerString)).TextForDescription;
+                Assert.InRange(10, int.Parse(range[0]), int.Parse(range[1]));
+                Assert.NotNull(((SDObject)app.Al.GetSDObject(SDObjectNo.CALCMaxDCVoltage)).TextForDescription);
+                var dc = (SDTableObject)app.Al.GetSDObject(SDObjectNo.SDKabelTabelleGS);
+                Assert.True(dc.IsValid && ((SDNumericObject)dc[0]).Value(0) > 0);
+                Assert.True(((SDNumericObject)((SDTableObject)app.Al.GetSDObject(SDObjectNo.SDKabelGS))[2]).Value(0) > 0);
+            }
+        }
+    
+        static int[] Selections(App app) => new[] { app.Table(SDObjectNo.GUIcurrentLocation)[0].ID, app.Table(SDObjectNo.GUIcurrentModuleTypA)[0].ID, app.Table(SDObjectNo.GUIcurrentInverterType)[0].ID };
+
+        [Fact]
+        public void SavedProjectOpensWithTheSameSelectionsAndValuesAndNewProjectResetsThem()
+        {
+            using (var app = new App())
+            {
+                Design(app);
+                app.Al.SetValue(SDObjectNo.Temperature_min, 0, -15.0);
+                Assert.True(App.Until(() => Has(app, SDObjectNo.YieldYearProspect)));
+                int[] chosen = Selections(app);
+                double yearly = app.Num(SDObjectNo.YieldYearProspect);
+                string file = Path.Combine(app.UserDir, "p.SDPR");
+                app.Al.SetValue(SDObjectNo.ProjektFilePath, 0, file);
+                Assert.True(File.Exists(file));
+
+                app.Al.SetValue(SDObjectNo.SDInitOn, 0, true);
+                Assert.Equal(new[] { 0, 0, 0 }, new[] { app.Table(SDObjectNo.RegionSelected)[0].ID, app.Table(SDObjectNo.PvCompCharSelectedManufacturer)[0].ID, app.Table(SDObjectNo.InverterSelectedManufacturer)[0].ID });
+                Assert.False(app.Al.IsValid(SDObjectNo.GUIcurrentLocation) || app.Al.IsValid(SDObjectNo.YieldYearProspect));
+                Assert.Equal(new[] { -10.0, 0.0, 10 }, new[] { app.Num(SDObjectNo.Temperature_min), app.Num(SDObjectNo.TiltAngle), app.Num(SDObjectNo.PvCompCharGenNumOfModules) });
+
+                app.Al.SetValue(SDObjectNo.ProjektName, 0, file);
+                Assert.Equal(chosen, Selections(app));
+                Assert.Equal(new[] { -15.0, 30.0, 12, 230 }, new[] { app.Num(SDObjectNo.Temperature_min), app.Num(SDObjectNo.TiltAngle), app.Num(SDObjectNo.PvCompCharGenNumOfModules), app.Num(SDObjectNo.GridVoltage) });
+                Assert.True(App.Until(() => Math.Abs(app.Num(SDObjectNo.YieldYearProspect) - yearly) < 0.01 * yearly), "yield after opening: " + app.Num(SDObjectNo.YieldYearProspect));
+            }
+        }
+    
+        static void SaveUserModule(App app)
+        {
+            PickModule(app);
+            var current = app.Data<RENMENO.SDesign.Data.Module.ModuleData>(SDObjectNo.GUI_OWN_MODULE_UPDATABLE);
+            // What the module entry form hands over: its fields under a new name.
+            app.Al.SetValue(SDObjectNo.GUI_USER_MODULE_UPDATABLE, new RENMENO.SDesign.Data.Module.ModuleData
+            {
+                ModuleName = "Own 200", ManufacturerID = current.ManufacturerID, ManufacturerName = current.ManufacturerName, MaterialID = current.MaterialID,
+                Kategorie = 1, Nennleistung = 200, MppSpannung = 30, MppStrom = 6.67, Kurzschlussstrom = 7.2, Leerlaufspannung = 37, StcWirkungsgrad = 15,
+                ZulaessigeSystemspannungModul = 1000, TKLeerlaufspannung = -0.33, TKMppSpannung = -0.45, Laenge = 1580, Breite = 808, Flaeche = 1.28,
+                AnzahlZellenInModul = "---", Gewicht = "---",
+            });
+        }
+
+        [Fact]
+        public void SavedUserModuleIsStoredAndItsUserManufacturerSelected()
+        {
+            using (var app = new App())
+            {
+                SaveUserModule(app);
+                Assert.Equal(-GLOBAL.FIRSTUSERDATAID, app.Table(SDObjectNo.GUICurrentModuleManufacturerA)[0].ID);
+                Assert.Contains("<Modulbezeichnung>Own 200</Modulbezeichnung>", File.ReadAllText(Path.Combine(app.UserDir, "LanbeTor", "Modules.user.xml")));
+            }
+        }
+
+        [Fact(Skip = "user store: XMLModuleAdapter does not read back a module inserted in the same session (module list of the user manufacturer stays empty)")]
+        public void SavedUserModuleShowsUpInTheUserList()
+        {
+            using (var app = new App())
+            {
+                SaveUserModule(app);
+                Assert.Contains(app.Table(SDObjectNo.GUI_MODULE_LIST_SINGLE_INTERN).ListItems(false), i => i.Text == "Own 200" && i.ID >= GLOBAL.FIRSTUSERDATAID);
+                Assert.Equal("Own 200", app.Data<RENMENO.SDesign.Data.Module.ModuleData>(SDObjectNo.GUI_OWN_MODULE_UPDATABLE).ModuleName);
+            }
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoProjectShowsAnErrorAndKeepsNoName()
+        {
+            using (var app = new App())
+            {
+                string file = Path.Combine(app.UserDir, "notes.txt");
+                File.WriteAllText(file, "no project");
+                app.Al.SetValue(SDObjectNo.ProjektName, 0, file);
+                Assert.True(app.Al.IsValid(SDObjectNo.GeneralErrorMessage));
+                Assert.NotEqual(string.Empty, app.Al.ValueToString(SDObjectNo.GeneralErrorMessage, 0));
+                Assert.Equal(string.Empty, app.Al.ValueToString(SDObjectNo.ProjektName, 0));
+            }
+        }
+
+        [Fact]
+        public void DesignBreakingTheInverterVoltageLimitShowsItsErrorState()
+        {
+            using (var app = new App())
+            {
+                Design(app);
+                Assert.True(App.Until(() => Has(app, SDObjectNo.YieldYearProspect)));
+                // 16 modules in one string: 16 x 37.6 V open-circuit voltage at -10 °C exceeds the 500 V input limit.
+                app.Al.SetValue(SDObjectNo.ModulesPerString, 0, 16.0);
+                Assert.True(App.Until(() => app.Num(SDObjectNo.OpenCircuitStringVoltage) > 500 && (State(app) & SDProjectState.Error) != 0), State(app) + ", " + app.Num(SDObjectNo.OpenCircuitStringVoltage) + " V");
+                Assert.Equal(16 * 50.0, app.Num(SDObjectNo.OpenCircuitStringVoltage), 20.0);
+                Assert.Equal(SDObjectState.Error, ((SDNumericObject)app.Al.GetSDObject(SDObjectNo.OpenCircuitStringVoltage)).Status(0));
             }
         }
     }

@@ -229,7 +229,7 @@ namespace LanbeTor.Tests.Managers
             }
         }
 
-        [Fact(Skip = "user store: XMLModuleAdapter does not read back a module inserted in the same session (module list of the user manufacturer stays empty)")]
+        [Fact]
         public void SavedUserModuleShowsUpInTheUserList()
         {
             using (var app = new App())

@@ -1,3 +1,4 @@
+using System.Linq;
 using RENMENO.SDesign.Data.Settings;
 
 namespace RENMENO.SDesign.Data.ObjectList
@@ -22,8 +23,15 @@ namespace RENMENO.SDesign.Data.ObjectList
             IsValid = true;
         }
 
-        public SDStringObject(string[] itemKeys, string transDescription, ITranslate translator)
-            : this(SDObjectNo.Unknown, itemKeys, transDescription, translator) { }
+        /// <summary>
+        /// Unnumbered row of a table: the first key is its description, the others its items.
+        /// </summary>
+        public SDStringObject(string[] itemKeys, string transInfo, ITranslate translator)
+            : base(SDObjectNo.Unknown, itemKeys.Length - 1, itemKeys[0], transInfo, translator)
+        {
+            Items = itemKeys.Skip(1).ToArray();
+            IsValid = true;
+        }
 
         /// <summary>
         /// Unnumbered row of a table, one item.

@@ -46,6 +46,7 @@ namespace RENMENO.SDesign.Data.ObjectList
         {
             _keyNoItem = keyNoItem;
             _keyStartItem = keyStartItem;
+            if (keyNoItem != null) Items = new[] { new SDListStringTableItem() { ID = 0, Text = translator.GetString(keyNoItem) } };
         }
 
         public override void SetValue(SDListStringTableItem[] value)

@@ -531,7 +531,7 @@ namespace RENMENO.SDesign.System
             // These four are also the rows of tableForResultTable_19 and are registered on their
             // own in the top-level array.
             var projStateIBN = new SDBoolObject(SDObjectNo.ProjektstatusIBN, 1, "ispvModuleCount", "isPvModuleCountInfo", tr);
-      var inverterCount = new SDNumericObject(SDObjectNo.InverterCount, 1, 0, "rdbPVModuleText", string.Empty, tr, SDUnit.None);
+      var inverterCount = new SDNumericObject(SDObjectNo.GUImoduleNumber, 1, 0, "rdbPVModuleText", string.Empty, tr, SDUnit.None);
       var powerWpSTC = new SDNumericObject(SDObjectNo.OptimizeWpModule, 1, 6, "rdbPVLeistungText", null, tr, SDUnit.None);
       var projectPeakPowerUnit = new SDEnumObject(SDObjectNo.PeakPowerUnit, 1, "PeakPowerUnit", "PeakPowerUnit", tr, typeof(SDPeakPowerUnit));
 

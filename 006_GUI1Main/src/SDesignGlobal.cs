@@ -319,7 +319,7 @@ namespace GUI1Main
         /// <summary>
         /// DER Pfad mit dem Bildern
         /// </summary>
-        public static string SdImagePath = Application.StartupPath + @"\images\";
+        public static string SdImagePath = System.IO.Path.Combine(Application.StartupPath, "images") + System.IO.Path.DirectorySeparatorChar;
         // Benutzer-Ordner
         public static string OldUserDir = "user";
 

@@ -177,7 +177,7 @@ namespace GUI1Main
             {
                 try
                 {
-                    _imgPrint[i] = Image.FromFile(_imagePath + @"\dr" + i);
+                    _imgPrint[i] = Image.FromFile(_imagePath + "dr" + i);
                 }
                 catch
                 {

@@ -835,6 +835,7 @@ namespace GUI1Main.Panel
                 // whole life of the image.
                 System.IO.MemoryStream strm = new System.IO.MemoryStream();
                 theGif.Save(strm, System.Drawing.Imaging.ImageFormat.Bmp);
+                strm.Position = 0;
                 img = Image.FromStream(strm);
             }
             catch (Exception)

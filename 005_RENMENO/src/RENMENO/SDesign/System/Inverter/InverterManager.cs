@@ -39,7 +39,7 @@ namespace RENMENO.SDesign.System.Inverter
         /// </summary>
         public string[] GetDBVersion()
         {
-            string[] versionstring = new string[3];
+            string[] versionstring = new string[2];
             versionstring[0] = _inverterAdpater.GetSourceInfoValue("inv");
             versionstring[1] = _inverterAdpater.GetSourceInfoValue("grid");
             return versionstring;

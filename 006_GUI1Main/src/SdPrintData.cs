@@ -185,8 +185,7 @@ namespace GUI1Main
                 }
                 else
                 {
-                    SDStringTable standortUser = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.LocationUser);
-                    return standortUser[0].Text;
+                    return _sdAccessLayer.ValueToString(SDObjectNo.LocationUser, 0);
                 }
             }
         }

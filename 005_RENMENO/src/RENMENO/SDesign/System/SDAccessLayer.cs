@@ -1032,7 +1032,6 @@ namespace RENMENO.SDesign.System
       wR004, 
       wR005, 
       new SDNumericObject(SDObjectNo.ehlKatBttn, 1, 0, "btnKatText", "btnKatTooltip", tr, SDUnit.None), 
-      new SDNumericObject(SDObjectNo.ehlInverterCount, 1, 0, "CheckList2Text", "CheckList2Tooltip", tr, SDUnit.None), 
       new SDStringTable(SDObjectNo.ehlManufactoryModule, string.Empty, "cmbPVHerstellerTooltip", tr), 
       new SDStringObject(SDObjectNo.ehlProjektLogo, 1, "btnLogoText", "btnLogoTooltip", tr), 
       new SDStringObject(SDObjectNo.ehlRemarkClient, 1, "clientInfo", "clientInfoInfo", tr),
@@ -1119,7 +1118,6 @@ namespace RENMENO.SDesign.System
       wR001,
       wR002,
       wR003,
-      wR004,
       wR006,
       wR007,
       wR008,
@@ -1134,8 +1132,6 @@ namespace RENMENO.SDesign.System
       wR022,
       wR023,
       wR024,
-      wR025,
-      wR026,
       wR010,
       wR011,
       wR012,
@@ -1161,7 +1157,8 @@ namespace RENMENO.SDesign.System
       moduleTextProj,
       inverterTextProj,
       tableProjectInverterModelList,
-      tableProjectInverterHeaderTxtList
+      tableProjectInverterHeaderTxtList,
+      new SDNumericObject(SDObjectNo.GUIminTemperatureCorrection, 1, 0, "lblPVTempMinText", "nudPVTempMinTooltip", tr, SDUnit.DegreeCelsius)
       };
       // Registration happens only after every object is fully built, so the list never holds a
       // partially built object.

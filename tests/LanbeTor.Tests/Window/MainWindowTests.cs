@@ -123,6 +123,22 @@ namespace LanbeTor.Tests.Window
             return shown;
         }
 
+        // Picks the first region, country, location, module and, on the inverter step, inverter.
+        static void DesignSample()
+        {
+            var pv = Field<Control>(_form, "_pvPanel");
+            var inverter = Field<Control>(_form, "_checklisteInverterPanel");
+            if (Field<ComboBox>(inverter, "cmbWRAuswahl").SelectedIndex > 0) return;
+            Select(pv, "cmbPVRegion", 1);
+            Select(pv, "cmbPVLand", 1);
+            Select(pv, "cmbPVStadt", 1);
+            Select(pv, "cmbPVHersteller", 1);
+            Select(pv, "cmbPVModulTyp", 1);
+            Call(_form, "BtnWrPanelClick");
+            Assert.True(inverter.Visible, "inverter step");
+            Select(inverter, "cmbWRAuswahl", 1);
+        }
+
         [Fact]
         public void StepsShow()
         {
@@ -134,16 +150,8 @@ namespace LanbeTor.Tests.Window
                 var result = Field<Control>(_form, "_ergebnisResultPanel");
                 Assert.True(pv.Visible);
 
-                Select(pv, "cmbPVRegion", 1);
-                Select(pv, "cmbPVLand", 1);
-                Select(pv, "cmbPVStadt", 1);
-                Select(pv, "cmbPVHersteller", 1);
-                Select(pv, "cmbPVModulTyp", 1);
-
-                Call(_form, "BtnWrPanelClick");
-                Assert.True(inverter.Visible, "inverter step");
+                DesignSample();
                 Assert.False(pv.Visible);
-                Select(inverter, "cmbWRAuswahl", 1);
                 Assert.True(((InverterPanel)inverter).panel1.Visible, "checklist");
 
                 Call(inverter, "LblWrMultiClick");
@@ -163,6 +171,15 @@ namespace LanbeTor.Tests.Window
 
                 Call(_form, "BtnPvPanelClick");
                 Assert.True(pv.Visible);
+
+                // The language menu lists the satellite folders beside the program.
+                typeof(FormMain).GetField("_sdApplicationPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_form, AppDomain.CurrentDomain.BaseDirectory);
+                MenuItem languages = Field<MenuItem>(_form, "mnuSprache");
+                Call(_form, "MnuSprachePopup", languages);
+                Assert.True(languages.MenuItems.Count > 0, "languages");
+                Call(_form, "MnuLanguageClick", languages.MenuItems[0]);
+                Assert.Equal(_tr.GetString("MenueText0"), _form.Menu.MenuItems[0].Text);
+                Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
             });
         }
 
@@ -175,7 +192,10 @@ namespace LanbeTor.Tests.Window
                 OpenModal(() => Call(_form, "MnuInfoClick"));
                 OpenModal(() => Call(_form, "MnuLayoutClick"));
                 OpenModal(() => new frmPrintAssistant(_tr).ShowDialog());
-                OpenModal(() => new DataSheetDialog(_tr).ShowDialog());
+                DesignSample();
+                var system = Field<Control>(_form, "_systemPanel");
+                OpenModal(() => Call(system, "BtnInverterClick"));
+                OpenModal(() => Call(system, "BtnModuleAClick"));
 
                 Call(_form, "ShowHelpDialog");
                 Form help = Field<Form>(_form, "_helpDialog");

@@ -86,7 +86,6 @@ namespace LanbeTor.Tests.Window
             Application.DoEvents();
         }
 
-
         static void Select(object panel, string combo, int index)
         {
             ComboBox box = Field<ComboBox>(panel, combo);
@@ -202,6 +201,7 @@ namespace LanbeTor.Tests.Window
                 Assert.True(help.Visible && help.Controls.Count > 0);
                 help.Close();
                 Application.DoEvents();
+                Assert.False(help.Visible || help.IsDisposed, "help dialog is only hidden");
             });
         }
     }

@@ -65,7 +65,7 @@ namespace LanbeTor.Tests.DataSource
         [Fact]
         public void DataVersions()
         {
-            Assert.Equal(new[] { "Wechselrichter: 1.0", "Netze: 1.0", null }, _man.GetDBVersion());
+            Assert.Equal(new[] { "Wechselrichter: 1.0", "Netze: 1.0" }, _man.GetDBVersion());
         }
     }
 

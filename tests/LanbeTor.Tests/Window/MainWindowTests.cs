@@ -152,6 +152,7 @@ namespace LanbeTor.Tests.Window
                 DesignSample();
                 Assert.False(pv.Visible);
                 Assert.True(((InverterPanel)inverter).panel1.Visible, "checklist");
+                Assert.NotNull(Field<PictureBox>(Field<Control>(inverter, "_inverterInfoBox"), "pcbInverterInfo").Image);
 
                 Call(inverter, "LblWrMultiClick");
                 Assert.True(Field<Control>(inverter, "_multiStringPanel").Visible, "multi-string tab");

@@ -578,10 +578,10 @@ namespace GUI1Main
 				{
 					text = currentUICulture.Name;
 				}
-				filename = this._sdApplicationPath + "\\" + SDesignGlobal.StrHandbuchPfad + "\\" + text + "\\" + SDesignGlobal.StrHandbuchFile;
+				filename = Path.Combine(this._sdApplicationPath, SDesignGlobal.StrHandbuchPfad, text, SDesignGlobal.StrHandbuchFile);
 				if (!File.Exists(filename))
 				{
-					filename = this._sdApplicationPath + "\\" + SDesignGlobal.StrHandbuchPfad + "\\" + SDesignGlobal.StrHandbuchFile;
+					filename = Path.Combine(this._sdApplicationPath, SDesignGlobal.StrHandbuchPfad, SDesignGlobal.StrHandbuchFile);
 					if (!File.Exists(filename))
 					{
 						SDStringObject messages = (SDStringObject)this._sdAccessLayer.GetSDObject(FormMain.ObjMessageTexts);
@@ -725,6 +725,8 @@ namespace GUI1Main
 		{
 			DirectoryInfo directoryInfo = new DirectoryInfo(this._sdApplicationPath);
 			DirectoryInfo[] directories = directoryInfo.GetDirectories();
+			// Listed by name, as Windows gives them; Mono on Linux gives them in no set order.
+			Array.Sort(directories, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 			this.mnuSprache.MenuItems.Clear();
 			this._menuLanguage.Clear();
 			DirectoryInfo[] array = directories;

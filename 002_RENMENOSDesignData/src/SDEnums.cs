@@ -131,8 +131,8 @@ namespace RENMENO.SDesign.Data
         ProjectNeedsUpdate = State1, P_PlanningEasy = State1Upper, ProjectCompleted = State1Lower, PV_PlantDesigned = State2,
         SP_SystemParti = State3, BACKUP_PowerSupply = State4, GRID_GridConnection = State5, GRID_ConnectionPack = State6,
         RES_RenewableSource = State7, TiP_TechnicalPara = State8, CNF_Single = State9, CNF_DevicesReplaced = State11, DEMO_Cassette = State1Voltage,
-        // Battery states of the help texts; this program never reaches them
-        ButeryAndModuleWithoutSecCombiner = 0x2000, ButeryAndModuleWithSecCombiner = 0x4000
+        // The help texts' names of the two states whose help tables hold a mixed list
+        ButeryAndModuleWithoutSecCombiner = State1Upper, ButeryAndModuleWithSecCombiner = State1Lower
     }
     
 }

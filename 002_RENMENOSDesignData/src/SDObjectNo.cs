@@ -1005,7 +1005,7 @@ namespace RENMENO.SDesign.Data
         ModulesPerStringMulti1 = GUIinclination,
         PvSetupTilt = GUIinclination,
         IsOptimized = GUIisOptimized,
-        NominalPower = GUIisOptimized, // ResultPanel also reads this name as nominal power (CALCPvGeneratorPeakpower)
+        NominalPower = GUIisOptimized,
         PvSetupOrientation = GUIisOptimized,
         Azimuth = GUIazimuth,
         ModulesPerStringMulti0 = GUIazimuth,

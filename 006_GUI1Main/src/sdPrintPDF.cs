@@ -789,7 +789,7 @@ namespace GUI1Main
                 return; //wenn keine Kommentare param wird kein Rechteck gedruckt
             }
             //Rechteck "Kommentare"
-            Image imageBackGround = Image.GetInstance(pfad + "\\dr5");
+            Image imageBackGround = Image.GetInstance(pfad + "dr5");
             imageBackGround.ScalePercent(48f);
             imageBackGround.SetAbsolutePosition(_xsystem[0], _yComments[0]);
             document.Add(imageBackGround);

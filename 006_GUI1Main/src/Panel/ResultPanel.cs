@@ -537,7 +537,7 @@ namespace GUI1Main.Panel
             this.lblPvGeneratorPeakPowerDesc.Name = "lblPvGeneratorPeakPowerDesc";
             this.lblPvGeneratorPeakPowerDesc.Size = new Size(186, 26);
             this.lblPvGeneratorPeakPowerDesc.TabIndex = 13;
-            this.lblPvGeneratorPeakPowerDesc.Tag = SDObjectNo.NominalPower;
+            this.lblPvGeneratorPeakPowerDesc.Tag = SDObjectNo.PvPeakpower;
             this.lblPvGeneratorPeakPowerDesc.Text = "lblPvGeneratorPeakPower";
             this.lblPvGeneratorPeakPowerDesc.TextAlign = ContentAlignment.MiddleLeft;
             // 
@@ -673,7 +673,7 @@ namespace GUI1Main.Panel
                switch (e.ObjectNo)
                 {
                     #region Modulauswahl Box
-                    case SDObjectNo.NominalPower:                 // Nennleistung Solar Generator
+                    case SDObjectNo.PvPeakpower:                 // Nennleistung Solar Generator
                         SDEnumObject sys = (SDEnumObject)_sdAccessLayer.GetSDObject(SDObjectNo.InputMode);
                         // Only in stand-alone input mode is the nominal power converted to
                         // KiloWattPeak3. In every other mode it keeps the object's own unit.
@@ -813,7 +813,7 @@ namespace GUI1Main.Panel
             _sdAccessLayer.RegisterDescriptionHandler(SetNewDescription, SDObjectNo.CollabilityNoteInverter02);
             // Every result label is fed by the same handler, which tells them apart by the object
             // number in the event.
-            _sdAccessLayer.RegisterValueHandler(SetNewValue, SDObjectNo.NominalPower, false, true);
+            _sdAccessLayer.RegisterValueHandler(SetNewValue, SDObjectNo.PvPeakpower, false, true);
             _sdAccessLayer.RegisterValueHandler(SetNewValue, SDObjectNo.TotalModuleCount, false, true);
             _sdAccessLayer.RegisterValueHandler(SetNewValue, SDObjectNo.SolarModuleArea, false, true);
             _sdAccessLayer.RegisterValueHandler(SetNewValue, SDObjectNo.InverterCount, false, true);

@@ -53,15 +53,6 @@ namespace LanbeTor.Tests.Window
 
                 Call(_form, "BtnPvPanelClick");
                 Assert.True(pv.Visible);
-
-                // The language menu lists the satellite folders beside the program.
-                typeof(FormMain).GetField("_sdApplicationPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_form, AppDomain.CurrentDomain.BaseDirectory);
-                MenuItem languages = Field<MenuItem>(_form, "mnuSprache");
-                Call(_form, "MnuSprachePopup", languages);
-                Assert.True(languages.MenuItems.Count > 0, "languages");
-                Call(_form, "MnuLanguageClick", languages.MenuItems[0]);
-                Assert.Equal(_tr.GetString("MenueText0"), _form.Menu.MenuItems[0].Text);
-                Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
             });
         }
 

@@ -127,7 +127,11 @@ namespace LanbeTor.Tests.Window
         {
             var pv = Field<Control>(_form, "_pvPanel");
             var inverter = Field<Control>(_form, "_checklisteInverterPanel");
-            if (Field<ComboBox>(inverter, "cmbWRAuswahl").SelectedIndex > 0) return;
+            if (Field<ComboBox>(inverter, "cmbWRAuswahl").SelectedIndex > 0)
+            {
+                Call(_form, "BtnWrPanelClick");
+                return;
+            }
             Select(pv, "cmbPVRegion", 1);
             Select(pv, "cmbPVLand", 1);
             Select(pv, "cmbPVStadt", 1);

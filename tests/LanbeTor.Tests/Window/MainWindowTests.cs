@@ -1,15 +1,7 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
-using System.Reflection;
-using System.Resources;
-using System.Threading;
 using System.Windows.Forms;
 using GUI1Main;
 using GUI1Main.Panel;
-using RENMENO.SDesign.Data.ObjectList;
-using RENMENO.SDesign.Data.Settings;
-using RENMENO.SDesign.System;
 using Xunit;
 using static LanbeTor.Tests.Window.WindowHarness;
 

@@ -237,9 +237,13 @@ namespace GUI1Main
 
         public static void SetVisible(Control c, bool b)
         {
-            if (c.InvokeRequired)
+            // Unlike .NET, Mono asks no parent for InvokeRequired and runs Invoke on the calling thread
+            // while the control has no handle: showing it from a worker would create it there.
+            Control owner = c;
+            while (!owner.IsHandleCreated && owner.Parent != null) owner = owner.Parent;
+            if (owner.InvokeRequired)
             {
-                c.Invoke(setVisibleDel, c, b);
+                owner.Invoke(setVisibleDel, c, b);
             }
             else
             {

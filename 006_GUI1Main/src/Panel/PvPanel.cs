@@ -1369,6 +1369,7 @@ namespace GUI1Main.Panel
             lblPVNeigungswinkel.Text = _translator.GetString("lblPVNeigungswinkelText");
             lblPVAnlage.Text = _translator.GetString("lblPVAnlageText");
             lblPVAzimut.Text = _translator.GetString("lblPVAzimutText");
+            lblPVModule.Text = _translator.GetString("lblPVModuleText");
 
             btnModNeu.Text = _translator.GetString("btnModNeuText");
             btnModBearb.Text = _translator.GetString("btnModBearbText");

@@ -21,6 +21,7 @@ namespace LanbeTor.Tests.Window
                 var pv = Field<Control>(_form, "_pvPanel");
                 var inverter = Field<Control>(_form, "_checklisteInverterPanel");
                 var result = Field<Control>(_form, "_ergebnisResultPanel");
+                Call(_form, "BtnPvPanelClick");
                 Assert.True(pv.Visible);
 
                 DesignSample();

@@ -286,7 +286,7 @@ namespace RENMENO.SDesign.System
 
         /// <summary>
         /// Resets every input to new-project defaults when SDInitOn is set to true. Filter result
-        /// objects are left as they are, so filter lists stay filled across a reset.
+        /// objects and the region lists, filled once at start, are left as they are, so these lists stay filled across a reset.
         /// </summary>
         private void InitSd(object sender, SDEventArgs e)
         {
@@ -302,7 +302,9 @@ namespace RENMENO.SDesign.System
                     {
                         if (obj.ObjectNo != SDObjectNo.InverterFilterResults &&
                             obj.ObjectNo != SDObjectNo.WheatherDataFilterResults &&
-                            obj.ObjectNo != SDObjectNo.PvGenCompFilterResults)
+                            obj.ObjectNo != SDObjectNo.PvGenCompFilterResults &&
+                            obj.ObjectNo != SDObjectNo.LocationRegions &&
+                            obj.ObjectNo != SDObjectNo.LocationRegionsProject)
                         {
                             _accessLayer.SetInvalid(obj.ObjectNo);
                         }

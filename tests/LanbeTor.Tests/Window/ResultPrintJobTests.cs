@@ -96,6 +96,9 @@ namespace LanbeTor.Tests.Window
                 }
                 Assert.StartsWith(_accessLayer.ValueToString(SDObjectNo.YieldYearProspect, 0), Text(result, "lblEnergyYieldYearly"));
                 Assert.StartsWith(_accessLayer.ValueToString(SDObjectNo.TotalModuleCount, 0), Text(result, "lblTotalModulNumber"));
+                // The module count is a whole number, the area is in square metres.
+                Assert.Matches("^[0-9]+ $", Text(result, "lblTotalModulNumber"));
+                Assert.EndsWith(" m²", Text(result, "lblPvGeneratorArea"));
                 // The state of the design shows as picture and caption.
                 Label state = Field<Label>(result, "lblErgGrafik");
                 Assert.NotNull(state.Image);

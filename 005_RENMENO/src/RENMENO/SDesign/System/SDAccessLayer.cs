@@ -502,8 +502,8 @@ namespace RENMENO.SDesign.System
       // These wR objects are each reused in several places: the DC and AC part tables, the
       // top-level array, and here. Changing one changes all of them.
       var wR001 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Nennspannung, 1, 2, "CheckList0Text", "CheckList0Tooltip", tr, SDUnit.Watt);
-      var wR002 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_AnzahlMpp, 1, 0, "CheckList6Text", "CheckList6Tooltip", tr, SDUnit.None);
-      var wR003 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Max_DC_Strom, 1, 1, "CheckList1Text", "CheckList1Tooltip", tr, SDUnit.Squaremetre);
+      var wR002 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_AnzahlMpp, 1, 1, "CheckList6Text", "CheckList6Tooltip", tr, SDUnit.Squaremetre);
+      var wR003 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Max_DC_Strom, 1, 0, "CheckList1Text", "CheckList1Tooltip", tr, SDUnit.None);
       var wR004 = new SDNumericObject(SDObjectNo.ehlInverterCount, 1, 0, "CheckList2Text", "CheckList2Tooltip", tr, SDUnit.None);
       var wR005 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Max_DC_Leistung, 1, 2, "CheckList20Text", "CheckList20Tooltip", tr, SDUnit.None);
       var wR006 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Max_DC_Spannung, 1, 2, "CheckList3Text", "CheckList3Tooltip", tr, SDUnit.WattPeak);

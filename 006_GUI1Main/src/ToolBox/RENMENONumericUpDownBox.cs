@@ -7,5 +7,13 @@ namespace RENMENO_ToolBox
     /// </summary>
     public class RENMENONumericUpDownBox : NumericUpDown
     {
+        /// <summary>
+        /// Mono draws no text in a right-aligned up-down box, so the number stays on the left.
+        /// </summary>
+        public new HorizontalAlignment TextAlign
+        {
+            get { return HorizontalAlignment.Left; }
+            set { }
+        }
     }
 }

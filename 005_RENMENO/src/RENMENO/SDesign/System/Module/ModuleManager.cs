@@ -241,10 +241,13 @@ namespace RENMENO.SDesign.System.Module
 
         /// <summary>
         /// Saves the user's module: a user module is updated, any other is inserted as a new user
-        /// module. New IDs come back through data.
+        /// module. New IDs come back through data. A record without a name (the entry panel's
+        /// delete sends only the ID) deletes the user module.
         /// </summary>
         public bool UpdateUserModule(ref ModuleData data)
         {
+            if (string.IsNullOrEmpty(data.ModuleName))
+                return _moduleAdapter.DeleteModuleData(data);
             if (data.ModuleId >= GLOBAL.FIRSTUSERDATAID)
                 return _moduleAdapter.UpdateModuleData(ref data);
 

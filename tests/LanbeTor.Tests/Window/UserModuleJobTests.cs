@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GUI1Main.Panel;
+using RENMENO.SDesign.Data;
+using RENMENO.SDesign.Data.ObjectList;
+using Xunit;
+using static LanbeTor.Tests.Window.WindowHarness;
+
+namespace LanbeTor.Tests.Window
+{
+    /// <summary>
+    /// The user module jobs of the PV step (new, edit, delete, back) and the entry checks of the
+    /// module entry panel, driven through its controls and handlers.
+    /// </summary>
+    public class UserModuleJobTests
+    {
+        static Control Pv => Field<Control>(_form, "_pvPanel");
+        static ModulEntryPanel Entry => Field<ModulEntryPanel>(Pv, "_modulEntryPanel");
+        static T Ctl<T>(string name) => Field<T>(Entry, name);
+        static ComboBox PvCombo(string name) => Field<ComboBox>(Pv, name);
+
+        static readonly List<string> Unexpected = new List<string>();
+        static bool _answerNo;
+
+        // Runs the test on the UI thread; a modal dialog that shows is answered No when that is
+        // asked for, else noted and closed.
+        static void Run(Action test)
+        {
+            OnUiThread(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                    if (f == null || f.Tag != null) return;
+                    f.Tag = f;
+                    if (_answerNo) { f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.No)); return; }
+                    Unexpected.Add(f.Text + ": " + string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                    f.BeginInvoke((Action)f.Close);
+                };
+                Unexpected.Clear();
+                timer.Start();
+                try { test(); }
+                finally { timer.Stop(); _answerNo = false; }
+                Assert.Empty(Unexpected);
+            });
+        }
+
+        // New project; the unsaved-changes question is answered with No.
+        static void Fresh()
+        {
+            _answerNo = true;
+            Call(_form, "MnuProjektNeuClick");
+            _answerNo = false;
+            Settle();
+        }
+
+        static void Settle()
+        {
+            for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        static void Click(object panel, string button) => Call(panel, "Btn" + button.Substring(3) + "Click", Field<Button>(panel, button));
+
+        static void Num(string name, decimal value)
+        {
+            Ctl<NumericUpDown>(name).Value = value;
+            Application.DoEvents();
+        }
+
+        // Opens the entry panel for a new module and fills the mandatory fields.
+        static void FillNew(string type)
+        {
+            Click(Pv, "btnModNeu");
+            Assert.True(Entry.Visible, "entry panel");
+            Assert.False(Ctl<Button>("btnModLoeschen").Visible);
+            Ctl<ComboBox>("cmbModHersteller").SelectedIndex = 1;
+            Ctl<TextBox>("tbModTyp").Text = type;
+            Num("nudModPeakleistungStabil", 250);
+            Num("nudModMPPSpg", 30);
+            Num("nudModMPPStrom", 8);
+            Num("nudModLeerlaufspg", 37);
+            Num("nudModKurzschlussstrom", 8.5m);
+            Num("nudModZulSystemSpg", 1000);
+            Num("nudModTKLeerC", -0.3m);
+            Num("nudModLaenge", 1650);
+            Num("nudModBreite", 990);
+        }
+
+        static string[] Items(ComboBox box) => box.Items.Cast<object>().Select(x => x.ToString()).ToArray();
+
+        // A new user module of the first manufacturer, saved and chosen in the PV step.
+        static string SaveNew()
+        {
+            Fresh();
+            string type = "New-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            FillNew(type);
+            string maker = Ctl<ComboBox>("cmbModHersteller").Text;
+            Click(Entry, "btnModAendern");
+            Settle();
+            Assert.False(Entry.Visible, "back in the PV step");
+            Assert.Equal(maker + " (User)", PvCombo("cmbPVHersteller").Text);
+            Assert.Equal(type, PvCombo("cmbPVModulTyp").Text);
+            return type;
+        }
+
+        [Fact]
+        public void NewModuleIsSavedAndShownInThePvStep()
+        {
+            Run(() =>
+            {
+                string type = SaveNew();
+                Assert.Contains(type, Items(PvCombo("cmbPVModulTyp")));
+                Assert.True(Listed(type));
+
+                // A manufacturer typed in that is not in the list is added as a user manufacturer.
+                string maker = "Maker-" + type;
+                FillNew(type + "m");
+                Assert.Equal(15.3m, Ctl<NumericUpDown>("nudModWirkSTC").Value);
+                // Typing into the box leaves no item selected.
+                Ctl<ComboBox>("cmbModHersteller").SelectedIndex = -1;
+                Ctl<ComboBox>("cmbModHersteller").Text = maker;
+                Click(Entry, "btnModAendern");
+                Settle();
+                Assert.False(Entry.Visible, "saved");
+                Assert.Equal(maker + " (User)", PvCombo("cmbPVHersteller").Text);
+                Assert.Equal(new[] { "Select module", type + "m" }, Items(PvCombo("cmbPVModulTyp")));
+                Click(Pv, "btnModBearb");
+                Assert.Equal(maker + " (User)", Ctl<ComboBox>("cmbModHersteller").Text);
+                Assert.Equal(type + "m", Ctl<TextBox>("tbModTyp").Text);
+                Click(Entry, "btnModZurueck");
+            });
+        }
+
+        [Fact]
+        public void EditChangesTheModuleAndBackLeavesItUnchanged()
+        {
+            Run(() =>
+            {
+                string type = SaveNew();
+                foreach (string combo in new[] { "cmbPVRegion", "cmbPVLand", "cmbPVStadt" })
+                    Select(Pv, combo, 1);
+                Settle();
+                Assert.True(Field<Button>(Pv, "btnModBearb").Visible, "edit offered for a user module");
+                Click(Pv, "btnModBearb");
+                Assert.True(Entry.Visible);
+                // The later steps are closed while a module is entered.
+                Call(_form, "BtnWrPanelClick");
+                Assert.True(Pv.Visible && Entry.Visible, "inverter step refused");
+                Assert.Equal(type, Ctl<TextBox>("tbModTyp").Text);
+                Assert.Equal(250m, Ctl<NumericUpDown>("nudModPeakleistungStabil").Value);
+                Assert.Equal(-0.3m, Ctl<NumericUpDown>("nudModTKLeerC").Value);
+                Assert.True(Ctl<Button>("btnModLoeschen").Visible, "delete offered");
+                Num("nudModPeakleistungStabil", 260);
+                Ctl<TextBox>("tbModTyp").Text = type + "b";
+                Ctl<CheckBox>("chbRsk").Checked = true;
+                Ctl<RadioButton>("rdbModErdungNeg").Checked = true;
+                Click(Entry, "btnModAendern");
+                Settle();
+                Assert.False(Entry.Visible);
+                Assert.Equal(type + "b", PvCombo("cmbPVModulTyp").Text);
+                Assert.DoesNotContain(type, Items(PvCombo("cmbPVModulTyp")));
+
+                Click(Pv, "btnModBearb");
+                Assert.Equal(type + "b", Ctl<TextBox>("tbModTyp").Text);
+                Assert.Equal(260m, Ctl<NumericUpDown>("nudModPeakleistungStabil").Value);
+                Assert.True(Ctl<CheckBox>("chbRsk").Checked && Ctl<RadioButton>("rdbModErdungNeg").Checked && Ctl<RadioButton>("rdbModErdungNeg").Visible, "RSK, negative grounding");
+                Num("nudModPeakleistungStabil", 270);
+                Click(Entry, "btnModZurueck");
+                Settle();
+                Assert.False(Entry.Visible);
+                Click(Pv, "btnModBearb");
+                Assert.Equal(260m, Ctl<NumericUpDown>("nudModPeakleistungStabil").Value);
+                Click(Entry, "btnModZurueck");
+                // The design goes on with the user module.
+                Call(_form, "BtnWrPanelClick");
+                Assert.True(Field<Control>(_form, "_checklisteInverterPanel").Visible, "inverter step");
+                Call(_form, "BtnPvPanelClick");
+            });
+        }
+
+        [Fact]
+        public void DeleteTakesTheModuleOffTheList()
+        {
+            Run(() =>
+            {
+                string type = SaveNew();
+                string[] makers = Items(PvCombo("cmbPVHersteller"));
+                string[] modules = Items(PvCombo("cmbPVModulTyp"));
+                int maker = PvCombo("cmbPVHersteller").SelectedIndex;
+                Click(Pv, "btnModBearb");
+                Click(Entry, "btnModLoeschen");
+                Settle();
+                Assert.False(Entry.Visible);
+                Assert.DoesNotContain(type, Items(PvCombo("cmbPVModulTyp")));
+                Assert.Equal(makers, Items(PvCombo("cmbPVHersteller")));
+                Select(Pv, "cmbPVHersteller", maker);
+                Settle();
+                Assert.Equal(modules.Where(m => m != type), Items(PvCombo("cmbPVModulTyp")));
+            });
+        }
+
+        // Whether the module list of any user manufacturer in the PV step holds the module.
+        static bool Listed(string type)
+        {
+            string[] makers = Items(PvCombo("cmbPVHersteller"));
+            for (int i = 0; i < makers.Length; i++)
+            {
+                if (!makers[i].EndsWith(" (User)")) continue;
+                Select(Pv, "cmbPVHersteller", i);
+                Settle();
+                if (Items(PvCombo("cmbPVModulTyp")).Contains(type)) return true;
+            }
+            return false;
+        }
+
+        static string Hint(int item) => ((SDStringObject)_accessLayer.GetSDObject((SDObjectNo)2002)).TranslateItem(item) + "\n";
+
+        [Fact]
+        public void MissingFieldsAndImplausibleValuesAreRefusedAndBackSavesNothing()
+        {
+            Run(() =>
+            {
+                Fresh();
+                string type = "Bad-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                Click(Pv, "btnModNeu");
+                Label hint = Ctl<Label>("lblModHinweis");
+                Assert.False(hint.Visible);
+
+                Click(Entry, "btnModAendern");
+                Assert.True(Entry.Visible, "not saved without the mandatory fields");
+                Assert.True(hint.Visible);
+                Assert.Equal(Hint(10), hint.Text);
+                Color red = Color.FromArgb(255, 100, 100);
+                foreach (string field in new[] { "cmbModHersteller", "tbModTyp", "nudModPeakleistungStabil", "nudModMPPSpg", "nudModLaenge", "nudModTKLeerC", "nudModTKLeermV" })
+                    Assert.Equal(red, Ctl<Control>(field).BackColor);
+
+                FillNew(type);
+                Num("nudModMPPSpg", 40);
+                Click(Entry, "btnModAendern");
+                Assert.True(Entry.Visible, "MPP voltage above the open-circuit voltage refused");
+                Assert.Equal(Hint(17), hint.Text);
+                Assert.Equal(Color.FromArgb(255, 255, 100), Ctl<Control>("nudModLeerlaufspg").BackColor);
+                Assert.Equal(SystemColors.Window, Ctl<Control>("tbModTyp").BackColor);
+
+                Num("nudModMPPSpg", 30);
+                Num("nudModMPPStrom", 9);
+                Click(Entry, "btnModAendern");
+                Assert.True(Entry.Visible, "MPP current above the short-circuit current refused");
+                Assert.Equal(Color.FromArgb(255, 255, 100), Ctl<Control>("nudModKurzschlussstrom").BackColor);
+
+                Click(Entry, "btnModZurueck");
+                Settle();
+                Assert.False(Entry.Visible);
+                Assert.True(Field<Control>(Pv, "panelPvMain").Visible);
+                Assert.False(Listed(type));
+            });
+        }
+    }
+}

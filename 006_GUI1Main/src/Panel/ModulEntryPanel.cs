@@ -396,7 +396,8 @@ namespace GUI1Main.Panel
 				cmbModZellTechn.BackColor = color;
 				result = 1;
 			}
-			if (cmbModHersteller.SelectedIndex == 0)
+			// Mono keeps the item selected while a name is typed over it; the typed text counts.
+			if (cmbModHersteller.SelectedIndex == 0 && cmbModHersteller.Text == cmbModHersteller.SelectedItem.ToString())
 			{
 				cmbModHersteller.BackColor = color;
 				result = 1;
@@ -826,7 +827,7 @@ namespace GUI1Main.Panel
 			moduleData.ModuleName = tbModTyp.Text;
 			// The manufacturer combo accepts free text. With no item selected, the ID is looked up
 			// by the typed text.
-			if (cmbModHersteller.SelectedItem != null)
+			if (cmbModHersteller.SelectedItem != null && cmbModHersteller.Text == cmbModHersteller.SelectedItem.ToString())
 			{
 				moduleData.ManufacturerID = ((SDListStringTableItem)cmbModHersteller.SelectedItem).ID;
 				moduleData.ManufacturerName = ((SDListStringTableItem)cmbModHersteller.SelectedItem).Text;

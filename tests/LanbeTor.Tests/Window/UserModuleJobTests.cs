@@ -125,8 +125,8 @@ namespace LanbeTor.Tests.Window
                 string maker = "Maker-" + type;
                 FillNew(type + "m");
                 Assert.Equal(15.3m, Ctl<NumericUpDown>("nudModWirkSTC").Value);
-                // Typing into the box leaves no item selected.
-                Ctl<ComboBox>("cmbModHersteller").SelectedIndex = -1;
+                // Typed into the box over "Select manufacturer" (Mono keeps that item selected).
+                Ctl<ComboBox>("cmbModHersteller").SelectedIndex = 0;
                 Ctl<ComboBox>("cmbModHersteller").Text = maker;
                 Click(Entry, "btnModAendern");
                 Settle();

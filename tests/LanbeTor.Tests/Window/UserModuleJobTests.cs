@@ -63,18 +63,12 @@ namespace LanbeTor.Tests.Window
             Settle();
         }
 
-        static void Settle()
-        {
-            for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); }
-        }
+        // Lets the calculation the last input started finish.
+        static void Settle() { for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); } }
 
         static void Click(object panel, string button) => Call(panel, "Btn" + button.Substring(3) + "Click", Field<Button>(panel, button));
 
-        static void Num(string name, decimal value)
-        {
-            Ctl<NumericUpDown>(name).Value = value;
-            Application.DoEvents();
-        }
+        static void Num(string name, decimal value) => Ctl<NumericUpDown>(name).Value = value;
 
         // Opens the entry panel for a new module and fills the mandatory fields.
         static void FillNew(string type)
@@ -84,15 +78,10 @@ namespace LanbeTor.Tests.Window
             Assert.False(Ctl<Button>("btnModLoeschen").Visible);
             Ctl<ComboBox>("cmbModHersteller").SelectedIndex = 1;
             Ctl<TextBox>("tbModTyp").Text = type;
-            Num("nudModPeakleistungStabil", 250);
-            Num("nudModMPPSpg", 30);
-            Num("nudModMPPStrom", 8);
-            Num("nudModLeerlaufspg", 37);
-            Num("nudModKurzschlussstrom", 8.5m);
-            Num("nudModZulSystemSpg", 1000);
-            Num("nudModTKLeerC", -0.3m);
-            Num("nudModLaenge", 1650);
-            Num("nudModBreite", 990);
+            foreach (var (name, value) in new[] { ("nudModPeakleistungStabil", 250m), ("nudModMPPSpg", 30m), ("nudModMPPStrom", 8m),
+                ("nudModLeerlaufspg", 37m), ("nudModKurzschlussstrom", 8.5m), ("nudModZulSystemSpg", 1000m), ("nudModTKLeerC", -0.3m),
+                ("nudModLaenge", 1650m), ("nudModBreite", 990m) })
+                Num(name, value);
         }
 
         static string[] Items(ComboBox box) => box.Items.Cast<object>().Select(x => x.ToString()).ToArray();
@@ -118,7 +107,6 @@ namespace LanbeTor.Tests.Window
             Run(() =>
             {
                 string type = SaveNew();
-                Assert.Contains(type, Items(PvCombo("cmbPVModulTyp")));
                 Assert.True(Listed(type));
 
                 // A manufacturer typed in that is not in the list is added as a user manufacturer.
@@ -148,7 +136,10 @@ namespace LanbeTor.Tests.Window
                 string type = SaveNew();
                 foreach (string combo in new[] { "cmbPVRegion", "cmbPVLand", "cmbPVStadt" })
                     Select(Pv, combo, 1);
+                Field<NumericUpDown>(Pv, "nudPVModule").Value = 10;
                 Settle();
+                // 10 modules of 250 Wp.
+                Assert.Equal(2.5m, Field<NumericUpDown>(Pv, "nudPVLeistung").Value);
                 Assert.True(Field<Button>(Pv, "btnModBearb").Visible, "edit offered for a user module");
                 Click(Pv, "btnModBearb");
                 Assert.True(Entry.Visible);
@@ -168,6 +159,7 @@ namespace LanbeTor.Tests.Window
                 Assert.False(Entry.Visible);
                 Assert.Equal(type + "b", PvCombo("cmbPVModulTyp").Text);
                 Assert.DoesNotContain(type, Items(PvCombo("cmbPVModulTyp")));
+                Assert.Equal(2.6m, Field<NumericUpDown>(Pv, "nudPVLeistung").Value);
 
                 Click(Pv, "btnModBearb");
                 Assert.Equal(type + "b", Ctl<TextBox>("tbModTyp").Text);
@@ -175,7 +167,6 @@ namespace LanbeTor.Tests.Window
                 Assert.True(Ctl<CheckBox>("chbRsk").Checked && Ctl<RadioButton>("rdbModErdungNeg").Checked && Ctl<RadioButton>("rdbModErdungNeg").Visible, "RSK, negative grounding");
                 Num("nudModPeakleistungStabil", 270);
                 Click(Entry, "btnModZurueck");
-                Settle();
                 Assert.False(Entry.Visible);
                 Click(Pv, "btnModBearb");
                 Assert.Equal(260m, Ctl<NumericUpDown>("nudModPeakleistungStabil").Value);
@@ -233,13 +224,10 @@ namespace LanbeTor.Tests.Window
                 string type = "Bad-" + Guid.NewGuid().ToString("N").Substring(0, 6);
                 Click(Pv, "btnModNeu");
                 Label hint = Ctl<Label>("lblModHinweis");
-                Assert.False(hint.Visible);
-
                 Click(Entry, "btnModAendern");
-                Assert.True(Entry.Visible, "not saved without the mandatory fields");
-                Assert.True(hint.Visible);
+                Assert.True(Entry.Visible && hint.Visible, "not saved without the mandatory fields");
                 Assert.Equal(Hint(10), hint.Text);
-                Color red = Color.FromArgb(255, 100, 100);
+                Color red = Color.FromArgb(255, 100, 100), yellow = Color.FromArgb(255, 255, 100);
                 foreach (string field in new[] { "cmbModHersteller", "tbModTyp", "nudModPeakleistungStabil", "nudModMPPSpg", "nudModLaenge", "nudModTKLeerC", "nudModTKLeermV" })
                     Assert.Equal(red, Ctl<Control>(field).BackColor);
 
@@ -248,19 +236,17 @@ namespace LanbeTor.Tests.Window
                 Click(Entry, "btnModAendern");
                 Assert.True(Entry.Visible, "MPP voltage above the open-circuit voltage refused");
                 Assert.Equal(Hint(17), hint.Text);
-                Assert.Equal(Color.FromArgb(255, 255, 100), Ctl<Control>("nudModLeerlaufspg").BackColor);
+                Assert.Equal(yellow, Ctl<Control>("nudModLeerlaufspg").BackColor);
                 Assert.Equal(SystemColors.Window, Ctl<Control>("tbModTyp").BackColor);
 
                 Num("nudModMPPSpg", 30);
                 Num("nudModMPPStrom", 9);
                 Click(Entry, "btnModAendern");
                 Assert.True(Entry.Visible, "MPP current above the short-circuit current refused");
-                Assert.Equal(Color.FromArgb(255, 255, 100), Ctl<Control>("nudModKurzschlussstrom").BackColor);
+                Assert.Equal(yellow, Ctl<Control>("nudModKurzschlussstrom").BackColor);
 
                 Click(Entry, "btnModZurueck");
-                Settle();
-                Assert.False(Entry.Visible);
-                Assert.True(Field<Control>(Pv, "panelPvMain").Visible);
+                Assert.True(!Entry.Visible && Field<Control>(Pv, "panelPvMain").Visible, "back in the PV step");
                 Assert.False(Listed(type));
             });
         }

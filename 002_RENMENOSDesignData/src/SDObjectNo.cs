@@ -1094,7 +1094,7 @@ namespace RENMENO.SDesign.Data
         InverterDataOutput = DATADataSheetInverter,
         InverterTypeHead = DATADataSheetInverter,
         WI_DataSheet = DATADataSheetInverterSmall,
-        ModuleTypeA = DATADataSheetModuletypA, // MultiStringPanel also fills its module list (DATAmoduleTypeListA) from this name
+        ModuleTypeA = DATADataSheetModuletypA,
         ModuleTypeB = DATADataSheetModuletypB,
         ModuleTypeC = DATADataSheetModuletypC,
         InverterTooltip = DATATooltipInverter,

@@ -6,7 +6,7 @@ namespace GUI1Main
     /// </summary>
     public enum EBasicProjUm
     {
-        UM = 0,
+        UM = 34,
         TRIPOWER,
         REACTIVPOWERSC,
         REACTIVPOWER_STG

@@ -5,6 +5,6 @@ namespace GUI1Main
     /// </summary>
     public enum EOutputSourceWarn
     {
-        IgnoreItemDefaultPhaseRange = 4
+        IgnoreItemDefaultPhaseRange = 38
     }
 }

@@ -768,8 +768,9 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             else
             {
                 // With zero inputs the whole result is replaced. That drops every earlier result
-                // value and the Multi array, and resets both FromCalcLib flags to their default.
-                _ergebnis = new StructErgebnis();
+                // value and the Multi array, and resets both FromCalcLib flags to their default;
+                // the project state becomes "no figure" (-1), as CalcFunction6 gives without inputs.
+                _ergebnis = new StructErgebnis {figureOutputValues = new double[] {-1}};
             }
 
             var num = 0;

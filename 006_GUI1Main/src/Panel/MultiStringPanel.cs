@@ -51,9 +51,9 @@ namespace GUI1Main.Panel
 			ChangeLanguage();
 
             _sdAccessLayer.RegisterValueHandler(FillManufacturer, SDObjectNo.ManufacturerA, false, true);
-            _sdAccessLayer.RegisterValueHandler(FillModuleTypeA, SDObjectNo.ModuleTypeA, false, true);
-            _sdAccessLayer.RegisterValueHandler(FillModuleTypeB, SDObjectNo.ModuleTypeB, false, true);
-            _sdAccessLayer.RegisterValueHandler(FillModuleTypeC, SDObjectNo.ModuleTypeC, false, true);
+            _sdAccessLayer.RegisterValueHandler(FillModuleTypeA, SDObjectNo.ModuleListA, false, true);
+            _sdAccessLayer.RegisterValueHandler(FillModuleTypeB, SDObjectNo.ModuleListB, false, true);
+            _sdAccessLayer.RegisterValueHandler(FillModuleTypeC, SDObjectNo.ModuleListC, false, true);
 
             _sdAccessLayer.RegisterValueHandler(SetCurrentManufacturerA, SDObjectNo.CurrentManufacturerA, false, true);
             _sdAccessLayer.RegisterValueHandler(SetCurrentManufacturerB, SDObjectNo.CurrentManufacturerB, false, true);

@@ -1282,7 +1282,7 @@ namespace GUI1Main.Panel
 		{
 			string factor;
 
-			if (cmbBlindleistung.SelectedIndex == 0) //induktive power
+			if (cmbBlindleistung.SelectedIndex == 1) //capacitive power
 			{
 				_sdAccessLayer.SetValue(SDObjectNo.PowerFactor, 0, (double)numBlindleistung.Value * -1);
 

@@ -985,7 +985,12 @@ namespace RENMENO.SDesign.System
         "FehlerTxt29",
         "FehlerTxt30",
         "FehlerTxt31",
-        "FehlerTxt32"
+        "FehlerTxt32",
+        "FehlerTxt33",
+        "FehlerTxt34",
+        "FehlerTxt35",
+        "FehlerTxt36",
+        "FehlerTxt37"
       }, string.Empty, tr);
       var inverterCountProj = new SDNumericObject(SDObjectNo.InverterCountProject, 1, 0, string.Empty, string.Empty, tr, SDUnit.None);
       var locationTextProj = new SDStringObject(SDObjectNo.LocationDataProjectText, 1, "projectLocation", "projectLocationInfo", tr);

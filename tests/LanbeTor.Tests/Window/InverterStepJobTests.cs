@@ -39,8 +39,7 @@ namespace LanbeTor.Tests.Window
                     Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
                     if (f == null) return;
                     seen.Add(f);
-                    Boxes.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                    Boxes.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     DialogResult r = _reply;
                     f.BeginInvoke((Action)(() => { if (r == DialogResult.None) f.Close(); else f.DialogResult = r; }));
                 };
@@ -54,7 +53,6 @@ namespace LanbeTor.Tests.Window
                     Settle();
                     _reply = DialogResult.None;
                     DesignSample();
-                    Settle();
                     // A new project keeps the last string layout; a new PV size lets the
                     // calculation propose the layout again: one string of 10 modules.
                     var pv = Field<Control>(_form, "_pvPanel");
@@ -62,7 +60,7 @@ namespace LanbeTor.Tests.Window
                     Set(pv, "nudPVModule", 11);
                     Set(pv, "nudPVModule", 10);
                     Assert.True(WaitFor(() => Store(SDObjectNo.ModulesPerString) == 10 && Store(SDObjectNo.ModuleTotalnumber) == 10
-                        && Store(SDObjectNo.SDKabellaengeGS) > 1), "sample design " + Store(SDObjectNo.ModulesPerString) + " " + Store(SDObjectNo.ModuleTotalnumber) + " " + Store(SDObjectNo.SDKabellaengeGS) + " " + Store(SDObjectNo.StringNumber) + " " + Store(SDObjectNo.InverterNumber) + " " + Field<ComboBox>(Field<Control>(_form, "_checklisteInverterPanel"), "cmbWRAuswahl").Text + " " + Text(Field<Control>(_form, "_checklisteInverterPanel"), "lblProjectState"));
+                        && Store(SDObjectNo.SDKabellaengeGS) > 1), "sample design");
                     Settle();
                     Boxes.Clear();
                     test(Field<Control>(_form, "_checklisteInverterPanel"));
@@ -76,8 +74,7 @@ namespace LanbeTor.Tests.Window
         // Pumps the window's messages until the condition holds (bounded).
         static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
-            var watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed.TotalSeconds < seconds) { Application.DoEvents(); Thread.Sleep(50); }
+            for (var watch = Stopwatch.StartNew(); !condition() && watch.Elapsed.TotalSeconds < seconds; Thread.Sleep(50)) Application.DoEvents();
             return condition();
         }
 
@@ -109,25 +106,21 @@ namespace LanbeTor.Tests.Window
                 Assert.Equal(new[] { "Lumen 3000", "Lumen 5000 MS", "Lumen 10000 TL3" }, names());
                 var category = Field<InverterCategorySelectionPanel>(inverter, "_inverterCategorySelectionPanel");
                 CheckBox multi = Field<CheckBox>(category, "chbWRMultistringWR");
-
                 // Cancel keeps the list; OK filters it to the multi-string inverters and starts
                 // again from "no inverter".
                 Call(inverter, "BtnKatClick");
                 Assert.True(category.Visible && !list.Visible, "category panel");
                 multi.Checked = true;
                 Call(category, "BtnAbruchClick");
-                Assert.True(!category.Visible && list.Visible);
-                Assert.Equal(3, names().Length);
+                Assert.True(!category.Visible && list.Visible && names().Length == 3, "cancel");
                 Call(inverter, "BtnKatClick");
                 Assert.False(multi.Checked);
                 multi.Checked = true;
                 Call(category, "BtnOkClick");
                 Assert.True(WaitFor(() => names().Length == 2), string.Join(",", names()));
                 Assert.Equal(new[] { "Lumen 5000 MS", "Lumen 10000 TL3" }, names());
-                Assert.False(category.Visible);
-                Assert.Equal(0, list.SelectedIndex);
+                Assert.True(!category.Visible && list.SelectedIndex == 0, "OK");
                 Assert.Equal(4, (int)Store(SDObjectNo.WI_ListWrTypCategory) & 4);
-
                 // The trafo filters exclude each other.
                 Call(inverter, "BtnKatClick");
                 Field<CheckBox>(category, "chbWRTrafoWR").Checked = true;
@@ -137,11 +130,9 @@ namespace LanbeTor.Tests.Window
                 multi.Checked = false;
                 Call(category, "BtnOkClick");
                 Assert.True(WaitFor(() => names().Length == 3));
-
                 Choose(inverter, "Lumen 3000");
                 Control info = Field<Control>(inverter, "_inverterInfoBox");
-                Assert.True(info.Visible);
-                Assert.True(WaitFor(() => Text(info, "lblInverterInfo").StartsWith("Lumen 3000")), Text(info, "lblInverterInfo"));
+                Assert.True(info.Visible && WaitFor(() => Text(info, "lblInverterInfo").StartsWith("Lumen 3000")), Text(info, "lblInverterInfo"));
                 Assert.Contains("2750", Text(info, "lblInverterInfo"));
                 Assert.NotNull(Field<PictureBox>(info, "pcbInverterInfo").Image);
                 Assert.True(Field<Control>(inverter, "lblWRVerkablg").Enabled, "cabling tab");
@@ -161,19 +152,16 @@ namespace LanbeTor.Tests.Window
                 Assert.Equal(_accessLayer.GetDescription(SDesignGlobal.GetItem((SDProjectState)state).StateObject), Text(inverter, "lblProjectState"));
                 Assert.StartsWith("10", Text(inverter, "lbltotalModNumber"));
                 int openLed = Field<Label>(inverter, "lblLEDStringOpenCircuitVoltage0").ImageIndex;
-
                 // More modules per string: more power on the string and its voltages up.
                 double power = Number(inverter, "lblStringPower0");
                 Set(inverter, "numModulperString0", 11);
-                Assert.True(WaitFor(() => Store(SDObjectNo.ModuleTotalnumber) == 11), "11 modules");
-                Assert.True(WaitFor(() => Text(inverter, "lbltotalModNumber").StartsWith("11")));
+                Assert.True(WaitFor(() => Store(SDObjectNo.ModuleTotalnumber) == 11 && Text(inverter, "lbltotalModNumber").StartsWith("11")), "11 modules");
                 Assert.True(WaitFor(() => Number(inverter, "lblStringPower0") > power), Text(inverter, "lblStringPower0"));
                 Set(inverter, "numStringNumber0", 2);
                 Assert.True(WaitFor(() => Store(SDObjectNo.ModuleTotalnumber) == 22), "2 strings");
                 Set(inverter, "numInverterNumber", 2);
                 Assert.True(WaitFor(() => Text(inverter, "lblInverterMaxDCPower") == "6400.00 W"), Text(inverter, "lblInverterMaxDCPower"));
                 Assert.Equal(2, Store(SDObjectNo.InverterNumber));
-
                 // Too many modules per string: the open-circuit voltage LED and the state turn
                 // red, and the hint says why.
                 Set(inverter, "numInverterNumber", 1);
@@ -184,17 +172,14 @@ namespace LanbeTor.Tests.Window
                 Assert.Equal((int)open.Status(0), Field<Label>(inverter, "lblLEDStringOpenCircuitVoltage0").ImageIndex);
                 Assert.NotEqual(openLed, Field<Label>(inverter, "lblLEDStringOpenCircuitVoltage0").ImageIndex);
                 Assert.True(WaitFor(() => Shown(33)), string.Join("\n", Boxes));
-
                 // No inverter: the checklist empties, turns grey and the result step is locked.
                 Field<ComboBox>(inverter, "cmbWRAuswahl").SelectedIndex = 0;
                 Assert.True(WaitFor(() => color.BackColor == Color.LightGray), color.BackColor.ToString());
                 Assert.Equal(string.Empty, Text(inverter, "lblProjectState"));
-                Assert.False(Field<Control>(inverter, "lbltotalModNumber").Visible);
-                Assert.False(Field<Control>(inverter, "lblWRVerkablg").Enabled);
+                Assert.False(Field<Control>(inverter, "lbltotalModNumber").Visible || Field<Control>(inverter, "lblWRVerkablg").Enabled);
                 Assert.True(Field<Label>(_form, "btnErgPanel").ImageIndex <= 3, "result step locked");
                 Call(_form, "BtnErgPanelClick");
-                Assert.False(Field<Control>(_form, "_ergebnisResultPanel").Visible);
-                Assert.True(inverter.Visible);
+                Assert.True(inverter.Visible && !Field<Control>(_form, "_ergebnisResultPanel").Visible, "stays on the inverter step");
                 Choose(inverter, "Lumen 3000");
                 Assert.True(WaitFor(() => color.BackColor != Color.LightGray), "inverter again");
             });
@@ -217,10 +202,8 @@ namespace LanbeTor.Tests.Window
                     grid.SelectedIndex = -1;
                     grid.Text = typed;
                     Call(inverter, "CmbGridVoltageValueChanged", grid);
-                    Assert.Equal(kept, Store(SDObjectNo.GridVoltage));
-                    Assert.Equal(kept.ToString(), grid.Text);
+                    Assert.Equal((kept, kept.ToString()), ((int)Store(SDObjectNo.GridVoltage), grid.Text));
                 }
-
                 // The power factor replaces the AC power line; its sign follows the combo.
                 NumericUpDown factor = Field<NumericUpDown>(inverter, "numBlindleistung");
                 ComboBox sign = Field<ComboBox>(inverter, "cmbBlindleistung");
@@ -229,17 +212,13 @@ namespace LanbeTor.Tests.Window
                 Assert.Equal(0, sign.SelectedIndex);
                 factor.Value = 0.9m;
                 Assert.True(WaitFor(() => AcPower() == "9000.00"), AcPower());
-                Assert.Equal(0.9, Store(SDObjectNo.PowerFactor));
-                Assert.Equal(0, sign.SelectedIndex);
+                Assert.Equal((0.9, 0), (Store(SDObjectNo.PowerFactor), sign.SelectedIndex));
                 Assert.True(WaitFor(() => Shown(36)), string.Join("\n", Boxes));
                 sign.SelectedIndex = 1;
                 Assert.True(WaitFor(() => Store(SDObjectNo.PowerFactor) == -0.9));
                 factor.Value = 0.85m;
                 Assert.True(WaitFor(() => AcPower() == "8500.00"), AcPower());
-                Assert.Equal(-0.85, Store(SDObjectNo.PowerFactor));
-                Assert.Equal(1, sign.SelectedIndex);
-                Assert.Equal(0.85m, factor.Value);
-
+                Assert.Equal((-0.85, 1, 0.85m), (Store(SDObjectNo.PowerFactor), sign.SelectedIndex, factor.Value));
                 // Another inverter starts again from factor 1 and shows the AC power line.
                 Choose(inverter, "Lumen 3000");
                 Assert.Equal(1, Store(SDObjectNo.PowerFactor));
@@ -273,17 +252,14 @@ namespace LanbeTor.Tests.Window
                 Assert.True(WaitFor(() => Store(SDObjectNo.ModuleTotalnumber) == 24), "10 + 8 + 6 modules");
                 Assert.Equal(new[] { 1d, 1d, 1d, 10d, 8d, 6d }, new[] { 0, 1, 2 }.Select(i => Store(SDObjectNo.StringNumber, i))
                     .Concat(new[] { 0, 1, 2 }.Select(i => Store(SDObjectNo.ModulesPerString, i))));
-
                 // The wide checklist shows all three inputs with the values from the tab.
                 Call(inverter, "LblWrChecklistClick");
                 Call(inverter, "BtnMultiClick");
                 Assert.True(WaitFor(() => Text(inverter, "lblStringPower2") != "0.00 W"), Text(inverter, "lblStringPower2"));
                 Assert.True(Field<Control>(inverter, "lblStringPower2").Visible && Field<Control>(inverter, "lblStringPower1").Visible);
-                Assert.Equal(8, Field<NumericUpDown>(inverter, "numModulperString1").Value);
-                Assert.Equal(6, Field<NumericUpDown>(inverter, "numModulperString2").Value);
+                Assert.Equal((8m, 6m), (Field<NumericUpDown>(inverter, "numModulperString1").Value, Field<NumericUpDown>(inverter, "numModulperString2").Value));
                 Assert.True(Number(inverter, "lblStringPower0") > Number(inverter, "lblStringPower2"));
                 Call(inverter, "BtnMultiClick");
-
                 Choose(inverter, "Lumen 10000 TL3");
                 Call(inverter, "LblWrMultiClick");
                 Assert.Equal(new[] { true, true, false }, boxes.Select(b => b.Visible));
@@ -305,21 +281,18 @@ namespace LanbeTor.Tests.Window
                 Assert.True(WaitFor(() => Number(cable, "lblDCResistance") > 0 && Number(cable, "lblACResistance") > 0), "cable results");
                 decimal dcLength = Field<NumericUpDown>(cable, "nudDCLength").Value, acLength = Field<NumericUpDown>(cable, "nudACLength").Value;
                 double dc = Number(cable, "lblDCResistance"), ac = Number(cable, "lblACResistance");
-
                 Set(cable, "nudDCLength", dcLength + 10);
                 Set(cable, "nudACLength", acLength + 10);
                 Assert.True(WaitFor(() => Number(cable, "lblDCResistance") > dc && Number(cable, "lblACResistance") > ac), "longer cables");
                 dc = Number(cable, "lblDCResistance"); ac = Number(cable, "lblACResistance");
                 Field<ComboBox>(cable, "cmbACCableMaterial").SelectedIndex = 1;
-                Assert.Equal("Al", Text(cable, "cmbACCableMaterial"));
-                Assert.Equal(0.0286m, Field<NumericUpDown>(cable, "nudACSpecResistance").Value);
+                Assert.Equal(("Al", 0.0286m), (Text(cable, "cmbACCableMaterial"), Field<NumericUpDown>(cable, "nudACSpecResistance").Value));
                 Assert.True(WaitFor(() => Number(cable, "lblACResistance") > ac), "aluminium");
                 Set(cable, "nudDCSpecResistance", 0.02m);
                 Assert.True(WaitFor(() => Number(cable, "lblDCResistance") > dc), "resistivity");
                 dc = Number(cable, "lblDCResistance");
                 Field<ComboBox>(cable, "cmbDCCrossSection").SelectedIndex += 1;
                 Assert.True(WaitFor(() => Number(cable, "lblDCResistance") < dc), "cross-section");
-
                 // The switches take the cable losses into the yield.
                 Assert.True(WaitFor(() => _accessLayer.IsValid(SDObjectNo.YieldYearProspect)), "yield");
                 double yield = Store(SDObjectNo.YieldYearProspect);
@@ -331,7 +304,6 @@ namespace LanbeTor.Tests.Window
                 Field<CheckBox>(cable, "chbCalculationDC").Checked = false;
                 Field<CheckBox>(cable, "chbCalculationAC").Checked = false;
                 Assert.True(WaitFor(() => _accessLayer.IsValid(SDObjectNo.YieldYearProspect) && Store(SDObjectNo.YieldYearProspect) > yield), "yield without");
-
                 // The proposal comes back on reset.
                 Field<Button>(cable, "btnVorschlagDC").PerformClick();
                 Field<Button>(cable, "btnVorschlagAC").PerformClick();

@@ -53,8 +53,8 @@ namespace LanbeTor.Tests.Window
                     Settle();
                     _reply = DialogResult.None;
                     DesignSample();
-                    // A new project keeps the last string layout; a new PV size lets the
-                    // calculation propose the layout again: one string of 10 modules.
+                    // PV size by number of modules, set anew (other tests change it): the
+                    // calculation proposes one string of 10 modules.
                     var pv = Field<Control>(_form, "_pvPanel");
                     Field<RadioButton>(pv, "rdbPVModule").Checked = true;
                     Set(pv, "nudPVModule", 11);
@@ -151,6 +151,7 @@ namespace LanbeTor.Tests.Window
                 Assert.True((state & (int)SDProjectState.WrOk) > 0, state.ToString());
                 Assert.Equal(_accessLayer.GetDescription(SDesignGlobal.GetItem((SDProjectState)state).StateObject), Text(inverter, "lblProjectState"));
                 Assert.StartsWith("10", Text(inverter, "lbltotalModNumber"));
+                Assert.Equal(_tr.GetString("CheckList0Text"), Text(inverter, "lblPvPeakpowerDesc"));
                 int openLed = Field<Label>(inverter, "lblLEDStringOpenCircuitVoltage0").ImageIndex;
                 // More modules per string: more power on the string and its voltages up.
                 double power = Number(inverter, "lblStringPower0");

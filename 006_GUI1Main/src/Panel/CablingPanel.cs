@@ -705,7 +705,8 @@ namespace GUI1Main.Panel
         {
             if (!_setToShow)
             {
-                if (cmbDCCrossSection.SelectedItem != null)
+                // Mono keeps the item selected while a number is typed over it; the typed text counts.
+                if (cmbDCCrossSection.SelectedItem != null && cmbDCCrossSection.Text == cmbDCCrossSection.SelectedItem.ToString())
                 {
                     _sdAccessLayer.SetValue(SDObjectNo.SDQueSchnittGS, (int)_activeString, (double)cmbDCCrossSection.SelectedItem);
                     // The default arrays are sized by the last SetDefaultValuesDC, so only compare

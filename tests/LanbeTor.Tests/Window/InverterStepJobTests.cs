@@ -294,6 +294,10 @@ namespace LanbeTor.Tests.Window
                 dc = Number(cable, "lblDCResistance");
                 Field<ComboBox>(cable, "cmbDCCrossSection").SelectedIndex += 1;
                 Assert.True(WaitFor(() => Number(cable, "lblDCResistance") < dc), "cross-section");
+                // A typed cross-section counts when the box is left.
+                Field<ComboBox>(cable, "cmbDCCrossSection").Text = "7";
+                Call(cable, "CmbDcCrossSectionValueChanged");
+                Assert.Equal(7.0, Store(SDObjectNo.SDQueSchnittGS));
                 // The switches take the cable losses into the yield.
                 Assert.True(WaitFor(() => _accessLayer.IsValid(SDObjectNo.YieldYearProspect)), "yield");
                 double yield = Store(SDObjectNo.YieldYearProspect);

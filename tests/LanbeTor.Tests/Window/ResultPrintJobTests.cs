@@ -96,9 +96,12 @@ namespace LanbeTor.Tests.Window
                 }
                 Assert.StartsWith(_accessLayer.ValueToString(SDObjectNo.YieldYearProspect, 0), Text(result, "lblEnergyYieldYearly"));
                 Assert.StartsWith(_accessLayer.ValueToString(SDObjectNo.TotalModuleCount, 0), Text(result, "lblTotalModulNumber"));
-                // The module count is a whole number, the area is in square metres.
+                // Each value carries its own unit: a whole module count, m², kW, kWh and kWh/kWp.
                 Assert.Matches("^[0-9]+ $", Text(result, "lblTotalModulNumber"));
                 Assert.EndsWith(" m²", Text(result, "lblPvGeneratorArea"));
+                Assert.EndsWith(" kW", Text(result, "lblPvGeneratorPeakPower"));
+                Assert.EndsWith(" kWh", Text(result, "lblEnergyYieldYearly"));
+                Assert.EndsWith(" kWh/kWp", Text(result, "lblEnergyYieldSpec"));
                 // The state of the design shows as picture and caption.
                 Label state = Field<Label>(result, "lblErgGrafik");
                 Assert.NotNull(state.Image);

@@ -501,7 +501,7 @@ namespace RENMENO.SDesign.System
                                        };
       // These wR objects are each reused in several places: the DC and AC part tables, the
       // top-level array, and here. Changing one changes all of them.
-      var wR001 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Nennspannung, 1, 2, "CheckList0Text", "CheckList0Tooltip", tr, SDUnit.Watt);
+      var wR001 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Nennspannung, 1, 2, "CheckList0Text", "CheckList0Tooltip", tr, SDUnit.Kilowatt);
       var wR002 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_AnzahlMpp, 1, 1, "CheckList6Text", "CheckList6Tooltip", tr, SDUnit.Squaremetre);
       var wR003 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_Max_DC_Strom, 1, 0, "CheckList1Text", "CheckList1Tooltip", tr, SDUnit.None);
       var wR004 = new SDNumericObject(SDObjectNo.ehlInverterCount, 1, 0, "CheckList2Text", "CheckList2Tooltip", tr, SDUnit.None);
@@ -510,12 +510,12 @@ namespace RENMENO.SDesign.System
       var wR007 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_MinMax_Spannungsbereich, 1, 2, "CheckList4Text", "CheckList4Tooltip", tr, SDUnit.WattPeak);
       var wR008 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeDC_MPP_max, 1, 1, "ErgList6Text", "ErgList6Tooltip", tr, SDUnit.Percent);
       var wR009 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_AnzahlAusgänge, 1, 0, "CheckList7Text", "CheckList7Tooltip", tr, SDUnit.Percent);
-      var wR010 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Ausgangleistung, 1, 0, "ErgList8Text", "ErgList8Tooltip", tr, SDUnit.VoltAmpere);
+      var wR010 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Ausgangleistung, 1, 0, "ErgList8Text", "ErgList8Tooltip", tr, SDUnit.KiloWattHourPerYear);
       var wR011 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Verschiebungsfaktor, 1, 1, "ErgList9Text", "ErgList9Tooltip", tr, SDUnit.Percent);
       var wR012 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Nennspannung, 1, 0, "ErgList10Text", "ErgList10Tooltip", tr, SDUnit.Percent);
-      var wR013 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Nennfrequenz, 1, 0, "ErgList11Text", "ErgList11Tooltip", tr, SDUnit.Kilowatt);
+      var wR013 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_Nennfrequenz, 1, 0, "ErgList11Text", "ErgList11Tooltip", tr, SDUnit.KWHKWP);
       var wR014 = new SDNumericObject(SDObjectNo.WRInputTabelle_AngabeAC_max_Wirkungsgrad, 1, 1, "ErgList12Text", "ErgList12Tooltip", tr, SDUnit.Percent);
-      var wR015 = new SDNumericObject(SDObjectNo.WRInputTabelle_Abmessungen_Breite, 3, 2, "CheckList8Text", "CheckList8Tooltip", tr, SDUnit.Watt);
+      var wR015 = new SDNumericObject(SDObjectNo.WRInputTabelle_Abmessungen_Breite, 3, 2, "CheckList8Text", "CheckList8Tooltip", tr, SDUnit.Kilowatt);
       var wR016 = new SDNumericObject(SDObjectNo.WRInputTabelle_Abmessungen_Höhe, 3, 0, "CheckList9Text", "CheckList9Tooltip", tr, SDUnit.Percent);
       var wR017 = new SDNumericObject(SDObjectNo.WRInputTabelle_Abmessungen_Gewicht, 3, 0, "CheckList10Text", "CheckList10Tooltip", tr, SDUnit.Volt);
       var wR018 = new SDNumericObject(SDObjectNo.WRCheckListeAlt_Abmessungen_Tiefe, 3, 0, "CheckList10Text", "CheckList10Tooltip", tr, SDUnit.Volt);

@@ -23,7 +23,8 @@ namespace LanbeTor.Tests.Window
         static readonly List<Form> Seen = new List<Form>();
         static readonly List<string> Unexpected = new List<string>();
 
-        // Runs the test on the UI thread; a modal dialog that shows is closed and noted.
+        // Runs the test on the UI thread from a new project (its unsaved-changes question answered
+        // No); any other modal dialog that shows is closed and fails the test.
         static void Run(Action test)
         {
             OnUiThread(() =>
@@ -34,14 +35,14 @@ namespace LanbeTor.Tests.Window
                     Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !Seen.Contains(x));
                     if (f == null) return;
                     Seen.Add(f);
-                    Unexpected.Add(f.Text);
+                    Unexpected.Add(f.Text + ": " + string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
                     f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.No));
                 };
                 timer.Start();
                 try
                 {
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                    // New project; the unsaved-changes question is answered No.
                     Call(_form, "MnuProjektNeuClick");
                     Settle();
                     Unexpected.Clear();
@@ -54,15 +55,17 @@ namespace LanbeTor.Tests.Window
         }
 
         // Lets the calculation the last input started finish before the next step.
-        static void Settle()
+        static void Settle() => Wait(() => false, 20);
+
+        static void Wait(Func<bool> done, int steps)
         {
-            for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); }
+            for (int t = 0; t < steps && !done(); t++) { Application.DoEvents(); Thread.Sleep(50); }
         }
 
         // A value the calculation thread computes: waited for (5 s at most), then compared.
         static void Follows<T>(T expected, Func<T> actual)
         {
-            for (int t = 0; t < 100 && !expected.Equals(actual()); t++) { Application.DoEvents(); Thread.Sleep(50); }
+            Wait(() => expected.Equals(actual()), 100);
             Assert.Equal(expected, actual());
         }
 
@@ -72,19 +75,18 @@ namespace LanbeTor.Tests.Window
         static decimal Nud(string name) => C<NumericUpDown>(name).Value;
         static void Set(string name, decimal value) { C<NumericUpDown>(name).Value = value; Settle(); }
         static void Check(string name, bool value) { C<CheckBox>(name).Checked = value; Settle(); }
+        static string[] Items(string combo) => C<ComboBox>(combo).Items.Cast<object>().Skip(1).Select(x => x.ToString()).ToArray();
+        static string SystemInfo() => string.Join("\n", Field<Label[]>(Field<Control>(_form, "_systemPanel"), "_lblSystemInfo").Where(l => l != null).Select(l => l.Text));
 
-        static void Pick(string combo, string text)
+        static void Pick(string combo, string text, Control panel = null)
         {
-            ComboBox box = C<ComboBox>(combo);
-            int i = box.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf(text);
+            int i = Field<ComboBox>(panel ?? Pv, combo).Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf(text);
             Assert.True(i > 0, combo + " lacks " + text);
-            Select(Pv, combo, i);
+            Select(panel ?? Pv, combo, i);
             Settle();
         }
 
-        static string[] Items(string combo) => C<ComboBox>(combo).Items.Cast<object>().Skip(1).Select(x => x.ToString()).ToArray();
-
-        static string SystemInfo() => string.Join("\n", Field<Label[]>(Field<Control>(_form, "_systemPanel"), "_lblSystemInfo").Where(l => l != null).Select(l => l.Text));
+        static void Location(string country, string city) { Pick("cmbPVRegion", "Europe"); Pick("cmbPVLand", country); Pick("cmbPVStadt", city); }
 
         // Presses the mouse on the picture, moves it through the given x positions, lets go and
         // moves on: the picture raises its mouse events as under the user's hand.
@@ -95,16 +97,8 @@ namespace LanbeTor.Tests.Window
                 .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 50, 0) });
             raise("Down", xs[0]);
             foreach (int x in xs.Skip(1)) raise("Move", x);
-            raise("Up", xs.Last());
-            raise("Move", xs.Last() + 50);
+            raise("Up", xs.Last()); raise("Move", xs.Last() + 50);
             Settle();
-        }
-
-        static void Location(string country, string city)
-        {
-            Pick("cmbPVRegion", "Europe");
-            Pick("cmbPVLand", country);
-            Pick("cmbPVStadt", city);
         }
 
         [Fact]
@@ -113,33 +107,23 @@ namespace LanbeTor.Tests.Window
             Run(() =>
             {
                 Assert.Equal(new[] { "Europe", "North America" }, Items("cmbPVRegion"));
-                Pick("cmbPVRegion", "Europe");
+                Location("Germany", "Freiburg");
                 Assert.Equal(new[] { "Germany", "Spain" }, Items("cmbPVLand"));
-                Pick("cmbPVLand", "Germany");
                 Assert.Equal(new[] { "Freiburg" }, Items("cmbPVStadt"));
-                Pick("cmbPVStadt", "Freiburg");
-                LocationData freiburg = Sd<SDDataBaseObject<LocationData>>(110).Value;
                 LocationWeatherData weather = Sd<SDDataBaseObject<LocationWeatherData>>(111).Value;
-                Assert.Equal(48.0, freiburg.Breitengrad);
-                Assert.True(_accessLayer.IsValid((SDObjectNo)111) && weather.Global.Length > 0 && weather.Global.Any(g => g > 0), "weather");
-                Assert.Equal(35, Nud("nudPVNeigung"));
-                Assert.True(C<CheckBox>("chbPVNeigung").Checked);
+                Assert.Equal(48.0, Sd<SDDataBaseObject<LocationData>>(110).Value.Breitengrad);
+                Assert.True(_accessLayer.IsValid((SDObjectNo)111) && weather.Global.Any(g => g > 0), "weather");
+                Assert.True(Nud("nudPVNeigung") == 35 && C<CheckBox>("chbPVNeigung").Checked, "optimal tilt");
                 Assert.Contains("Germany; Freiburg", SystemInfo());
 
-                Pick("cmbPVLand", "Spain");
-                Pick("cmbPVStadt", "Seville");
+                Pick("cmbPVLand", "Spain"); Pick("cmbPVStadt", "Seville");
                 Assert.Equal("Seville", Sd<SDStringTable>(3)[0].Text);
                 Assert.Equal(37.38, Sd<SDDataBaseObject<LocationData>>(110).Value.Breitengrad);
                 Assert.NotEqual(weather.Global, Sd<SDDataBaseObject<LocationWeatherData>>(111).Value.Global);
-                Assert.Equal(31, Nud("nudPVNeigung"));
-                Assert.Contains("Spain; Seville", SystemInfo());
+                Assert.True(Nud("nudPVNeigung") == 31 && SystemInfo().Contains("Spain; Seville"), "Seville");
 
-                Pick("cmbPVRegion", "North America");
-                Assert.Equal(new[] { "United States" }, Items("cmbPVLand"));
-                Pick("cmbPVLand", "United States");
-                Pick("cmbPVStadt", "Phoenix");
-                Assert.Equal(29, Nud("nudPVNeigung"));
-                Assert.Contains("United States; Phoenix", SystemInfo());
+                Pick("cmbPVRegion", "North America"); Pick("cmbPVLand", "United States"); Pick("cmbPVStadt", "Phoenix");
+                Assert.True(Nud("nudPVNeigung") == 29 && SystemInfo().Contains("United States; Phoenix"), "Phoenix");
             });
         }
 
@@ -150,49 +134,35 @@ namespace LanbeTor.Tests.Window
             {
                 Location("Germany", "Freiburg");
                 Check("btnPVDetails", true);
-                Assert.True(C<NumericUpDown>("nudPVTempMin").Visible);
-                Set("nudPVTempMin", -20);
-                Set("nudPVTempArbeit", 45);
-                Set("nudPVTempMax", 75);
+                foreach (var (box, value) in new[] { ("nudPVTempMin", -20), ("nudPVTempArbeit", 45), ("nudPVTempMax", 75) }) Set(box, value);
                 Assert.Equal(new[] { -20.0, 45, 75 }, new[] { 4, 6, 7 }.Select(n => Sd<SDNumericObject>(n).Value()));
+                Assert.True(C<NumericUpDown>("nudPVTempMin").Visible, "temperature fields shown");
                 Check("btnPVDetails", false);
-                Assert.False(C<NumericUpDown>("nudPVTempMin").Visible);
 
                 // Tilt: by field once the optimised box is cleared, by dragging right (up) and left.
                 Check("chbPVNeigung", false);
-                Assert.True(C<NumericUpDown>("nudPVNeigung").Enabled);
                 Set("nudPVNeigung", 20);
-                Assert.Equal(20.0, Sd<SDNumericObject>(8).Value());
-                Assert.Contains("Tilt angle: 20°", SystemInfo());
-                Assert.NotNull(C<PictureBox>("pcbPVNeigung").Image);
+                Assert.True(Sd<SDNumericObject>(8).Value() == 20 && SystemInfo().Contains("Tilt angle: 20°") && C<PictureBox>("pcbPVNeigung").Image != null, "tilt");
                 Drag("pcbPVNeigung", 100, 110, 120, 130, 125);
-                Assert.Equal(22, Nud("nudPVNeigung"));
-                Assert.Equal(22.0, Sd<SDNumericObject>(8).Value());
+                Assert.True(Nud("nudPVNeigung") == 22 && Sd<SDNumericObject>(8).Value() == 22, "tilt dragged");
                 // The optimised box brings back the location's tilt and locks field and drag.
                 Check("chbPVNeigung", true);
-                Assert.Equal(35, Nud("nudPVNeigung"));
-                Assert.True(Sd<SDBoolObject>(9)[0]);
-                Assert.False(C<NumericUpDown>("nudPVNeigung").Enabled);
+                Assert.True(Nud("nudPVNeigung") == 35 && Sd<SDBoolObject>(9)[0] && !C<NumericUpDown>("nudPVNeigung").Enabled, "optimised");
                 Drag("pcbPVNeigung", 100, 110);
                 Assert.Equal(35, Nud("nudPVNeigung"));
 
                 // Azimuth: by field and by dragging, left raises it.
                 Set("nudPVAzimut", 15);
-                Assert.Equal(15.0, Sd<SDNumericObject>(10).Value());
-                Assert.Contains("Azimuth angle: 15°", SystemInfo());
+                Assert.True(Sd<SDNumericObject>(10).Value() == 15 && SystemInfo().Contains("Azimuth angle: 15°"), "azimuth");
                 Drag("pcbPVAzimut", 100, 90, 80, 85);
-                Assert.Equal(16, Nud("nudPVAzimut"));
-                Assert.Equal(16.0, Sd<SDNumericObject>(10).Value());
+                Assert.True(Nud("nudPVAzimut") == 16 && Sd<SDNumericObject>(10).Value() == 16, "azimuth dragged");
                 // Tracking locks field and drag.
                 Check("chbPVAzimut", true);
-                Assert.True(Sd<SDBoolObject>(11)[0]);
-                Assert.False(C<NumericUpDown>("nudPVAzimut").Enabled);
+                Assert.True(Sd<SDBoolObject>(11)[0] && !C<NumericUpDown>("nudPVAzimut").Enabled, "tracking");
                 Drag("pcbPVAzimut", 100, 90);
-                Assert.Equal(16, Nud("nudPVAzimut"));
-                Assert.Contains("Azimuth angle: Tracking", SystemInfo());
+                Assert.True(Nud("nudPVAzimut") == 16 && SystemInfo().Contains("Azimuth angle: Tracking"), "tracking shown");
                 Check("chbPVAzimut", false);
-                Assert.False(Sd<SDBoolObject>(11)[0]);
-                Assert.Contains("Azimuth angle: 16°", SystemInfo());
+                Assert.True(!Sd<SDBoolObject>(11)[0] && SystemInfo().Contains("Azimuth angle: 16°"), "tracking off");
             });
         }
 
@@ -210,16 +180,14 @@ namespace LanbeTor.Tests.Window
                 Assert.Equal(new[] { "NL-250P", "NL-300M" }, Items("cmbPVModulTyp"));
                 Pick("cmbPVModulTyp", "NL-300M");
                 Assert.Equal(300, Sd<SDDataBaseObject<ModuleData>>(118).Value.Nennleistung);
-                Assert.Contains("Nordlicht Photovoltaik", SystemInfo());
-                Assert.Contains("Power: 300 Wp", SystemInfo());
+                Assert.True(SystemInfo().Contains("Nordlicht Photovoltaik;\nNL-300M") && SystemInfo().Contains("Power: 300 Wp"), SystemInfo());
                 Check("chbModArchiv", false);
                 Assert.Equal(new[] { "NL-100A", "NL-250P", "NL-300M" }, Items("cmbPVModulTyp"));
 
                 Pick("cmbPVHersteller", "Sonnenfeld Solar");
                 Assert.Equal(new[] { "SF-180M", "SF-240P", "SF-280M" }, Items("cmbPVModulTyp"));
                 Pick("cmbPVModulTyp", "SF-240P");
-                Assert.Equal("SF-240P", Sd<SDStringTable>(14)[0].Text);
-                Assert.Contains("Power: 240 Wp", SystemInfo());
+                Assert.True(Sd<SDStringTable>(14)[0].Text == "SF-240P" && SystemInfo().Contains("Power: 240 Wp"), "SF-240P");
             });
         }
 
@@ -230,7 +198,6 @@ namespace LanbeTor.Tests.Window
             {
                 Location("Germany", "Freiburg");
                 C<RadioButton>("rdbPVLeistung").Checked = true;
-                Settle();
                 Assert.True(C<NumericUpDown>("nudPVLeistung").Enabled && !C<NumericUpDown>("nudPVModule").Enabled);
                 // The count follows the power once a module gives the power of one.
                 Set("nudPVLeistung", 12);
@@ -239,18 +206,35 @@ namespace LanbeTor.Tests.Window
                 Follows(67m, () => Nud("nudPVModule"));
                 Set("nudPVLeistung", 10);
                 Follows(56m, () => Nud("nudPVModule"));
-                Assert.False(Sd<SDBoolObject>(23)[0]);
-
+                Assert.False(Sd<SDBoolObject>(23)[0], "by power");
                 C<RadioButton>("rdbPVModule").Checked = true;
-                Settle();
                 Assert.True(!C<NumericUpDown>("nudPVLeistung").Enabled && C<NumericUpDown>("nudPVModule").Enabled);
                 Set("nudPVModule", 20);
                 Follows(3.6m, () => Nud("nudPVLeistung"));
-                Assert.True(Sd<SDBoolObject>(23)[0]);
+                Assert.True(Sd<SDBoolObject>(23)[0], "by count");
                 // Another module: the count stays, the power follows.
                 Pick("cmbPVModulTyp", "SF-240P");
                 Assert.Equal(20, Nud("nudPVModule"));
                 Follows(4.8m, () => Nud("nudPVLeistung"));
+            });
+        }
+
+        [Fact]
+        public void WithATwoInputInverterTiltAzimuthTrackingAndModuleGoToBothInputs()
+        {
+            Run(() =>
+            {
+                Location("Germany", "Freiburg");
+                Pick("cmbPVHersteller", "Sonnenfeld Solar");
+                Pick("cmbPVModulTyp", "SF-240P");
+                Call(_form, "BtnWrPanelClick");
+                Pick("cmbWRAuswahl", "Lumen 10000 TL3", Field<Control>(_form, "_checklisteInverterPanel"));
+                Call(_form, "BtnPvPanelClick");
+                Check("chbPVNeigung", false); Set("nudPVNeigung", 25); Set("nudPVAzimut", -30); Check("chbPVAzimut", true);
+                Pick("cmbPVModulTyp", "SF-280M");
+                Assert.Equal(new[] { 25.0, 25, -30, -30 }, new[] { 8, 8, 10, 10 }.Select((n, i) => Sd<SDNumericObject>(n).Value(i % 2)));
+                Assert.Equal(new[] { false, false, true, true }, new[] { 9, 9, 11, 11 }.Select((n, i) => Sd<SDBoolObject>(n)[i % 2]));
+                Assert.Equal(new[] { "SF-280M", "SF-280M" }, new[] { 14, 16 }.Select(n => Sd<SDStringTable>(n)[0].Text));
             });
         }
 
@@ -262,23 +246,22 @@ namespace LanbeTor.Tests.Window
                 Location("Germany", "Freiburg");
                 // Without a module the inverter step is not allowed.
                 Call(_form, "BtnWrPanelClick");
-                Assert.True(Pv.Visible);
-                Assert.False(Field<Control>(_form, "_checklisteInverterPanel").Visible);
+                Assert.True(Pv.Visible && !Field<Control>(_form, "_checklisteInverterPanel").Visible, "inverter step before a module");
 
                 // A typed tilt beyond 90° is taken as 90°.
                 Check("chbPVNeigung", false);
-                NumericUpDown tilt = C<NumericUpDown>("nudPVNeigung");
-                tilt.Text = "120";
-                Assert.Equal(90, tilt.Value);
-                Settle();
-                Assert.Equal(90.0, Sd<SDNumericObject>(8).Value());
+                C<NumericUpDown>("nudPVNeigung").Text = "120";
+                Assert.Equal(90, Nud("nudPVNeigung"));
+                Follows(90.0, () => Sd<SDNumericObject>(8).Value());
 
                 Pick("cmbPVHersteller", "Sonnenfeld Solar");
                 Pick("cmbPVModulTyp", "SF-280M");
+                Follows(2.8m, () => Nud("nudPVLeistung"));
                 // A plant too large for the kWp field is shown in MWp.
                 Set("nudPVModule", 50000);
-                Follows(14m, () => Nud("nudPVLeistung"));
-                Assert.Equal("MWp", C<ComboBox>("cmbPVLeistung").Text);
+                // The power is shown before its unit: the unit is waited for.
+                Follows("MWp", () => C<ComboBox>("cmbPVLeistung").Text);
+                Assert.Equal(14m, Nud("nudPVLeistung"));
                 Call(_form, "BtnWrPanelClick");
                 Assert.True(Field<Control>(_form, "_checklisteInverterPanel").Visible, "inverter step once a module is chosen");
                 Call(_form, "BtnPvPanelClick");

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GUI1Main;
@@ -32,18 +31,12 @@ namespace LanbeTor.Tests.Window
         {
             OnUiThread(() =>
             {
-                var seen = new List<Form>();
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                var timer = WatchModals(f =>
                 {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
-                    if (f == null) return;
-                    seen.Add(f);
-                    Boxes.Add(string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                    Boxes.Add(BoxText(f));
                     DialogResult r = _reply;
                     f.BeginInvoke((Action)(() => { if (r == DialogResult.None) f.Close(); else f.DialogResult = r; }));
-                };
-                timer.Start();
+                });
                 try
                 {
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");

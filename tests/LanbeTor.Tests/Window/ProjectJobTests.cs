@@ -46,18 +46,14 @@ namespace LanbeTor.Tests.Window
         {
             OnUiThread(() =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                Unexpected.Clear();
+                var timer = WatchModals(f =>
                 {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !Seen.Contains(x));
-                    if (f == null) return;
                     Seen.Add(f);
                     // Answered after the tick, so the timer goes on for a dialog the answer opens.
                     if (Pending.Count > 0) { Action<Form> a = Pending.Dequeue(); f.BeginInvoke((Action)(() => a(f))); }
                     else { Unexpected.Add(f.Text + ": " + BoxText(f)); f.BeginInvoke((Action)f.Close); }
-                };
-                Unexpected.Clear();
-                timer.Start();
+                });
                 try { test(); }
                 finally { timer.Stop(); Pending.Clear(); }
             });
@@ -94,9 +90,6 @@ namespace LanbeTor.Tests.Window
             name.Text = path;
             ((Button)f.AcceptButton).PerformClick();
         };
-
-        static string BoxText(Form f) => string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-            .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)));
 
         // New project, the unsaved-changes question answered with No.
         static void Fresh()

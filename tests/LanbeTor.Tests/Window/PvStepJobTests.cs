@@ -20,7 +20,6 @@ namespace LanbeTor.Tests.Window
     /// </summary>
     public class PvStepJobTests
     {
-        static readonly List<Form> Seen = new List<Form>();
         static readonly List<string> Unexpected = new List<string>();
 
         // Runs the test on the UI thread from a new project (its unsaved-changes question answered
@@ -29,17 +28,11 @@ namespace LanbeTor.Tests.Window
         {
             OnUiThread(() =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                var timer = WatchModals(f =>
                 {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !Seen.Contains(x));
-                    if (f == null) return;
-                    Seen.Add(f);
-                    Unexpected.Add(f.Text + ": " + string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                    Unexpected.Add(f.Text + ": " + BoxText(f));
                     f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.No));
-                };
-                timer.Start();
+                });
                 try
                 {
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");

@@ -61,17 +61,13 @@ namespace LanbeTor.Tests.Window
         private static List<Form> Dialogs(Action open, params Action<Form>[] steps)
         {
             var shown = new List<Form>();
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            var timer = WatchModals(f =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !shown.Contains(x));
-                if (f == null || shown.Count >= steps.Length) return;
+                if (shown.Count >= steps.Length) return;
                 shown.Add(f);
-                f.Tag = string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)));
+                f.Tag = BoxText(f);
                 steps[shown.Count - 1](f);
-            };
-            timer.Start();
+            });
             open();
             WaitFor(() => shown.Count >= steps.Length, 10);
             timer.Stop();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GUI1Main.Panel;
@@ -35,19 +34,13 @@ namespace LanbeTor.Tests.Window
             OnUiThread(() =>
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
-                    if (f == null || f.Tag != null) return;
-                    f.Tag = f;
-                    if (_answerNo) { f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.No)); return; }
-                    Unexpected.Add(f.Text + ": " + string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
-                    f.BeginInvoke((Action)f.Close);
-                };
                 Unexpected.Clear();
-                timer.Start();
+                var timer = WatchModals(f =>
+                {
+                    if (_answerNo) { f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.No)); return; }
+                    Unexpected.Add(f.Text + ": " + BoxText(f));
+                    f.BeginInvoke((Action)f.Close);
+                });
                 try { test(); }
                 finally { timer.Stop(); _answerNo = false; }
                 Assert.Empty(Unexpected);

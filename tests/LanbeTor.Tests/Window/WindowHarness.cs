@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Threading;
@@ -92,6 +94,26 @@ namespace LanbeTor.Tests.Window
             Assert.True(box.Items.Count > index, combo + " has " + box.Items.Count + " items");
             box.SelectedIndex = index;
             Application.DoEvents();
+        }
+
+        // The texts a message box holds (its string fields), for a failure message or a check.
+        internal static string BoxText(Form f) => string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+            .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)));
+
+        // Starts a timer that hands each modal dialog that shows, once, to answer; the caller stops it.
+        internal static System.Windows.Forms.Timer WatchModals(Action<Form> answer)
+        {
+            var seen = new List<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
+                if (f == null) return;
+                seen.Add(f);
+                answer(f);
+            };
+            timer.Start();
+            return timer;
         }
 
         // Opens a modal dialog through the given call, closes it (or clicks the named button) once

@@ -7,7 +7,7 @@ set -e
 cd "$(dirname "$0")/.."
 exe=006_GUI1Main/bin/Debug/net48/LanbeTor.exe
 [ -f "$exe" ] || dotnet build 006_GUI1Main/LanbeTor.csproj >/dev/null
-export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH"
+export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 bash stubs/printer.sh >/dev/null 2>&1 || true
 cd "$(dirname "$exe")"
 if [ -n "$DISPLAY" ]; then exec mono LanbeTor.exe "$@"; fi

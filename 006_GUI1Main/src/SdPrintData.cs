@@ -1261,9 +1261,8 @@ namespace GUI1Main
 
                         this._checklistenResults[i].wert = new String[1];
                         this._checklistenResults[i].farbe = new int[1];
-                        // With generation result 1 the value is shown in volts, otherwise as a
-                        // percentage. The percentage branch differs from ResultEntries, which uses
-                        // the object's own unit there.
+                        // With generation result 1 the value is shown in volts, otherwise, as in
+                        // ResultEntries, in the object's own unit.
                         if (inverter[0] == 1)
                         {
                             this._checklistenResults[i].wert[0] = drescr.ValueToString(0, SDUnit.Voltage) +
@@ -1271,8 +1270,7 @@ namespace GUI1Main
                         }
                         else
                         {
-                            this._checklistenResults[i].wert[0] = drescr.ValueToString(0, SDUnit.Percent) +
-                                                             " " + SDUnitText.Name(SDUnit.Percent);
+                            this._checklistenResults[i].wert[0] = drescr.ValueToString(0) + " " + drescr.Unit;
                         }
                         this._checklistenResults[i].farbe[0] = (int)drescr.Status(0);
                     }

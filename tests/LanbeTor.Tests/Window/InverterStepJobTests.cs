@@ -180,6 +180,24 @@ namespace LanbeTor.Tests.Window
         }
 
         [Fact]
+        public void HelpNamesAPowerRatioAboveTheLimitHighAndOneBelowItLow()
+        {
+            Run(inverter =>
+            {
+                var help = Field<Control>(_form, "_helpPanel");
+                Func<Control, IEnumerable<string>> texts = null;
+                texts = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(texts(x)));
+                Call(_form, "HelpLabelClick");
+                // 10 modules of 180 W on one inverter of 3200 W DC: 178 %, above the upper limit of 110 %.
+                Assert.True(WaitFor(() => texts(help).Contains("The power ratio is slightly high.")), string.Join("|", texts(help)));
+                // 3 strings of 8 modules: 4320 W, 74 %, below the lower limit of 85 %.
+                Set(inverter, "numStringNumber0", 3);
+                Set(inverter, "numModulperString0", 8);
+                Assert.True(WaitFor(() => texts(help).Contains("The power ratio is slightly low.")), string.Join("|", texts(help)));
+            });
+        }
+
+        [Fact]
         public void GridVoltageAndReactivePowerAreStoredAndShown()
         {
             Run(inverter =>

@@ -147,6 +147,19 @@ namespace LanbeTor.Tests.Window
         }
 
         [Fact]
+        public void ChecklistPrintGivesThePeakPowerInItsOwnUnit()
+        {
+            OnUiThread(() =>
+            {
+                ResultStep();
+                var table = (SDTableObject)_accessLayer.GetSDObject(SDObjectNo.CheckListResultTable);
+                int row = Enumerable.Range(0, table.Count).Single(i => table[i].ObjectNo == SDObjectNo.PvPeakpower);
+                Assert.Equal(_accessLayer.ValueToString(SDObjectNo.PvPeakpower, 0) + " kW",
+                    new SdPrintData(_accessLayer, _tr).ChecklistenResults[row].wert.Single());
+            });
+        }
+
+        [Fact]
         public void LayoutValuesAreKeptForThePrint()
         {
             OnUiThread(() =>

@@ -71,8 +71,6 @@ namespace LanbeTor.Tests.Window
             return condition();
         }
 
-        static void Settle() { for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); } }
-
         static string Text(object o, string control) => Field<Control>(o, control).Text;
         static double Number(object o, string control) => double.Parse(Text(o, control).Split(' ')[0], CultureInfo.CurrentCulture);
         static decimal Set(object o, string box, decimal value) => Field<NumericUpDown>(o, box).Value = value;
@@ -185,15 +183,13 @@ namespace LanbeTor.Tests.Window
             Run(inverter =>
             {
                 var help = Field<Control>(_form, "_helpPanel");
-                Func<Control, IEnumerable<string>> texts = null;
-                texts = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(texts(x)));
                 Call(_form, "HelpLabelClick");
                 // 10 modules of 180 W on one inverter of 3200 W DC: 178 %, above the upper limit of 110 %.
-                Assert.True(WaitFor(() => texts(help).Contains("The power ratio is slightly high.")), string.Join("|", texts(help)));
+                Assert.True(WaitFor(() => Texts(help).Contains("The power ratio is slightly high.")), string.Join("|", Texts(help)));
                 // 3 strings of 8 modules: 4320 W, 74 %, below the lower limit of 85 %.
                 Set(inverter, "numStringNumber0", 3);
                 Set(inverter, "numModulperString0", 8);
-                Assert.True(WaitFor(() => texts(help).Contains("The power ratio is slightly low.")), string.Join("|", texts(help)));
+                Assert.True(WaitFor(() => Texts(help).Contains("The power ratio is slightly low.")), string.Join("|", Texts(help)));
             });
         }
 

@@ -104,12 +104,6 @@ namespace LanbeTor.Tests.Window
             Settle();
         }
 
-        // Lets the calculation the last input started finish before the next step.
-        static void Settle()
-        {
-            for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); }
-        }
-
         // The location and module the PV step shows; a new project keeps the last location.
         static string Location() => Field<ComboBox>(Field<Control>(_form, "_pvPanel"), "cmbPVStadt").Text + "/" + Field<ComboBox>(Field<Control>(_form, "_pvPanel"), "cmbPVModulTyp").Text;
 

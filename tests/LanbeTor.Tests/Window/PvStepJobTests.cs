@@ -47,9 +47,6 @@ namespace LanbeTor.Tests.Window
             });
         }
 
-        // Lets the calculation the last input started finish before the next step.
-        static void Settle() => Wait(() => false, 20);
-
         static void Wait(Func<bool> done, int steps)
         {
             for (int t = 0; t < steps && !done(); t++) { Application.DoEvents(); Thread.Sleep(50); }

@@ -135,8 +135,7 @@ namespace LanbeTor.Tests.Window
                 Call(_form, "HelpLabelClick");
                 var help = Field<Control>(_form, "_helpPanel");
                 Assert.True(help.Visible);
-                Func<Control, IEnumerable<string>> texts = null;
-                texts = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(texts(x))).Where(t => t.Length > 1);
+                Func<Control, IEnumerable<string>> texts = c => Texts(c).Where(t => t.Length > 1);
                 Assert.NotEmpty(texts(help));
                 Call(result, "BtnHelpDialogClick");
                 Form dialog = Field<Form>(_form, "_helpDialog");

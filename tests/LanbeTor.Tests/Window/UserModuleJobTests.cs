@@ -56,9 +56,6 @@ namespace LanbeTor.Tests.Window
             Settle();
         }
 
-        // Lets the calculation the last input started finish.
-        static void Settle() { for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); } }
-
         static void Click(object panel, string button) => Call(panel, "Btn" + button.Substring(3) + "Click", Field<Button>(panel, button));
 
         static void Num(string name, decimal value) => Ctl<NumericUpDown>(name).Value = value;

@@ -96,6 +96,12 @@ namespace LanbeTor.Tests.Window
             Application.DoEvents();
         }
 
+        // Lets the calculation the last input started finish before the next step.
+        internal static void Settle() { for (int t = 0; t < 20; t++) { Application.DoEvents(); Thread.Sleep(50); } }
+
+        // The texts of a control's children, theirs included, depth first.
+        internal static IEnumerable<string> Texts(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(Texts(x)));
+
         // The texts a message box holds (its string fields), for a failure message or a check.
         internal static string BoxText(Form f) => string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
             .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)));

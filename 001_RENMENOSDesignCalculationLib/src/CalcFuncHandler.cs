@@ -156,6 +156,7 @@ namespace RENMENO.SDesign.Data
         /// <param name="ar">call back returns</param>
         private void AsyncEndCalcFunc(IAsyncResult ar)
         {
+            _calcFunction.EndInvoke(ar);
             EndOfCalcFunction();
         }
 

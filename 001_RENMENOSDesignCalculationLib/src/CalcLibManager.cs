@@ -115,11 +115,12 @@ namespace RENMENO.SDesign.Data
 
 			// A suspended thread is resumed first so that Abort and Join can complete instead of
 			// waiting on a frozen thread.
-			if ((_calcThread.ThreadState != System.Threading.ThreadState.Running) && (_calcThread.ThreadState != System.Threading.ThreadState.WaitSleepJoin))
+			if ((_calcThread.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
 				_calcThread.Resume();
 
 			_calcThread.Abort();
-			_calcThread.Join();
+			if (_calcThread.IsAlive)
+				_calcThread.Join();
 		}
 
         /// <summary>

@@ -193,11 +193,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 i_MPP[i] = 0;
                 v_MPP[i] = 0;
                 double num8 = 0.0;
-                // -99.9 is the marker for an unknown STC efficiency. In that case 0.12 is stored,
-                // although the value is elsewhere used as a percentage divided by 100.
+                // -99.9 is the marker for an unknown STC efficiency. In that case 12 % is stored,
+                // as the value is elsewhere used as a percentage divided by 100.
                 if (s_Mod.StcWirkungsgrad == -99.9)
                 {
-                    s_Mod.StcWirkungsgrad = 12.0 / 100.0;
+                    s_Mod.StcWirkungsgrad = 12.0;
                 }
 
                 // fehlend
@@ -1060,7 +1060,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 }
             }
 
-            for (var i = 0; i < _wetter.Monat.Length; i += _angles.zs)
+            for (var i = 0; i + _angles.zs <= _wetter.Monat.Length; i += _angles.zs)
             {
                 // Checked once per day at the first sample. delta_day is 1 where |-tan δ / tan
                 // φ|-like term exceeds 1, meaning polar day or night.
@@ -1823,7 +1823,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 if ((_ergebnis.Multi[i].StringMPPSpannungDesign != 0.0) &&
                     (_ergebnis.Multi[i].AnzahlStrings_berechnet != 0.0))
                 {
-                    if (_ergebnis.Multi[i].MaxDcStromWR > _wr.MaxDcStrom[i])
+                    if (_wr.MaxDcStrom[i] != -999 && _ergebnis.Multi[i].MaxDcStromWR > _wr.MaxDcStrom[i])
                     {
                         _ergebnis.Multi[i].MaxDcStromWR = _wr.MaxDcStrom[i];
                     }

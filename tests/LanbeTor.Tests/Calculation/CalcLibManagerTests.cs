@@ -140,20 +140,26 @@ namespace LanbeTor.Tests.Calculation
             public void Dispose() => Calc.Stop();
         }
 
+        // Tilt, azimuth and the cable values the yield needs.
+        static void Orient(Design run)
+        {
+            run.Calc.SetObject(ValIndex.GUI_Tilt, 0, 30.0);
+            run.Calc.SetObject(ValIndex.GUI_Azimuth, 0, 0.0);
+            run.Calc.SetObject(ValIndex.GUI_Tracking, 0, false);
+            run.Calc.SetObject(ValIndex.GUI_CableDCDefault, 0, 0.0175);
+            run.Calc.SetObject(ValIndex.GUI_CableACDefault, 0, 0.0175);
+            run.Calc.SetObject(ValIndex.GUI_CableACResistivity, 0, 0.0175);
+            run.Calc.SetObject(ValIndex.GUI_CableACLength, 0, 20.0);
+            run.Calc.SetObject(ValIndex.GUI_CableACCrossSection, 0, 6.0);
+            run.Calc.SetObject(ValIndex.GUI_CableDCRelevant, 0, false);
+        }
+
         [Fact]
         public void FullDesignDeliversPlausibleResults()
         {
             using (var run = new Design(Inverter(), 20, Weather(out double horizontal)))
             {
-                run.Calc.SetObject(ValIndex.GUI_Tilt, 0, 30.0);
-                run.Calc.SetObject(ValIndex.GUI_Azimuth, 0, 0.0);
-                run.Calc.SetObject(ValIndex.GUI_Tracking, 0, false);
-                run.Calc.SetObject(ValIndex.GUI_CableDCDefault, 0, 0.0175);
-                run.Calc.SetObject(ValIndex.GUI_CableACDefault, 0, 0.0175);
-                run.Calc.SetObject(ValIndex.GUI_CableACResistivity, 0, 0.0175);
-                run.Calc.SetObject(ValIndex.GUI_CableACLength, 0, 20.0);
-                run.Calc.SetObject(ValIndex.GUI_CableACCrossSection, 0, 6.0);
-                run.Calc.SetObject(ValIndex.GUI_CableDCRelevant, 0, false);
+                Orient(run);
                 run.Calc.StartNormal();
 
                 double yearly = run[OutValIndex.CALCEnergyYieldYearly];
@@ -216,6 +222,49 @@ namespace LanbeTor.Tests.Calculation
                 Assert.Equal(strings * 8.22, run[OutValIndex.CALCPvGeneratorMaxCurrent], 6);
                 Assert.Equal(maxDcCurrent, run[OutValIndex.CALCMaxDCCurrent]);
                 Assert.Equal(strings * perString < 30, run.Object<bool>(OutValIndex.CALCIsModuleNumberRoundedDown));
+            }
+        }
+
+        // -99.9 marks an unknown STC efficiency in a module data set; the engine then takes 12 %,
+        // which the module temperature needs where the weather has no temperatures (-99900).
+        [Fact]
+        public void UnknownStcEfficiencyCountsAsTwelvePercent()
+        {
+            StructWetter weather = Weather(out _);
+            for (int i = 0; i < weather.Temp.Length; i++) weather.Temp[i] = -99900;
+            double yearly(double efficiency)
+            {
+                using (var run = new Design(Inverter(), 20, weather))
+                {
+                    StructModule module = Module();
+                    module.StcWirkungsgrad = efficiency;
+                    run.Calc.SetObject(ValIndex.Module_Datensatz, 0, module);
+                    Orient(run);
+                    run.Calc.StartNormal();
+                    return run[OutValIndex.CALCEnergyYieldYearly];
+                }
+            }
+            Assert.Equal(yearly(12.0), yearly(-99.9), 6);
+        }
+
+        // An input without its own current limit (-999) is checked against input A's limit.
+        [Fact]
+        public void InputWithoutItsOwnCurrentLimitUsesTheFirstInputsLimit()
+        {
+            StructWR wr = Inverter(maxDcPower: 10000);
+            wr.GetrennteEingaenge = 2;
+            using (var run = new Design(wr, 20))
+            {
+                run.Calc.SetObject(ValIndex.Module_Datensatz, 1, Module());
+                for (int input = 0; input < 2; input++)
+                {
+                    run.Calc.SetObject(ValIndex.GUI_NumberOfStrings, input, 1.0);
+                    run.Calc.SetObject(ValIndex.GUI_NumberOfModules, input, 10.0);
+                }
+                run.Calc.StartNormal();
+                run.Wait(OutValIndex.CALCPowerRatio);
+                Assert.Equal(Check.CHECK_OK, run.Wait(OutValIndex.CALCMaxPossibleCurrent, 1).Status);
+                Assert.Equal(18.0, run.Wait(OutValIndex.CALCMaxCurrentInv, 1).Value);
             }
         }
 

@@ -124,15 +124,18 @@ namespace RENMENO.SDesign.Data
         {
             get { return _isValid; }
 
-            // Any assignment, even true, clears every stored value. The event sent then reports
-            // false, and SendResultEvent copies that back, so _isValid always ends up false.
+            // Assigning false clears every stored value. The event sent reports the assigned
+            // state, and SendResultEvent copies that back.
             set
             {
                 _isValid = value;
-                _value = new double[3];
-                _textValue = string.Empty;
-                _objectValue = null;
-                SendResultEvent(new CalcLibEventArgs(OwnIndex, false));
+                if (!value)
+                {
+                    _value = new double[3];
+                    _textValue = string.Empty;
+                    _objectValue = null;
+                }
+                SendResultEvent(new CalcLibEventArgs(OwnIndex, value));
             }
         }
 
@@ -174,9 +177,8 @@ namespace RENMENO.SDesign.Data
         #region public methods
         public bool GetValue(int index, ref double numValue)
         {
-            // All three conditions must hold to fail, so an invalid numeric value is still
-            // returned.
-            if ((!_isValid) && (!_isNumeric) && (_value==null))
+            // Any one of these conditions makes the call fail.
+            if ((!_isValid) || (!_isNumeric) || (_value==null))
             {
                 return false;
             }

@@ -314,12 +314,11 @@ namespace RENMENO.SDesign.Data.ObjectList
         public void SetValue(int index, SDUnit unit, Decimal value)
         {
             double valueConvert;
-            // Converts from the stored unit to the given unit, the same direction as Value(index,
-            // unit) uses. Storing and reading back in the same non-native unit therefore applies
-            // the conversion twice.
+            // Converts from the given unit into the stored unit, the reverse of Value(index,
+            // unit).
             if (_unit != unit)
             {
-                SDUnitText.ConvertTo(_unit, unit, (Double)value, out valueConvert);
+                SDUnitText.ConvertTo(unit, _unit, (Double)value, out valueConvert);
             }
             else
             {

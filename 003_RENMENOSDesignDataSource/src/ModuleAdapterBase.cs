@@ -298,32 +298,34 @@ namespace RENMENO.SDesign.Data.Source
                 throw new ArgumentException("The QueryConstraints.DataSourceType has to be set in constraints.ValidConstraintValues!", "constraint.DataSources");
             }
 
+            var requestedSources = constraint.DataSources;
             if (IsUsable && ((SourceType & constraint.DataSources) != 0))
             {
                 result.AddRange(GetModuleManufacturerListMainSource(constraint));
-                // This changes the caller's constraint object: the main source's type is removed
-                // from DataSources so the second source cannot return the same records again.
-                // Callers that reuse the constraint will find this source type missing afterwards.
-                // For example, RenmenoAndUserData (3) minus RenmenoData (1) leaves UserData (2).
-                constraint.DataSources -= SourceType;// to avoid double results the source typ will be removed
+                // The main source's type is removed from DataSources while the second source is
+                // queried, so it cannot return the same records again. The caller's value is
+                // restored afterwards.
+                // For example, RenmenoAndUserData (3) without RenmenoData (1) leaves UserData (2).
+                constraint.DataSources &= ~SourceType;// to avoid double results the source typ will be removed
             }
             if (SecondSource != null && ((SecondSource.SourceType & constraint.DataSources) != 0))
             {
                 result.AddRange(SecondSource.GetModuleManufacturerList(constraint));
             }
+            constraint.DataSources = requestedSources;
             return result;
         }
         /// <summary>
         /// Uses fresh, empty constraints. ValidConstraintValues is None, so the checks in
         /// GetModuleList(QueryConstraint) would fail. That is why the second source is called
-        /// through the same overload with empty constraints, and the lists are joined with
+        /// through this parameterless overload, and the lists are joined with
         /// ModuleList's + operator.
         /// </summary>
         public ModuleList GetModuleList()
         {
             if (SecondSource != null)
             {
-                return SecondSource.GetModuleList(new QueryConstraint()) + GetModuleListMainSource(new QueryConstraint());
+                return SecondSource.GetModuleList() + GetModuleListMainSource(new QueryConstraint());
             }
             return GetModuleListMainSource(new QueryConstraint());
 
@@ -370,10 +372,10 @@ namespace RENMENO.SDesign.Data.Source
                 throw new ArgumentException("The QueryConstraints.DataSourceType has to be set in constraints.ValidConstraintValues!", "constraint.DataSources");
             }
 
-            if (SecondSource != null && ((SecondSource.SourceType & constraint.DataSources) != 0))
+            if (includeSecondSource && SecondSource != null && ((SecondSource.SourceType & constraint.DataSources) != 0))
             {
-                // The second source is queried whenever its type matches, even when
-                // includeSecondSource is false.
+                // The second source is queried only when includeSecondSource is true and its
+                // type matches.
                 result.AddRange(SecondSource.GetCellTechnologyList(constraint));
             }
             if (IsUsable && ((SourceType & constraint.DataSources) != 0))
@@ -399,7 +401,11 @@ namespace RENMENO.SDesign.Data.Source
             }
             if (SecondSource != null && ((SecondSource.SourceType & constraint.DataSources) != 0))
             {
-                result = SecondSource.GetModuleData(constraint);
+                var secondResult = SecondSource.GetModuleData(constraint);
+                if (secondResult != null)
+                {
+                    result = secondResult;
+                }
             }
 
             return result;
@@ -457,7 +463,11 @@ namespace RENMENO.SDesign.Data.Source
             }
             if (SecondSource != null && ((SecondSource.SourceType & constraint.DataSources) != 0))
             {
-                result = SecondSource.GetModuleManufacturerData(constraint);
+                var secondResult = SecondSource.GetModuleManufacturerData(constraint);
+                if (secondResult != null)
+                {
+                    result = secondResult;
+                }
             }
 
             return result;

@@ -95,6 +95,10 @@ namespace RENMENO.SDesign.Data.Source
             // Angle and incidence data load separately; either one can be missing while the other
             // comes from file.
             LocationAngleData LAD = this.LoadLocationAngles(constraints);
+            if (LAD == null)
+            {
+                LAD = new LocationAngleData();
+            }
             // A null from the loader marks the angles as not from file, which later makes
             // SaveLocationAnglesToFile write them.
             LAD.IsLocationAnglesFromFile = (LAD.LocationAngles != null);

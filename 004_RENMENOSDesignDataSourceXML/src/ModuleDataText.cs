@@ -57,9 +57,8 @@ namespace RENMENO.SDesign.Data.Source.XML
             // The cell count is already text, so it is copied as is without any formatting.
             this.AnzahlZellenInModul = data.AnzahlZellenInModul;
             this.ZulaessigeSystemspannungModul = data.ZulaessigeSystemspannungModul.ToString(format2, provider);
-            // The efficiency has no provider, so its decimal separator follows the current thread
-            // culture and not the supplied provider.
-            this.StcWirkungsgrad = data.StcWirkungsgrad.ToString(format2);
+            // The efficiency uses the supplied provider, like the other numeric fields.
+            this.StcWirkungsgrad = data.StcWirkungsgrad.ToString(format2, provider);
             // Temperature coefficients keep five decimals, so -0.0032 becomes "-0.00320"; fewer
             // decimals would round small coefficients towards zero.
             this.TemperaturkoeffizientLeerlaufspannung = data.TKLeerlaufspannung.ToString(format5, provider);

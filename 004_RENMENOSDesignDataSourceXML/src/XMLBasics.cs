@@ -87,7 +87,7 @@ namespace RENMENO.SDesign.Data.Source.XML {
 				if (idNameProp.PropertyType == typeof(double[])) {
 					double[] valueArray = (double[])idNameProp.GetValue(data, null);
 					if (valueArray == null) {
-						valueArray = new double[index];
+						valueArray = new double[index + 1];
 					}
 
 					if (!double.TryParse(val, NumberStyles.Float, provider, out valueArray[index])) {
@@ -99,7 +99,7 @@ namespace RENMENO.SDesign.Data.Source.XML {
 				else if (idNameProp.PropertyType == typeof(string[])) {
 					string[] valueArray = (string[])idNameProp.GetValue(data, null);
 					if (valueArray == null) {
-						valueArray = new string[index];
+						valueArray = new string[index + 1];
 					}
 
 					valueArray[index] = val;

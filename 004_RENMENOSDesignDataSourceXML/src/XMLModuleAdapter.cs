@@ -554,7 +554,9 @@ namespace RENMENO.SDesign.Data.Source.XML {
           list[idx] = moduleManufacturerData;
           // The whole list is rewritten with the fixed version string "V1.56", whatever version
           // the file carried before.
-          SerializeHersteller(list, "V1.56");
+          if (!SerializeHersteller(list, "V1.56")) {
+            return false;
+          }
         }
 
       } catch (Exception err) {
@@ -606,7 +608,9 @@ namespace RENMENO.SDesign.Data.Source.XML {
         // The id assigned here is whatever list.Add returns, so the stored record and the caller's
         // ref argument end up with the same id.
         moduleManufacturerData.ManufacturerId = list.Add(moduleManufacturerData);
-        SerializeHersteller(list, "V1.56");
+        if (!SerializeHersteller(list, "V1.56")) {
+          return false;
+        }
       } catch (Exception err) {
         throw err;
       }
@@ -635,7 +639,9 @@ namespace RENMENO.SDesign.Data.Source.XML {
         if (idx >= 0) {
           //Und ersetzen
           list[idx] = moduleData;
-          SerializeModules(list, "V1.56");
+          if (!SerializeModules(list, "V1.56")) {
+            return false;
+          }
         }
       } catch (Exception err) {
         throw err;
@@ -669,7 +675,9 @@ namespace RENMENO.SDesign.Data.Source.XML {
         // The id comes from list.Add. The whole file is then rewritten sorted by id under version
         // "V1.56".
         moduleData.ModuleId = list.Add(moduleData);
-        SerializeModules(list, "V1.56");
+        if (!SerializeModules(list, "V1.56")) {
+          return false;
+        }
       } catch (Exception err) {
         throw err;
       }
@@ -693,7 +701,9 @@ namespace RENMENO.SDesign.Data.Source.XML {
         if (idx >= 0) {
           //Und Löschen
           list.RemoveAt(idx);
-          SerializeModules(list, "V1.56");
+          if (!SerializeModules(list, "V1.56")) {
+            return false;
+          }
         }
       } catch (Exception err) {
         throw err;
@@ -780,11 +790,14 @@ namespace RENMENO.SDesign.Data.Source.XML {
 
       XmlSerializer serializer = new XmlSerializer(typeof(XMLDataSheetModule));
 
-      // Create a writer object to prepare for serializing to the file.
-      StreamWriter sw = new StreamWriter(_fileNameModuletyp);
+      // Create a writer object to prepare for serializing into memory before the file is written.
+      MemoryStream ms = new MemoryStream();
+      StreamWriter sw = new StreamWriter(ms);
       try {
         // Serialize
         serializer.Serialize(sw, infoData);
+        sw.Flush();
+        File.WriteAllBytes(_fileNameModuletyp, ms.ToArray());
       } catch {
         result = false;
       }
@@ -846,11 +859,14 @@ namespace RENMENO.SDesign.Data.Source.XML {
 
       XmlSerializer serializer = new XmlSerializer(typeof(XMLDataSheetManufacturer));
 
-      // Create a writer object to prepare for serializing to the file.
-      StreamWriter sw = new StreamWriter(_fileNameManufacturer);
+      // Create a writer object to prepare for serializing into memory before the file is written.
+      MemoryStream ms = new MemoryStream();
+      StreamWriter sw = new StreamWriter(ms);
       try {
         // Serialize
         serializer.Serialize(sw, infoData);
+        sw.Flush();
+        File.WriteAllBytes(_fileNameManufacturer, ms.ToArray());
       } catch {
         result = false;
       }

@@ -124,6 +124,26 @@ namespace LanbeTor.Tests.DataSource
             Assert.Equal(240, Module(2).Nennleistung);
         }
 
+        // An older user database holds only modules, each naming its manufacturer; the import gives
+        // each manufacturer one ID, also where its modules do not follow each other.
+        [Fact]
+        public void OldUserModulesAreImportedUnderTheirManufacturers()
+        {
+            string modules = _db.Settings.ModuleDBInfo.UserDataSourceFiles[1];
+            Directory.CreateDirectory(Path.GetDirectoryName(modules));
+            Func<string, string, string> module = (maker, name) =>
+                "<Module><Hersteller>" + maker + "</Hersteller><Modulbezeichnung>" + name + "</Modulbezeichnung><Material>Polykristallin</Material></Module>";
+            File.WriteAllText(modules, "<Module_Benutzer Version=\"V1.5\">" + module("Alpha", "A-1") + module("Beta", "B-1") + module("Alpha", "A-2") + "</Module_Benutzer>");
+
+            object man = New(_db.Settings);
+            var makers = ((ModuleManufacturerList)ManagerType.GetMethod("GetModuleManufacturerList").Invoke(man, new object[] { true }))
+                .Where(m => m.ManufacturerId >= GLOBAL.FIRSTUSERDATAID).ToDictionary(m => m.ManufacturerName, m => m.ManufacturerId);
+            Func<string, string[]> names = maker => ((ModuleList)ManagerType.GetMethods().Single(m => m.Name == "GetModuleList" && m.GetParameters().Length == 1)
+                .Invoke(man, new object[] { makers[maker] })).Select(m => m.ModuleName).ToArray();
+            Assert.Equal(new[] { "A-1", "A-2" }, names("Alpha"));
+            Assert.Equal(new[] { "B-1" }, names("Beta"));
+        }
+
         [Fact]
         public void DataVersions()
         {

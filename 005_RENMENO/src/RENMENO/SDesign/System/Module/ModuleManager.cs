@@ -316,6 +316,8 @@ namespace RENMENO.SDesign.System.Module
                         currentManufacturerId = manufacturerId;
                         manufacturerId ++;
                     }
+                    else
+                        currentManufacturerId = manufacturerList.FindByName(moduleList.Items[i].ManufacturerName).ManufacturerId;
                     moduleList.Items[i].ManufacturerID = currentManufacturerId;
                     // Only modules without an ID (0) get a new sequential ID; existing IDs are
                     // kept.

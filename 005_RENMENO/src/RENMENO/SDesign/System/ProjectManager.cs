@@ -1031,9 +1031,9 @@ namespace RENMENO.SDesign.System
             projectInfo.UserValues.Stadt = sdt[0].Text;
             projectInfo.UserValues.StadtID = sdt[0].ID;
 
-            projectInfo.UserValues.Temp_min = Convert.ToInt32(_accessLayer.ValueToString(SDObjectNo.Temperature_min, 0));
-            projectInfo.UserValues.TempDesign = Convert.ToInt32(_accessLayer.ValueToString(SDObjectNo.Temperature_nominal, 0));
-            projectInfo.UserValues.Temp_max = Convert.ToInt32(_accessLayer.ValueToString(SDObjectNo.Temperature_max, 0));
+            projectInfo.UserValues.Temp_min = Convert.ToInt32(Convert.ToDouble(_accessLayer.ValueToString(SDObjectNo.Temperature_min, 0)));
+            projectInfo.UserValues.TempDesign = Convert.ToInt32(Convert.ToDouble(_accessLayer.ValueToString(SDObjectNo.Temperature_nominal, 0)));
+            projectInfo.UserValues.Temp_max = Convert.ToInt32(Convert.ToDouble(_accessLayer.ValueToString(SDObjectNo.Temperature_max, 0)));
 
             SDDataBaseObject<InverterData> anzWechselrichterFuerAnlage = (SDDataBaseObject<InverterData>)_accessLayer.GetSDObject(SDObjectNo.InverterSelectedModule);
             if (anzWechselrichterFuerAnlage.Value != null)
@@ -1250,8 +1250,9 @@ namespace RENMENO.SDesign.System
                     _accessLayer.SetInvalid(SDObjectNo.ProjektFilePath);
                     RegisterEvents();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    _accessLayer.SetValue(SDObjectNo.GeneralErrorMessage, 0, ex.Message);
                 }
             }
         }

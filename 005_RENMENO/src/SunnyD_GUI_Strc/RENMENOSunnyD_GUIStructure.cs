@@ -410,6 +410,8 @@ namespace SunnyD_GUI_Strc
                         {
                             otherBoolArrayValue = (bool[])otherValue;
                             thisBoolArrayValue = (bool[])thisValue;
+                            if (otherBoolArrayValue.Length != thisBoolArrayValue.Length)
+                                return false;
                             // Arrays are walked over the other record's length, element by
                             // element.
                             for (int i = 0; i < otherBoolArrayValue.Length; i++)
@@ -431,6 +433,8 @@ namespace SunnyD_GUI_Strc
                         {
                             otherDoubleArrayValue = (double[])otherValue;
                             thisDoubleArrayValue = (double[])thisValue;
+                            if (otherDoubleArrayValue.Length != thisDoubleArrayValue.Length)
+                                return false;
                             for (int i = 0; i < otherDoubleArrayValue.Length; i++)
                                 if (otherDoubleArrayValue[i] != thisDoubleArrayValue[i])
                                     return false;
@@ -442,6 +446,8 @@ namespace SunnyD_GUI_Strc
                         {
                             otherStringArrayValue = (string[])otherValue;
                             thisStringArrayValue = (string[])thisValue;
+                            if (otherStringArrayValue.Length != thisStringArrayValue.Length)
+                                return false;
                             for (int i = 0; i < otherStringArrayValue.Length; i++)
                                 if (otherStringArrayValue[i] != thisStringArrayValue[i])
                                     return false;
@@ -451,6 +457,8 @@ namespace SunnyD_GUI_Strc
                         {
                             otherIntArrayValue = (int[])otherValue;
                             thisIntArrayValue = (int[])thisValue;
+                            if (otherIntArrayValue.Length != thisIntArrayValue.Length)
+                                return false;
                             for (int i = 0; i < otherIntArrayValue.Length; i++)
                                 if (otherIntArrayValue[i] != thisIntArrayValue[i])
                                     return false;
@@ -458,7 +466,7 @@ namespace SunnyD_GUI_Strc
                         }
                         // Any other field types, such as string, fall through to this object
                         // comparison.
-                        if (otherValue == thisValue)
+                        if (otherValue.Equals(thisValue))
                             continue;
                         return false;
 

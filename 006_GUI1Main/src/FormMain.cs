@@ -631,6 +631,14 @@ namespace GUI1Main
 			try
 			{
 				string path = this._sdApplicationDataPath + "\\local.txt";
+				string storedLanguage = string.Empty;
+				if (File.Exists(path))
+				{
+					using (StreamReader reader = new StreamReader(path))
+					{
+						storedLanguage = reader.ReadLine() ?? string.Empty;
+					}
+				}
 				FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write);
 				StreamWriter streamWriter = new StreamWriter(stream);
 				if (streamWriter != null)
@@ -641,7 +649,7 @@ namespace GUI1Main
 					}
 					else
 					{
-						streamWriter.WriteLine(string.Empty);
+						streamWriter.WriteLine(storedLanguage);
 					}
 					// Writing stops at the first null slot. Empty strings are skipped, but later
 					// entries are still written.
@@ -969,7 +977,8 @@ namespace GUI1Main
 		}
 		/// <summary>
 		/// Returns true when the caller must abort. That happens on Cancel, or on Yes while
-		/// mandatory fields are missing. No discards the changes and lets the caller go on.
+		/// mandatory fields are missing or when the Save As dialog is cancelled. No discards the
+		/// changes and lets the caller go on.
 		/// </summary>
 		private bool SaveProjectBevoreDeleting()
 		{
@@ -993,7 +1002,7 @@ namespace GUI1Main
 					{
 						this.MnuProjektSpUnterClick(null, new EventArgs());
 					}
-					result = false;
+					result = string.IsNullOrEmpty(this._projectName);
 				}
 				else
 				{

@@ -118,6 +118,9 @@ namespace LanbeTor.Tests.Window
                 Settle();
                 string location = Location();
                 Assert.NotEqual(string.Empty, location);
+                // New before the first save: Yes, then Cancel in the Save As dialog keeps the project.
+                Assert.Equal(2, Answer(() => Call(_form, "MnuProjektNeuClick"), Reply(DialogResult.Yes), Reply(DialogResult.Cancel)).Count);
+                Assert.Equal(location, Location());
                 Answer(() => Call(_form, "MnuProjektSpeichernClick"), FileName(a));
                 Assert.True(File.Exists(a), "saved");
                 Assert.Equal(Title + a, _form.Text);
@@ -203,8 +206,12 @@ namespace LanbeTor.Tests.Window
                     Assert.Single(Answer(() => Call(_form, "MnuEndeClick"), Reply(DialogResult.Cancel)));
                     Assert.False(closing, "Cancel keeps the window");
                     Assert.False(File.Exists(Path.Combine(Dir, "local.txt")));
+                    // The language stored at start stays when none was picked since.
+                    File.WriteAllText(Path.Combine(Dir, "local.txt"), "de" + Environment.NewLine);
+                    Set("_aktLanguageIndex", -1);
                     Assert.Single(Answer(() => Call(_form, "MnuEndeClick"), Reply(DialogResult.No)));
                     Assert.True(closing, "No closes the window");
+                    Assert.Equal("de", File.ReadAllLines(Path.Combine(Dir, "local.txt"))[0]);
                     Assert.Contains(a, File.ReadAllLines(Path.Combine(Dir, "local.txt")));
                 }
                 finally { _form.FormClosing -= keep; }

@@ -755,6 +755,10 @@ namespace GUI1Main.Panel
         /// </summary>
         private void CmbAcCrossSectionValueChanged(Object sender, EventArgs e)
         {
+            if (cmbACCrossSection.SelectedItem == null)
+            {
+                return;
+            }
             _sdAccessLayer.SetValue(SDObjectNo.SDQueSchnittAC, 0, (double)cmbACCrossSection.SelectedItem);
             if (_defaultACcrossSection != (double)cmbACCrossSection.SelectedItem)
             {

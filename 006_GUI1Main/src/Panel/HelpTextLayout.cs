@@ -613,7 +613,14 @@ namespace GUI1Main.Panel
             // Clearing Controls here also removes every panel or label added earlier. So calling
             // this on the main table wipes the previous help text, and a rebuild always starts
             // from an empty table.
+            Control[] oldControls = new Control[t.Controls.Count];
+            t.Controls.CopyTo(oldControls, 0);
             t.Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
+
             t.RowStyles.Clear();
             t.RowCount = Count;
             for (int i = 0; i < t.RowCount; i++)

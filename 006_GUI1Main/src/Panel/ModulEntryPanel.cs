@@ -317,6 +317,8 @@ namespace GUI1Main.Panel
 			SDesignGlobal.SetValue(nudModZulSystemSpg, 0m);
 			SDesignGlobal.SetValue(nudModWirkSTC, 0m);
 			SDesignGlobal.SetValue(nudModTKLeerC, 0m);
+			SDesignGlobal.SetValue(nudModTKMPPSpgC, 0m);
+			SDesignGlobal.SetValue(nudModTKKurzschlussstromC, 0m);
 			SDesignGlobal.SetValue(nudModLaenge, 0m);
 			SDesignGlobal.SetValue(nudModBreite, 0m);
 			SDesignGlobal.SetValue(nudModTolMppSpg_P, 0m);
@@ -390,8 +392,8 @@ namespace GUI1Main.Panel
 			Color color = Color.FromArgb(255, 100, 100);
 			Color color2 = Color.FromArgb(255, 255, 100);
 			ResetColor();
-			// A DropDownList combo has empty text only when nothing is selected.
-			if (cmbModZellTechn.Text != null && cmbModZellTechn.Text.Length == 0)
+			// Only a table item counts as a chosen cell technology; the placeholder text does not.
+			if (!(cmbModZellTechn.SelectedItem is SDListStringTableItem))
 			{
 				cmbModZellTechn.BackColor = color;
 				result = 1;
@@ -809,10 +811,10 @@ namespace GUI1Main.Panel
 			{
 				return false;
 			}
-			ModuleData values = GetValues();
-			_sdAccesslayer.SetValue((SDObjectNo)55, values);
 			ToleranzBerechnung();
 			TkBerechnung();
+			ModuleData values = GetValues();
+			_sdAccesslayer.SetValue((SDObjectNo)55, values);
 			return true;
 		}
 

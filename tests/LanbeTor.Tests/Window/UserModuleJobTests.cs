@@ -99,6 +99,15 @@ namespace LanbeTor.Tests.Window
                 string type = SaveNew();
                 Assert.True(Listed(type));
 
+                // Coefficients typed in and left with Back do not carry over into the next new module.
+                Click(Pv, "btnModNeu");
+                Num("nudModTKMPPSpgC", -0.4m);
+                Num("nudModTKKurzschlussstromC", 0.05m);
+                Click(Entry, "btnModZurueck");
+                Click(Pv, "btnModNeu");
+                Assert.Equal(new[] { 0m, 0m }, new[] { Ctl<NumericUpDown>("nudModTKMPPSpgC").Value, Ctl<NumericUpDown>("nudModTKKurzschlussstromC").Value });
+                Click(Entry, "btnModZurueck");
+
                 // A manufacturer typed in that is not in the list is added as a user manufacturer.
                 string maker = "Maker-" + type;
                 FillNew(type + "m");

@@ -546,7 +546,7 @@ namespace GUI1Main.Panel
                     // inclination value count. Rows beyond either count keep their earlier text.
                     for (int i = 0; i < _inputStrings; i++)
                     {
-                        if (i < dataString.Length & i < numerEingabe.Count)
+                        if (i < dataString.Length & i < numerEingabe.Count & i < cellNo.Length)
                         {
                             SDesignGlobal.SetValue(_lblSystemInfo[cellNo[i]], _sdAccessLayer.GetDescription (SDObjectNo.Inclination ) + ": " + _sdAccessLayer.ValueToString (SDObjectNo.Inclination ,i) + _sdAccessLayer.GetUnit (SDObjectNo.Inclination ) + "\n" + dataString[i]);
                         }
@@ -579,7 +579,7 @@ namespace GUI1Main.Panel
                 // For example, values 2 and 12 give "…: 2 x 12".
                 for (int i = 0; i < _inputStrings; i++)
                 {
-                    if (i < torsionspannung.Count & i < strings.Count)
+                    if (i < torsionspannung.Count & i < strings.Count & i < cellNo.Length)
                     {
                         SDesignGlobal.SetValue(_lblSystemInfo[cellNo[i]],_translator.GetString("DruckTxt10") + ": " + strings.ValueToString (i) + " x " + torsionspannung.ValueToString (i));
                     }

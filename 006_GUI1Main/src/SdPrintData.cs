@@ -417,7 +417,7 @@ namespace GUI1Main
                 // Returns an empty string only when there are no inputs at all or the first entry
                 // is null. With more than one input the entries are joined with newlines, e.g.
                 // "A\nB\nC".
-                if (_modultyp == null || _modultyp[0] == null)
+                if (_modultyp == null || _modultyp.Length == 0 || _modultyp[0] == null)
                 {
                     return string.Empty;
                 }

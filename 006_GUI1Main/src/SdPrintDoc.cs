@@ -249,6 +249,7 @@ namespace GUI1Main
 					new SizeF(lwc, lhc));
 
 				g.DrawImage(imgLogo, rectangle); 
+				imgLogo.Dispose();
 			}
 
 			// Rechte Hälfte
@@ -598,6 +599,9 @@ namespace GUI1Main
 				Graphics	m_g = Graphics.FromImage(bm);
 				m_g.DrawImage(image, new Rectangle(0, 0, (int)widthf, (int)heightf));
 				g.DrawImage(bm, new PointF(ximg, yimg));
+				m_g.Dispose();
+				bm.Dispose();
+				image.Dispose();
 			}
 		}
 		#endregion

@@ -190,9 +190,12 @@ namespace GUI1Main
              Console.Error.WriteLine(ioe.Message);
              throw new Exception("PrintResultPdf; IOExecption", ioe);
          }
-         // Close writes the end of the file and releases the stream. It is reached only when no
-         // exception was thrown above.
-         document.Close();
+         finally
+         {
+             // Close writes the end of the file and releases the stream. It runs whether or not
+             // an exception was thrown above.
+             document.Close();
+         }
        }
 
         /// <summary>
@@ -440,7 +443,10 @@ namespace GUI1Main
             {
                 throw new Exception("PrintChecklistePdf; NullReference", nre);
             }
-            document.Close();
+            finally
+            {
+                document.Close();
+            }
         }
 
         /// <summary>

@@ -203,8 +203,8 @@ namespace GUI1Main.Panel
 			rdbModErdungNeg.Visible = false;
 			// These handlers refill the cell technology and manufacturer combos whenever those
 			// objects change.
-			_sdAccesslayer.RegisterValueHandler(new EventHandler<SDEventArgs>(FillCmbModMaterial), (SDObjectNo)113, false, true);
-			_sdAccesslayer.RegisterValueHandler(new EventHandler<SDEventArgs>(FillCmbModHersteller), (SDObjectNo)112, false, true);
+			_sdAccesslayer.RegisterValueHandler(new EventHandler<SDEventArgs>(FillCmbModMaterial), SDObjectNo.DATAcelltechnologyList, false, true);
+			_sdAccesslayer.RegisterValueHandler(new EventHandler<SDEventArgs>(FillCmbModHersteller), SDObjectNo.DATAmoduleManufacturerList, false, true);
 		}
 
 		public void ChangeLanguage()
@@ -212,7 +212,7 @@ namespace GUI1Main.Panel
 			SDesignGlobal.SetControlText(this, _translator);
 			// Refilling the manufacturer combo resets its selection to index 0, which also hides
 			// the delete button.
-			FillCmbModHersteller(_sdAccesslayer.GetSDObject((SDObjectNo)112), new SDEventArgs((SDObjectNo)112, _sdAccesslayer.IsValid((SDObjectNo)112)));
+			FillCmbModHersteller(_sdAccesslayer.GetSDObject(SDObjectNo.DATAmoduleManufacturerList), new SDEventArgs(SDObjectNo.DATAmoduleManufacturerList, _sdAccesslayer.IsValid(SDObjectNo.DATAmoduleManufacturerList)));
 			if (_modulEdit)
 			{
 				btnModAendern.Text = _translator.GetString("btnModAendernText");
@@ -229,7 +229,7 @@ namespace GUI1Main.Panel
 		/// </summary>
 		private void SetModulData()
 		{
-			ModuleData value = ((SDDataBaseObject<ModuleData>)(object)_sdAccesslayer.GetSDObject((SDObjectNo)118)).Value;
+			ModuleData value = ((SDDataBaseObject<ModuleData>)_sdAccesslayer.GetSDObject(SDObjectNo.DATAcurrentModuleTypeDataA)).Value;
 			// While this is set, the absolute-value handlers do not write back into the relative
 			// fields. The relative handlers still fill the absolute fields from the loaded values.
 			_setValue = true;
@@ -247,7 +247,7 @@ namespace GUI1Main.Panel
 			{
 				// If the stored manufacturer ID is not in the list, fall back to the base ID of
 				// the manufacturer object.
-				ModuleManufacturerData value2 = ((SDDataBaseObject<ModuleManufacturerData>)(object)_sdAccesslayer.GetSDObject((SDObjectNo)117)).Value;
+				ModuleManufacturerData value2 = ((SDDataBaseObject<ModuleManufacturerData>)_sdAccesslayer.GetSDObject(SDObjectNo.DATAcurrentManufacturerDataA)).Value;
 				num = SDesignGlobal.CheckIDinCombobox(cmbModHersteller, value2.ManufacturerBaseID);
 				if (num >= 0)
 				{
@@ -388,7 +388,7 @@ namespace GUI1Main.Panel
 		private int CheckInput()
 		{
 			int result = 0;
-			SDStringObject sDStringObject = (SDStringObject)(object)_sdAccesslayer.GetSDObject((SDObjectNo)2002);
+			SDStringObject sDStringObject = (SDStringObject)_sdAccesslayer.GetSDObject(SDObjectNo.PROGErrorText);
 			Color color = Color.FromArgb(255, 100, 100);
 			Color color2 = Color.FromArgb(255, 255, 100);
 			ResetColor();
@@ -814,7 +814,7 @@ namespace GUI1Main.Panel
 			ToleranzBerechnung();
 			TkBerechnung();
 			ModuleData values = GetValues();
-			_sdAccesslayer.SetValue((SDObjectNo)55, values);
+			_sdAccesslayer.SetValue(SDObjectNo.GUIuserModulData, values);
 			return true;
 		}
 
@@ -907,7 +907,7 @@ namespace GUI1Main.Panel
 			{
 				ModuleId = _modulID
 			};
-			_sdAccesslayer.SetValue((SDObjectNo)55, value);
+			_sdAccesslayer.SetValue(SDObjectNo.GUIuserModulData, value);
 			if (this.ModBack != null)
 			{
 				this.ModBack(sender, e);

@@ -123,42 +123,42 @@ namespace GUI1Main.Panel
             }
 
             // Handler für RegionFill registrieren
-            _sdAccessLayer.RegisterValueHandler(CmbPvRegionFill,(SDObjectNo)103,false,true);
-            _sdAccessLayer.RegisterValueHandler(CmbPvRegionFill,(SDObjectNo)104,false,true);
+            _sdAccessLayer.RegisterValueHandler(CmbPvRegionFill,SDObjectNo.DATAregionListNational,false,true);
+            _sdAccessLayer.RegisterValueHandler(CmbPvRegionFill,SDObjectNo.DATAregionListInternational,false,true);
 
             // Handler für LandFill registrieren
-            _sdAccessLayer.RegisterValueHandler(CmbPvLandFill,(SDObjectNo)106,false,false);
-            _sdAccessLayer.RegisterValueHandler(CmbPvLandFill,(SDObjectNo)105,false,false);
+            _sdAccessLayer.RegisterValueHandler(CmbPvLandFill,SDObjectNo.DATAcountryListInternational,false,false);
+            _sdAccessLayer.RegisterValueHandler(CmbPvLandFill,SDObjectNo.DATAcountryListNational,false,false);
 
             // Handler für StadtFill registrieren
-            _sdAccessLayer.RegisterValueHandler(CmbPvStadtFill,(SDObjectNo)109,false,false);
-            _sdAccessLayer.RegisterValueHandler(CmbPvStadtFill,(SDObjectNo)108,false,false);
+            _sdAccessLayer.RegisterValueHandler(CmbPvStadtFill,SDObjectNo.DATAlocationListInternational,false,false);
+            _sdAccessLayer.RegisterValueHandler(CmbPvStadtFill,SDObjectNo.DATAlocationListNational,false,false);
 
             // Changes of the current region, country and location reselect the matching combobox
             // entry.
-            _sdAccessLayer.RegisterValueHandler(SetCurrentRegion, (SDObjectNo)1, false, true); // referenz Region;  ID_Reg_Actual  
-            _sdAccessLayer.RegisterValueHandler(SetCurrentCountry, (SDObjectNo)2, false, true); // referenz Land;  ID_Cnty_Actual
-            _sdAccessLayer.RegisterValueHandler(SetCurrentLocation,(SDObjectNo)3,false,true); // referenz Stadt;  ID_Loc_Actual
+            _sdAccessLayer.RegisterValueHandler(SetCurrentRegion, SDObjectNo.GUIcurrentRegion, false, true); // referenz Region;  ID_Reg_Actual  
+            _sdAccessLayer.RegisterValueHandler(SetCurrentCountry, SDObjectNo.GUIcurrentCountry, false, true); // referenz Land;  ID_Cnty_Actual
+            _sdAccessLayer.RegisterValueHandler(SetCurrentLocation,SDObjectNo.GUIcurrentLocation,false,true); // referenz Stadt;  ID_Loc_Actual
 
-            _sdAccessLayer.RegisterValueHandler(NewTemperature,(SDObjectNo)4,false,true); // referenz Temperatur min;  T_Min
-            _sdAccessLayer.RegisterValueHandler(NewTemperature,(SDObjectNo)6,false,true); // referenz Temperatur Arbeit;  T_Dsgn
-            _sdAccessLayer.RegisterValueHandler(NewTemperature,(SDObjectNo)7,false,true); // referenz Temperatur Max;  T_Max
-            _sdAccessLayer.RegisterValueHandler(SetLocationData,(SDObjectNo)110,false,true);  //Referenz Location;  Loc_Data_Actual
-            _sdAccessLayer.RegisterValueHandler(NewGeneratorSize,(SDObjectNo)19,false,true); // referenz Generator Size;  Size_Gen 
+            _sdAccessLayer.RegisterValueHandler(NewTemperature,SDObjectNo.GUIminTemperature,false,true); // referenz Temperatur min;  T_Min
+            _sdAccessLayer.RegisterValueHandler(NewTemperature,SDObjectNo.GUIdesignTemperature,false,true); // referenz Temperatur Arbeit;  T_Dsgn
+            _sdAccessLayer.RegisterValueHandler(NewTemperature,SDObjectNo.GUImaxTemperature,false,true); // referenz Temperatur Max;  T_Max
+            _sdAccessLayer.RegisterValueHandler(SetLocationData,SDObjectNo.DATAcurrentLocationData,false,true);  //Referenz Location;  Loc_Data_Actual
+            _sdAccessLayer.RegisterValueHandler(NewGeneratorSize,SDObjectNo.GUIGeneratorSize,false,true); // referenz Generator Size;  Size_Gen 
 
-            _sdAccessLayer.RegisterValueHandler(NewManufacturerList, (SDObjectNo)112, false, true); // referenz Manufacturer_List;  Manufact_List 
-            _sdAccessLayer.RegisterValueHandler(NewModuleList, (SDObjectNo)114, false, false); // referenz Modulliste
+            _sdAccessLayer.RegisterValueHandler(NewManufacturerList, SDObjectNo.DATAmoduleManufacturerList, false, true); // referenz Manufacturer_List;  Manufact_List 
+            _sdAccessLayer.RegisterValueHandler(NewModuleList, SDObjectNo.DATAmoduleTypeListA, false, false); // referenz Modulliste
 
-            _sdAccessLayer.RegisterValueHandler(SetCurrentManufacturer, (SDObjectNo)13, false, true);    // referenz Manufacturer_Current;  Manufact_Current
-            _sdAccessLayer.RegisterValueHandler(SetCurrentModule, (SDObjectNo)14, false, false);          // referenz Module_Current;  Module_Current
-            _sdAccessLayer.RegisterValueHandler(SetInclination,(SDObjectNo)8,false,true); // referenz Neigung;  Slope
-            _sdAccessLayer.RegisterValueHandler(SetInclination,(SDObjectNo)9,false,true); // referenz Neigung optimal;  Slope_Opt
-            _sdAccessLayer.RegisterValueHandler(SetAzimuth,(SDObjectNo)10,false,true); // referenz Azimut Drehung;  Spin 
-            _sdAccessLayer.RegisterValueHandler(SetAzimuth,(SDObjectNo)11,false,true); // referenz Azimut Nachführung;  Spin_Tracking
-            _sdAccessLayer.RegisterValueHandler(SetModulCategory,(SDObjectNo)12,false,true); // referenz Category;  Category
+            _sdAccessLayer.RegisterValueHandler(SetCurrentManufacturer, SDObjectNo.GUICurrentModuleManufacturerA, false, true);    // referenz Manufacturer_Current;  Manufact_Current
+            _sdAccessLayer.RegisterValueHandler(SetCurrentModule, SDObjectNo.GUIcurrentModuleTypA, false, false);          // referenz Module_Current;  Module_Current
+            _sdAccessLayer.RegisterValueHandler(SetInclination,SDObjectNo.GUIinclination,false,true); // referenz Neigung;  Slope
+            _sdAccessLayer.RegisterValueHandler(SetInclination,SDObjectNo.GUIisOptimized,false,true); // referenz Neigung optimal;  Slope_Opt
+            _sdAccessLayer.RegisterValueHandler(SetAzimuth,SDObjectNo.GUIazimuth,false,true); // referenz Azimut Drehung;  Spin 
+            _sdAccessLayer.RegisterValueHandler(SetAzimuth,SDObjectNo.GUIisTracking,false,true); // referenz Azimut Nachführung;  Spin_Tracking
+            _sdAccessLayer.RegisterValueHandler(SetModulCategory,SDObjectNo.GUImoduleCategory,false,true); // referenz Category;  Category
 
             //Moduländerung mit Wechselrichtereingang-Check
-            _sdAccessLayer.RegisterValueHandler(InverterInputChanged, (SDObjectNo)122, false, false);
+            _sdAccessLayer.RegisterValueHandler(InverterInputChanged, SDObjectNo.DATAcurrentInverterData, false, false);
 
             ChangeLanguage();
         }
@@ -210,11 +210,11 @@ namespace GUI1Main.Panel
             SDStringTable regionList;
             if (international)
             {
-                regionList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)104);
+                regionList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAregionListInternational);
             }
             else
             {
-                regionList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)103);
+                regionList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAregionListNational);
             }
 
             if (regionList.IsValid)
@@ -235,11 +235,11 @@ namespace GUI1Main.Panel
                 SDStringTable countryList;
                 if (international)
                 {
-                    countryList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)106);
+                    countryList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAcountryListInternational);
                 }
                 else
                 {
-                    countryList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)105);
+                    countryList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAcountryListNational);
                 }
                 if (countryList != null)
                 {
@@ -250,10 +250,10 @@ namespace GUI1Main.Panel
                 }
                 // The data layer's current country is reselected after refilling. If it is
                 // invalid, the first entry is taken, and that is then written back as object 2.
-                SDStringTable currentCountry=(SDStringTable) _sdAccessLayer.GetSDObject((SDObjectNo)2);
+                SDStringTable currentCountry=(SDStringTable) _sdAccessLayer.GetSDObject(SDObjectNo.GUIcurrentCountry);
                 if (currentCountry.IsValid)
                 {
-                    SetCurrentCountry(currentCountry, new SDEventArgs((SDObjectNo)2, currentCountry.IsValid));
+                    SetCurrentCountry(currentCountry, new SDEventArgs(SDObjectNo.GUIcurrentCountry, currentCountry.IsValid));
                 }
                 else
                 {
@@ -267,7 +267,7 @@ namespace GUI1Main.Panel
             {
                 // An invalid or foreign sender leaves the list empty and invalidates the current
                 // country.
-                _sdAccessLayer.SetInvalid((SDObjectNo)2);
+                _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentCountry);
             }
         }
 
@@ -281,11 +281,11 @@ namespace GUI1Main.Panel
 
                 if (international)
                 {
-                    locationList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)109);
+                    locationList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAlocationListInternational);
                 }
                 else
                 {
-                    locationList = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)108);
+                    locationList = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAlocationListNational);
                 }
 
                 if (locationList != null)
@@ -295,10 +295,10 @@ namespace GUI1Main.Panel
                         cmbPVStadt.Items.Add(item);
                     }
                 }
-                SDStringTable currentLocation = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)3);
+                SDStringTable currentLocation = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.GUIcurrentLocation);
                 if (currentLocation.IsValid)
                 {
-                    SetCurrentLocation(currentLocation, new SDEventArgs((SDObjectNo)3, currentLocation.IsValid));
+                    SetCurrentLocation(currentLocation, new SDEventArgs(SDObjectNo.GUIcurrentLocation, currentLocation.IsValid));
                 }
                 else
                 {
@@ -310,7 +310,7 @@ namespace GUI1Main.Panel
             }
             else
             {
-                _sdAccessLayer.SetInvalid((SDObjectNo)3);
+                _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentLocation);
             }
         }
 
@@ -319,7 +319,7 @@ namespace GUI1Main.Panel
         {
             if (cmbPVRegion.SelectedItem != null)
             {
-                _sdAccessLayer.SetValue((SDObjectNo)1, (SDListStringTableItem)cmbPVRegion.SelectedItem);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentRegion, (SDListStringTableItem)cmbPVRegion.SelectedItem);
                 CheckMandatoryFields();
             }
         }
@@ -327,14 +327,14 @@ namespace GUI1Main.Panel
         //Methode die ausgeführt wird, falls die Combobox für die Länder ein Aktions-Event aufruft
         private void CmbPvLandSelectedIndexChanged(object sender, EventArgs e)
         {
-            _sdAccessLayer.SetValue((SDObjectNo)2, (SDListStringTableItem)cmbPVLand.SelectedItem);
+            _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentCountry, (SDListStringTableItem)cmbPVLand.SelectedItem);
             CheckMandatoryFields();
         }
 
         //Methode die ausgeführt wird, falls die Combobox für den Standort ein Aktions-Event aufruft
         private void CmbPvStadtSelectedIndexChanged(object sender, EventArgs e)
         {
-            _sdAccessLayer.SetValue((SDObjectNo)3, (SDListStringTableItem)cmbPVStadt.SelectedItem);
+            _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentLocation, (SDListStringTableItem)cmbPVStadt.SelectedItem);
             CheckMandatoryFields();
         }
 
@@ -436,7 +436,7 @@ namespace GUI1Main.Panel
             if (sender is SDStringTable)
             {
                 FillCmbHersteller();
-                SetCurrentManufacturer(_sdAccessLayer.GetSDObject((SDObjectNo)13), new SDEventArgs((SDObjectNo)13, _sdAccessLayer.IsValid((SDObjectNo)13)));
+                SetCurrentManufacturer(_sdAccessLayer.GetSDObject(SDObjectNo.GUICurrentModuleManufacturerA), new SDEventArgs(SDObjectNo.GUICurrentModuleManufacturerA, _sdAccessLayer.IsValid(SDObjectNo.GUICurrentModuleManufacturerA)));
             }
         }
 
@@ -444,7 +444,7 @@ namespace GUI1Main.Panel
         private void FillCmbHersteller()
         {
             cmbPVHersteller.Items.Clear();
-            SDStringTable list = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)112);
+            SDStringTable list = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAmoduleManufacturerList);
             foreach (SDListStringTableItem item in list.ListItems(true))
             {
                 cmbPVHersteller.Items.Add(item);
@@ -454,7 +454,7 @@ namespace GUI1Main.Panel
         //Methode die ausgeführt wird, falls die Combobox für die Hersteller ein Aktions-Event aufruft
         private void CmbPvHerstellerSelectedIndexChanged(object sender, EventArgs e)
         {
-            _sdAccessLayer.SetValue((SDObjectNo)13, 0, (SDListStringTableItem)cmbPVHersteller.SelectedItem);
+            _sdAccessLayer.SetValue(SDObjectNo.GUICurrentModuleManufacturerA, 0, (SDListStringTableItem)cmbPVHersteller.SelectedItem);
             CheckMandatoryFields();
         }
 
@@ -469,10 +469,10 @@ namespace GUI1Main.Panel
                 {
                     cmbPVModulTyp.Items.Add(item);
                 }
-                SDStringTable currentModule = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)14);
+                SDStringTable currentModule = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.GUIcurrentModuleTypA);
                 if (currentModule.IsValid)
                 {
-                    SetCurrentModule(currentModule, new SDEventArgs((SDObjectNo)14, _sdAccessLayer.IsValid((SDObjectNo)14)));
+                    SetCurrentModule(currentModule, new SDEventArgs(SDObjectNo.GUIcurrentModuleTypA, _sdAccessLayer.IsValid(SDObjectNo.GUIcurrentModuleTypA)));
                 }
                 else
                 {
@@ -484,7 +484,7 @@ namespace GUI1Main.Panel
             }
             else
             {
-                _sdAccessLayer.SetInvalid((SDObjectNo)14);
+                _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentModuleTypA);
             }
         }
 
@@ -492,7 +492,7 @@ namespace GUI1Main.Panel
         //ruft die Änderung im M_MPP-Panel auf
         private void CmbPvModulTypSelectedIndexChanged(object sender, EventArgs e)
         {
-            _sdAccessLayer.SetValue((SDObjectNo)14, 0, (SDListStringTableItem)cmbPVModulTyp.SelectedItem);
+            _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentModuleTypA, 0, (SDListStringTableItem)cmbPVModulTyp.SelectedItem);
             CheckMandatoryFields();
 
             // The edit button is shown only for modules whose ID is at or above
@@ -516,26 +516,26 @@ namespace GUI1Main.Panel
                 if (inverterInputs == 2)
                 {
                     //die Strings - hier nur ein String, da parallel, werden ungültig gesetzt
-                    _sdAccessLayer.SetInvalid((SDObjectNo)16);
+                    _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentModuleTypB);
 
-                    SDStringTable tmpSdstrg = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)13);
-                    _sdAccessLayer.SetValue((SDObjectNo)15, 0, (SDListStringTableItem)tmpSdstrg[0]);
-                    _sdAccessLayer.SetValue((SDObjectNo)16, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
+                    SDStringTable tmpSdstrg = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.GUICurrentModuleManufacturerA);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUICurrentModuleManufacturerB, 0, (SDListStringTableItem)tmpSdstrg[0]);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentModuleTypB, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
                 }
                 else if (inverterInputs == 3)
                 {
-                    _sdAccessLayer.SetInvalid((SDObjectNo)16);
-                    _sdAccessLayer.SetInvalid((SDObjectNo)18);
+                    _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentModuleTypB);
+                    _sdAccessLayer.SetInvalid(SDObjectNo.GUIcurrentModuleTypC);
 
-                    SDStringTable tmpSdstrg = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)13);
+                    SDStringTable tmpSdstrg = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.GUICurrentModuleManufacturerA);
 
-                    _sdAccessLayer.SetValue((SDObjectNo)15, 0, (SDListStringTableItem)tmpSdstrg[0]);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUICurrentModuleManufacturerB, 0, (SDListStringTableItem)tmpSdstrg[0]);
 
-                    _sdAccessLayer.SetValue((SDObjectNo)16, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentModuleTypB, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
 
-                    _sdAccessLayer.SetValue((SDObjectNo)17, 0, (SDListStringTableItem)tmpSdstrg[0]);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUICurrentModuleManufacturerC, 0, (SDListStringTableItem)tmpSdstrg[0]);
 
-                    _sdAccessLayer.SetValue((SDObjectNo)18, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIcurrentModuleTypC, 0, (SDListStringTableItem)this.cmbPVModulTyp.SelectedItem);
                 }
             }
 
@@ -550,7 +550,7 @@ namespace GUI1Main.Panel
             {
                 category |= 1u;
             }
-            _sdAccessLayer.SetValue((SDObjectNo)12, 0, Convert.ToDouble(category));
+            _sdAccessLayer.SetValue(SDObjectNo.GUImoduleCategory, 0, Convert.ToDouble(category));
         }
 
         //Methoede die bei einer Änderung des aktuellen Herstellers ausgeführt wird, sie setzt den ausgewählten Wert in der Combobox und überprüft Pflichtfelder
@@ -664,7 +664,7 @@ namespace GUI1Main.Panel
 
         private void NudPvTempMinValueChanged(object sender, EventArgs e)
         {
-            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject((SDObjectNo)4);
+            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIminTemperature);
 
             // Writing only on a real difference stops a loop. NewTemperature sets this box from
             // the data layer, and without the check that would write the same value back and mark
@@ -672,29 +672,29 @@ namespace GUI1Main.Panel
             // other two temperatures.
             if (nudPVTempMin.Value != (decimal)tmp.Value())
             {
-                _sdAccessLayer.SetValue((SDObjectNo)4, 0, (double)nudPVTempMin.Value);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIminTemperature, 0, (double)nudPVTempMin.Value);
                 changeValues = true;
             }
         }
 
         private void NudPvTempArbeitValueChanged(object sender, EventArgs e)
         {
-            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject((SDObjectNo)6);
+            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIdesignTemperature);
 
             if (nudPVTempArbeit.Value != (decimal)tmp.Value())
             {
-                _sdAccessLayer.SetValue((SDObjectNo)6, 0, (double)nudPVTempArbeit.Value);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIdesignTemperature, 0, (double)nudPVTempArbeit.Value);
                 changeValues = true;
             }
         }
 
         private void NudPvTempMaxValueChanged(object sender, EventArgs e)
         {
-            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject((SDObjectNo)7);
+            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUImaxTemperature);
 
             if (nudPVTempMax.Value != (decimal)tmp.Value())
             {
-                _sdAccessLayer.SetValue((SDObjectNo)7, 0, (double)nudPVTempMax.Value);
+                _sdAccessLayer.SetValue(SDObjectNo.GUImaxTemperature, 0, (double)nudPVTempMax.Value);
                 changeValues = true;
             }
         }
@@ -706,15 +706,15 @@ namespace GUI1Main.Panel
                 SDNumericObject nObj = (SDNumericObject)sender;
 
                 // One handler serves objects 4, 6 and 7; e.ObjectNo selects the matching spin box.
-                if (e.ObjectNo == (SDObjectNo)4)
+                if (e.ObjectNo == SDObjectNo.GUIminTemperature)
                 {
                     SDesignGlobal.SetValue(nudPVTempMin, (decimal)nObj.Value());
                 }
-                else if (e.ObjectNo == (SDObjectNo)6)
+                else if (e.ObjectNo == SDObjectNo.GUIdesignTemperature)
                 {
                     SDesignGlobal.SetValue(nudPVTempArbeit, (decimal)nObj.Value());
                 }
-                else if (e.ObjectNo == (SDObjectNo)7)
+                else if (e.ObjectNo == SDObjectNo.GUImaxTemperature)
                 {
                     SDesignGlobal.SetValue(nudPVTempMax, (decimal)nObj.Value());
                 }
@@ -751,24 +751,24 @@ namespace GUI1Main.Panel
 
             //je nach Anzahl der Wechselrichtereingänge wird die Nachführung in bzw. auch in beiden Eingängen geändert
 
-            SDBoolObject tmp = (SDBoolObject)_sdAccessLayer.GetSDObject((SDObjectNo)11);
+            SDBoolObject tmp = (SDBoolObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIisTracking);
 
             // The comparison keeps SetAzimuth, which mirrors the stored flag into this box, from
             // echoing it back. It also keeps changeValues false in that case.
             if (chbPVAzimut.Checked != tmp[0])
             {
-                _sdAccessLayer.SetValue((SDObjectNo)11, 0, chbPVAzimut.Checked);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIisTracking, 0, chbPVAzimut.Checked);
                 // With 2 separate inputs the flag goes to indices 0 and 1, and with 3 inputs to
                 // indices 0..2. Any other count, including 0 for an invalid inverter, writes only
                 // index 0.
                 if (inverterInputs == 2)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)11, 1, chbPVAzimut.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisTracking, 1, chbPVAzimut.Checked);
                 }
                 else if (inverterInputs == 3)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)11, 1, chbPVAzimut.Checked);
-                    _sdAccessLayer.SetValue((SDObjectNo)11, 2, chbPVAzimut.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisTracking, 1, chbPVAzimut.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisTracking, 2, chbPVAzimut.Checked);
                 }
                 changeValues = true;
             }
@@ -788,19 +788,19 @@ namespace GUI1Main.Panel
 
             //je nach Anzahl der Wechselrichtereingänge wird der Neigungswinkel in bzw. auch in beiden Eingängen geändert
 
-            SDBoolObject tmp = (SDBoolObject)_sdAccessLayer.GetSDObject((SDObjectNo)9);
+            SDBoolObject tmp = (SDBoolObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIisOptimized);
 
             if (chbPVNeigung.Checked != tmp[0])
             {
-                _sdAccessLayer.SetValue((SDObjectNo)9, 0, chbPVNeigung.Checked);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIisOptimized, 0, chbPVNeigung.Checked);
                 if (inverterInputs == 2)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)9, 1, chbPVNeigung.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisOptimized, 1, chbPVNeigung.Checked);
                 }
                 else if (inverterInputs == 3)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)9, 1, chbPVNeigung.Checked);
-                    _sdAccessLayer.SetValue((SDObjectNo)9, 2, chbPVNeigung.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisOptimized, 1, chbPVNeigung.Checked);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIisOptimized, 2, chbPVNeigung.Checked);
                 }
                 changeValues = true;
             }
@@ -811,7 +811,7 @@ namespace GUI1Main.Panel
                 // to every input index. ValueChanged does not fire when the box already holds this
                 // value, so index 0 is written again explicitly.
                 nudPVNeigung.Value = _databaseInclination;
-                _sdAccessLayer.SetValue((SDObjectNo)8, 0, (double)_databaseInclination);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIinclination, 0, (double)_databaseInclination);
             }
 
         }
@@ -853,19 +853,19 @@ namespace GUI1Main.Panel
             // the picture box is left empty.
             pcbPVNeigung.Image = SetPicture((int)nudPVNeigung.Value / 2 - 1, global::GUI1Main.Resource.w1);
 
-            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject((SDObjectNo)8);
+            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIinclination);
 
             if (nudPVNeigung.Value != (decimal)tmp[0])
             {
-                _sdAccessLayer.SetValue((SDObjectNo)8, 0, (double)nudPVNeigung.Value);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIinclination, 0, (double)nudPVNeigung.Value);
                 if (inverterInputs == 2)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)8, 1, (double)nudPVNeigung.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIinclination, 1, (double)nudPVNeigung.Value);
                 }
                 else if (inverterInputs == 3)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)8, 1, (double)nudPVNeigung.Value);
-                    _sdAccessLayer.SetValue((SDObjectNo)8, 2, (double)nudPVNeigung.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIinclination, 1, (double)nudPVNeigung.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIinclination, 2, (double)nudPVNeigung.Value);
                 }
                 changeValues = true;
             }
@@ -879,19 +879,19 @@ namespace GUI1Main.Panel
             // frames 0..179.
             pcbPVAzimut.Image = SetPicture((int)((nudPVAzimut.Value - 1) / 2 + 90), global::GUI1Main.Resource.w2);
 
-            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject((SDObjectNo)10);
+            SDNumericObject tmp = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIazimuth);
 
             if (nudPVAzimut.Value != (decimal)tmp[0])
             {
-                _sdAccessLayer.SetValue((SDObjectNo)10, 0, (double)nudPVAzimut.Value);
+                _sdAccessLayer.SetValue(SDObjectNo.GUIazimuth, 0, (double)nudPVAzimut.Value);
                 if (inverterInputs == 2)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)10, 1, (double)nudPVAzimut.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIazimuth, 1, (double)nudPVAzimut.Value);
                 }
                 else if (inverterInputs == 3)
                 {
-                    _sdAccessLayer.SetValue((SDObjectNo)10, 1, (double)nudPVAzimut.Value);
-                    _sdAccessLayer.SetValue((SDObjectNo)10, 2, (double)nudPVAzimut.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIazimuth, 1, (double)nudPVAzimut.Value);
+                    _sdAccessLayer.SetValue(SDObjectNo.GUIazimuth, 2, (double)nudPVAzimut.Value);
                 }
                 changeValues = true;
             }
@@ -1049,8 +1049,8 @@ namespace GUI1Main.Panel
 
             cmbPVLeistung.Enabled = rdbPVLeistung.Checked;
 
-            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject((SDObjectNo)19);
-            SDBoolObject tmpbObj_IsPVModuleCount = (SDBoolObject)tmpsd[(SDObjectNo)23];
+            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIGeneratorSize);
+            SDBoolObject tmpbObj_IsPVModuleCount = (SDBoolObject)tmpsd[SDObjectNo.GUIisPvModuleCount];
 
             // The mode flag in object 19 is written only when it differs from the radio state.
             // Both CheckedChanged calls of one switch would otherwise write it.
@@ -1060,14 +1060,14 @@ namespace GUI1Main.Panel
                 if (tmpbObj_IsPVModuleCount[0])
                 {
                     //dann in Eingabe Leistung setzen
-                    _sdAccessLayer.SetValueForTableItem((SDObjectNo)19, 0, false, null, true);
+                    _sdAccessLayer.SetValueForTableItem(SDObjectNo.GUIGeneratorSize, 0, false, null, true);
                 }
             }
             else if (rdbPVModule.Checked)
             {
                 if (!tmpbObj_IsPVModuleCount[0])
                 {
-                    _sdAccessLayer.SetValueForTableItem((SDObjectNo)19, 0, true, null, true);
+                    _sdAccessLayer.SetValueForTableItem(SDObjectNo.GUIGeneratorSize, 0, true, null, true);
                 }
             }
 
@@ -1088,7 +1088,7 @@ namespace GUI1Main.Panel
         private void UebernehmeAnlagenauslegung()
         {
             this.Cursor = Cursors.WaitCursor;
-            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject((SDObjectNo)19);
+            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIGeneratorSize);
             if (rdbPVLeistung.Checked)
             {
                 SDNumericObject tmpObj_PVPow = (SDNumericObject)tmpsd[2];
@@ -1096,7 +1096,7 @@ namespace GUI1Main.Panel
                 // not write straight back. Power is table item 2 and module count is item 1.
                 if (nudPVLeistung.Value != (decimal)tmpObj_PVPow.Value())
                 {
-                    _sdAccessLayer.SetValueForTableItem((SDObjectNo)19, 2, nudPVLeistung.Value, null, true);
+                    _sdAccessLayer.SetValueForTableItem(SDObjectNo.GUIGeneratorSize, 2, nudPVLeistung.Value, null, true);
                 }
             }
             else if (rdbPVModule.Checked)
@@ -1104,7 +1104,7 @@ namespace GUI1Main.Panel
                 SDNumericObject tmpObj_ModCount = (SDNumericObject)tmpsd[1];
                 if (nudPVModule.Value != (decimal)tmpObj_ModCount.Value())
                 {
-                    _sdAccessLayer.SetValueForTableItem((SDObjectNo)19, 1, nudPVModule.Value, null, true);
+                    _sdAccessLayer.SetValueForTableItem(SDObjectNo.GUIGeneratorSize, 1, nudPVModule.Value, null, true);
                 }
             }
             this.Cursor = Cursors.Default;
@@ -1120,7 +1120,7 @@ namespace GUI1Main.Panel
                 // Every other index is ignored, and so is a refresh of the unit alone.
                 if (e.Index == table.Count)  // Tabellen InvalidierungsObjekt (also 24 = Size_Gen)
                 {
-                    SDBoolObject tmpObj_isModCount = (SDBoolObject)table[(SDObjectNo)23];
+                    SDBoolObject tmpObj_isModCount = (SDBoolObject)table[SDObjectNo.GUIisPvModuleCount];
 
                     SDNumericObject tmpObj_ModCount; // Modulanzahlobjekt der Anlagendesigntabelle (wird noch mit Eintrag befüllt)
                     SDNumericObject tmpObj_PVPow;
@@ -1130,18 +1130,18 @@ namespace GUI1Main.Panel
                     // to the stored one and writes nothing.
                     if (tmpObj_isModCount[0])
                     {
-                        tmpObj_ModCount = (SDNumericObject)table[(SDObjectNo)20];
+                        tmpObj_ModCount = (SDNumericObject)table[SDObjectNo.GUImoduleNumber];
                         SDesignGlobal.SetValue(nudPVModule, (decimal)tmpObj_ModCount.Value());
                         rdbPVModule.Checked = true;
                     }
                     else
                     {
-                        tmpObj_PVPow = (SDNumericObject)table[(SDObjectNo)21];
+                        tmpObj_PVPow = (SDNumericObject)table[SDObjectNo.GUIpeakpower];
                         SDesignGlobal.SetValue(nudPVLeistung, (decimal)tmpObj_PVPow.Value());
                         rdbPVLeistung.Checked = true;
                     }
 
-                    SDEnumObject tmpEnumObject = (SDEnumObject)table[(SDObjectNo)22];
+                    SDEnumObject tmpEnumObject = (SDEnumObject)table[SDObjectNo.GUIpeakpowerUnit];
                     // The unit combobox holds the enum values in GetEnumValues order. This line
                     // assumes each stored enum value equals its position in that list.
                     cmbPVLeistung.SelectedIndex = tmpEnumObject[0];
@@ -1150,14 +1150,14 @@ namespace GUI1Main.Panel
 
                 else if (e.Index == 1) //die Position des SDObjects befindet sich in der Tabelle (also 0=IsPVModuleConut; 1=NumberPVModules; 2=SizePV)
                 {
-                    SDNumericObject tmpObj_ModCount = (SDNumericObject)table[(SDObjectNo)20];
+                    SDNumericObject tmpObj_ModCount = (SDNumericObject)table[SDObjectNo.GUImoduleNumber];
                     SDesignGlobal.SetValue(nudPVModule, (decimal)tmpObj_ModCount.Value());
 
                 }
                 else if (e.Index == 2)
                 {
-                    SDNumericObject tmpObj_PVPow = (SDNumericObject)table[(SDObjectNo)21];
-                    SDEnumObject tmpObj_PeakEnergy = (SDEnumObject)table[(SDObjectNo)22];
+                    SDNumericObject tmpObj_PVPow = (SDNumericObject)table[SDObjectNo.GUIpeakpower];
+                    SDEnumObject tmpObj_PeakEnergy = (SDEnumObject)table[SDObjectNo.GUIpeakpowerUnit];
 
                     // nudPVLeistung has one decimal place, a minimum of 0.1 and a maximum of
                     // 9999.9. Values outside that range are shown in the other unit instead of
@@ -1165,7 +1165,7 @@ namespace GUI1Main.Panel
                     if ((decimal)tmpObj_PVPow.Value() < nudPVLeistung.Minimum && tmpObj_PeakEnergy[0] == 1)
                     {               //Leistung liegt unter eingestelltem Minimalwert und die Einheitenauswahl steht auf MWp
                         double tmpd;
-                        RENMENO.SDesign.Data.SDUnitText.ConvertTo((SDUnit)3, (SDUnit)2, tmpObj_PVPow.Value(),out tmpd);
+                        RENMENO.SDesign.Data.SDUnitText.ConvertTo(SDUnit.MW, SDUnit.KW, tmpObj_PVPow.Value(),out tmpd);
                         SDesignGlobal.SetValue(nudPVLeistung, (decimal)tmpd);
                         // The value is set before the unit. Both assignments raise this panel's
                         // change handlers, and those write back to object 19.
@@ -1174,7 +1174,7 @@ namespace GUI1Main.Panel
                     else if ((decimal)tmpObj_PVPow.Value() > nudPVLeistung.Maximum && tmpObj_PeakEnergy[0] == 0)
                     {               //Leitung liegt über eingestelltem Maximalwert und die Einheitenauswahl steht auf kWp
                         double tmpd;
-                        RENMENO.SDesign.Data.SDUnitText.ConvertTo((SDUnit)2, (SDUnit)3, tmpObj_PVPow.Value(), out tmpd);
+                        RENMENO.SDesign.Data.SDUnitText.ConvertTo(SDUnit.KW, SDUnit.MW, tmpObj_PVPow.Value(), out tmpd);
                         SDesignGlobal.SetValue(nudPVLeistung, (decimal)tmpd);
                         SetValue(cmbPVLeistung, (SDPeakPowerUnit)1);
                     }
@@ -1253,8 +1253,8 @@ namespace GUI1Main.Panel
         {
             cmbPVLeistung.Items.Clear();
 
-            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject((SDObjectNo)19);    //GeneratorSize
-            SDEnumObject tmpeObj = (SDEnumObject)tmpsd[(SDObjectNo)22];  //Peak_Unit
+            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIGeneratorSize);    //GeneratorSize
+            SDEnumObject tmpeObj = (SDEnumObject)tmpsd[SDObjectNo.GUIpeakpowerUnit];  //Peak_Unit
             Array tmpa = tmpeObj.GetEnumValues();
             foreach (object tmpo in tmpa)
             {
@@ -1274,13 +1274,13 @@ namespace GUI1Main.Panel
 
         private void CmbPvLeistungSelectedIndexChanged(object sender, EventArgs e)
         {
-            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject((SDObjectNo)19);    //GeneratorSize
-            SDEnumObject tmpObj_PeakUnit = (SDEnumObject)tmpsd[(SDObjectNo)22];     //Peak_Unit
+            SDTableObject tmpsd = (SDTableObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIGeneratorSize);    //GeneratorSize
+            SDEnumObject tmpObj_PeakUnit = (SDEnumObject)tmpsd[SDObjectNo.GUIpeakpowerUnit];     //Peak_Unit
             // Writes only when the unit differs from the stored one. Selections made by
             // NewGeneratorSize or SetPeakpowerUnit therefore do not write back.
             if ((int)(SDPeakPowerUnit)cmbPVLeistung.SelectedItem != tmpObj_PeakUnit[0])
             {
-                _sdAccessLayer.SetValueForTableItem((SDObjectNo)19, 3, (SDPeakPowerUnit)cmbPVLeistung.SelectedItem, null, true);
+                _sdAccessLayer.SetValueForTableItem(SDObjectNo.GUIGeneratorSize, 3, (SDPeakPowerUnit)cmbPVLeistung.SelectedItem, null, true);
             }
         }
         #endregion
@@ -1333,23 +1333,23 @@ namespace GUI1Main.Panel
             {
                 international = true;
 
-                countryData = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)106);
-                locationData = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)109);
+                countryData = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAcountryListInternational);
+                locationData = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAlocationListInternational);
             }
             else
             {
                 international = false;
 
-                countryData = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)105);
-                locationData = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)108);
+                countryData = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAcountryListNational);
+                locationData = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.DATAlocationListNational);
             }
-            regionData = (SDStringTable)_sdAccessLayer.GetSDObject((SDObjectNo)1);
+            regionData = (SDStringTable)_sdAccessLayer.GetSDObject(SDObjectNo.GUIcurrentRegion);
 
             // Order matters: region, then country, then city, then manufacturer, then modules.
             // Each step fills its list for the current language and reselects the data layer's
             // current entry.
             FillPvRegion();
-            SetCurrentRegion(regionData, new SDEventArgs((SDObjectNo)1, regionData.IsValid));
+            SetCurrentRegion(regionData, new SDEventArgs(SDObjectNo.GUIcurrentRegion, regionData.IsValid));
 
             // The event carries the list's own object number; the fill methods choose the language
             // list themselves.
@@ -1358,8 +1358,8 @@ namespace GUI1Main.Panel
 
             FillCmbHersteller();
 
-            SetCurrentManufacturer(_sdAccessLayer.GetSDObject((SDObjectNo)13), new SDEventArgs((SDObjectNo)13, _sdAccessLayer.IsValid((SDObjectNo)13)));
-            NewModuleList(_sdAccessLayer.GetSDObject((SDObjectNo)114), new SDEventArgs((SDObjectNo)114, _sdAccessLayer.IsValid((SDObjectNo)114)));
+            SetCurrentManufacturer(_sdAccessLayer.GetSDObject(SDObjectNo.GUICurrentModuleManufacturerA), new SDEventArgs(SDObjectNo.GUICurrentModuleManufacturerA, _sdAccessLayer.IsValid(SDObjectNo.GUICurrentModuleManufacturerA)));
+            NewModuleList(_sdAccessLayer.GetSDObject(SDObjectNo.DATAmoduleTypeListA), new SDEventArgs(SDObjectNo.DATAmoduleTypeListA, _sdAccessLayer.IsValid(SDObjectNo.DATAmoduleTypeListA)));
 
             SDesignGlobal.SetControlText(this, _sdAccessLayer);
             SDesignGlobal.SetControlToolTip(this, _toolTip, _sdAccessLayer);
@@ -1631,7 +1631,7 @@ namespace GUI1Main.Panel
             this.chbModArchiv.Name = "chbModArchiv";
             this.chbModArchiv.Size = new Size(280, 24);
             this.chbModArchiv.TabIndex = 24;
-            this.chbModArchiv.Tag = (SDObjectNo)12;
+            this.chbModArchiv.Tag = SDObjectNo.GUImoduleCategory;
             this.chbModArchiv.Text = "keine Archiv Module";
             this.chbModArchiv.UseVisualStyleBackColor = false;
             this.chbModArchiv.CheckedChanged += new EventHandler(this.ChbModArchivCheckedChanged);
@@ -1674,7 +1674,7 @@ namespace GUI1Main.Panel
             this.lblPVNeigung.Name = "lblPVNeigung";
             this.lblPVNeigung.Size = new Size(200, 20);
             this.lblPVNeigung.TabIndex = 19;
-            this.lblPVNeigung.Tag = (SDObjectNo)8;
+            this.lblPVNeigung.Tag = SDObjectNo.GUIinclination;
             this.lblPVNeigung.Text = "Neigungswinkel";
             this.lblPVNeigung.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -1708,7 +1708,7 @@ namespace GUI1Main.Panel
             this.lblPVOrt.Name = "lblPVOrt";
             this.lblPVOrt.Size = new Size(72, 21);
             this.lblPVOrt.TabIndex = 5;
-            this.lblPVOrt.Tag = (SDObjectNo)3;
+            this.lblPVOrt.Tag = SDObjectNo.GUIcurrentLocation;
             this.lblPVOrt.Text = "Ort";
             this.lblPVOrt.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -1720,7 +1720,7 @@ namespace GUI1Main.Panel
             this.lblPVLand.Name = "lblPVLand";
             this.lblPVLand.Size = new Size(72, 21);
             this.lblPVLand.TabIndex = 3;
-            this.lblPVLand.Tag = (SDObjectNo)2;
+            this.lblPVLand.Tag = SDObjectNo.GUIcurrentCountry;
             this.lblPVLand.Text = "Land";
             this.lblPVLand.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -1752,7 +1752,7 @@ namespace GUI1Main.Panel
             this.chbPVNeigung.Name = "chbPVNeigung";
             this.chbPVNeigung.Size = new Size(200, 21);
             this.chbPVNeigung.TabIndex = 22;
-            this.chbPVNeigung.Tag = (SDObjectNo)9;
+            this.chbPVNeigung.Tag = SDObjectNo.GUIisOptimized;
             this.chbPVNeigung.Text = "optimiert";
             this.chbPVNeigung.UseVisualStyleBackColor = false;
             this.chbPVNeigung.CheckedChanged += new EventHandler(this.ChbPvNeigungCheckedChanged);
@@ -1764,7 +1764,7 @@ namespace GUI1Main.Panel
             this.chbPVAzimut.Name = "chbPVAzimut";
             this.chbPVAzimut.Size = new Size(146, 21);
             this.chbPVAzimut.TabIndex = 41;
-            this.chbPVAzimut.Tag = (SDObjectNo)11;
+            this.chbPVAzimut.Tag = SDObjectNo.GUIisTracking;
             this.chbPVAzimut.Text = "Nachführung";
             this.chbPVAzimut.UseVisualStyleBackColor = false;
             this.chbPVAzimut.CheckedChanged += new EventHandler(this.ChbPvAzimutCheckedChanged);
@@ -1776,7 +1776,7 @@ namespace GUI1Main.Panel
             this.lblPVModultyp.Name = "lblPVModultyp";
             this.lblPVModultyp.Size = new Size(105, 21);
             this.lblPVModultyp.TabIndex = 27;
-            this.lblPVModultyp.Tag = (SDObjectNo)14;
+            this.lblPVModultyp.Tag = SDObjectNo.GUIcurrentModuleTypA;
             this.lblPVModultyp.Text = "Typ";
             this.lblPVModultyp.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -1788,7 +1788,7 @@ namespace GUI1Main.Panel
             this.lblPVHersteller.Name = "lblPVHersteller";
             this.lblPVHersteller.Size = new Size(105, 21);
             this.lblPVHersteller.TabIndex = 25;
-            this.lblPVHersteller.Tag = (SDObjectNo)13;
+            this.lblPVHersteller.Tag = SDObjectNo.GUICurrentModuleManufacturerA;
             this.lblPVHersteller.Text = "Hersteller";
             this.lblPVHersteller.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -1820,7 +1820,7 @@ namespace GUI1Main.Panel
             this.lblPVTempArbeit.Name = "lblPVTempArbeit";
             this.lblPVTempArbeit.Size = new Size(200, 20);
             this.lblPVTempArbeit.TabIndex = 12;
-            this.lblPVTempArbeit.Tag = (SDObjectNo)6;
+            this.lblPVTempArbeit.Tag = SDObjectNo.GUIdesignTemperature;
             this.lblPVTempArbeit.Text = "Auslegungstemperatur [°C]";
             this.lblPVTempArbeit.TextAlign = ContentAlignment.MiddleLeft;
             this.lblPVTempArbeit.Visible = false;
@@ -1843,7 +1843,7 @@ namespace GUI1Main.Panel
             this.lblPVTempMax.Name = "lblPVTempMax";
             this.lblPVTempMax.Size = new Size(200, 20);
             this.lblPVTempMax.TabIndex = 15;
-            this.lblPVTempMax.Tag = (SDObjectNo)7;
+            this.lblPVTempMax.Tag = SDObjectNo.GUImaxTemperature;
             this.lblPVTempMax.Text = "Maximale Temp. [°C]";
             this.lblPVTempMax.TextAlign = ContentAlignment.MiddleLeft;
             this.lblPVTempMax.Visible = false;
@@ -1855,7 +1855,7 @@ namespace GUI1Main.Panel
             this.lblPVTempMin.Name = "lblPVTempMin";
             this.lblPVTempMin.Size = new Size(200, 20);
             this.lblPVTempMin.TabIndex = 9;
-            this.lblPVTempMin.Tag = (SDObjectNo)4;
+            this.lblPVTempMin.Tag = SDObjectNo.GUIminTemperature;
             this.lblPVTempMin.Text = "Minimale Temp. [°C]";
             this.lblPVTempMin.TextAlign = ContentAlignment.MiddleLeft;
             this.lblPVTempMin.Visible = false;
@@ -1899,7 +1899,7 @@ namespace GUI1Main.Panel
             this.rdbPVLeistung.Name = "rdbPVLeistung";
             this.rdbPVLeistung.Size = new Size(146, 21);
             this.rdbPVLeistung.TabIndex = 34;
-            this.rdbPVLeistung.Tag = (SDObjectNo)21;
+            this.rdbPVLeistung.Tag = SDObjectNo.GUIpeakpower;
             this.rdbPVLeistung.Text = "Leistung [kW]:";
             this.rdbPVLeistung.UseVisualStyleBackColor = false;
             this.rdbPVLeistung.CheckedChanged += new EventHandler(this.RdbAnlagenauslegungCheckedChanged);
@@ -1911,7 +1911,7 @@ namespace GUI1Main.Panel
             this.rdbPVModule.Name = "rdbPVModule";
             this.rdbPVModule.Size = new Size(146, 21);
             this.rdbPVModule.TabIndex = 32;
-            this.rdbPVModule.Tag = (SDObjectNo)20;
+            this.rdbPVModule.Tag = SDObjectNo.GUImoduleNumber;
             this.rdbPVModule.Text = "Modulanzahl:";
             this.rdbPVModule.UseVisualStyleBackColor = false;
             this.rdbPVModule.CheckedChanged += new EventHandler(this.RdbAnlagenauslegungCheckedChanged);
@@ -1991,7 +1991,7 @@ namespace GUI1Main.Panel
             this.lblPVAzimutwinkel.Name = "lblPVAzimutwinkel";
             this.lblPVAzimutwinkel.Size = new Size(146, 20);
             this.lblPVAzimutwinkel.TabIndex = 38;
-            this.lblPVAzimutwinkel.Tag = (SDObjectNo)10;
+            this.lblPVAzimutwinkel.Tag = SDObjectNo.GUIazimuth;
             this.lblPVAzimutwinkel.Text = "Azimutwinkel";
             this.lblPVAzimutwinkel.TextAlign = ContentAlignment.MiddleLeft;
 
@@ -2039,7 +2039,7 @@ namespace GUI1Main.Panel
             this.lblPVRegion.Name = "lblPVRegion";
             this.lblPVRegion.Size = new Size(80, 21);
             this.lblPVRegion.TabIndex = 1;
-            this.lblPVRegion.Tag = (SDObjectNo)1;
+            this.lblPVRegion.Tag = SDObjectNo.GUIcurrentRegion;
             this.lblPVRegion.Text = "Region";
             this.lblPVRegion.TextAlign = ContentAlignment.MiddleLeft;
 

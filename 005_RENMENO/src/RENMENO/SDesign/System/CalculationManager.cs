@@ -38,7 +38,7 @@ namespace RENMENO.SDesign.System
 
             // Zero means that none of the three project flags has arrived yet;
             // CheckForProjectValue ORs flags into this value.
-            _projectInverterUserInput = (ValIndex)0;
+            _projectInverterUserInput = ValIndex.NO;
         }
 
         // public methodes -------

@@ -16,7 +16,7 @@ using static LanbeTor.Tests.Window.WindowHarness;
 namespace LanbeTor.Tests.Window
 {
     /// <summary>
-    /// Issue 7 job 4, the inverter step: category filter and choice, counts with the checklist
+    /// The inverter step: category filter and choice, counts with the checklist
     /// LEDs and states, grid voltage and reactive power, the multi-string inputs and the cabling,
     /// driven through the panels' own controls and handlers.
     /// </summary>

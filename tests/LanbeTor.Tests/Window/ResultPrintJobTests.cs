@@ -16,8 +16,8 @@ using static LanbeTor.Tests.Window.WindowHarness;
 namespace LanbeTor.Tests.Window
 {
     /// <summary>
-    /// Issue 7 jobs 5 (results step, system overview, help) and 7 (layout values, preview, print,
-    /// PDF export), driven through the window's own controls and handlers.
+    /// The results step, system overview and help, and the layout values, preview, print and
+    /// PDF export, driven through the window's own controls and handlers.
     /// </summary>
     public class ResultPrintJobTests : IDisposable
     {

@@ -5,8 +5,8 @@ set -e
 # A project file given by a relative path is read from where the script was called.
 [ -n "$1" ] && [ -f "$1" ] && set -- "$(realpath "$1")" "${@:2}"
 cd "$(dirname "$0")/.."
-exe=006_GUI1Main/bin/Debug/net48/LanbeTor.exe
-[ -f "$exe" ] || dotnet build 006_GUI1Main/LanbeTor.csproj >/dev/null
+exe=GUI1Main/bin/Debug/net48/LanbeTor.exe
+[ -f "$exe" ] || dotnet build GUI1Main/LanbeTor.csproj >/dev/null
 export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
 bash stubs/printer.sh >/dev/null 2>&1 || true
 cd "$(dirname "$exe")"

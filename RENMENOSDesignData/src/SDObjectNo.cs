@@ -627,8 +627,8 @@ namespace RENMENO.SDesign.Data
         ehlProjektLand = GUIcurrentCountry,
         ehlProjektOrt = GUIcurrentLocation,
         ehlTemperaturMin = GUIminTemperature,
-        ehlTemperaturMax = GUIdesignTemperature, // keys lblPDFTempArbeit*
-        ehlTemperaturArbeit = GUImaxTemperature, // keys lblPDFTempMax*
+        ehlTemperaturArbeit = GUIdesignTemperature,
+        ehlTemperaturMax = GUImaxTemperature,
         ehlWinkelNeigung = GUIinclination,
         ehlAutoWinkel = GUIisOptimized,
         ehlWinkelAzimut = GUIazimuth,

@@ -233,25 +233,25 @@ namespace GUI1Main.Panel
 			// While this is set, the absolute-value handlers do not write back into the relative
 			// fields. The relative handlers still fill the absolute fields from the loaded values.
 			_setValue = true;
-			int num = SDesignGlobal.CheckIDinCombobox(cmbModZellTechn, value.MaterialID);
-			if (num >= 0)
+			int index = SDesignGlobal.CheckIDinCombobox(cmbModZellTechn, value.MaterialID);
+			if (index >= 0)
 			{
-				cmbModZellTechn.SelectedIndex = num;
+				cmbModZellTechn.SelectedIndex = index;
 			}
-			num = SDesignGlobal.CheckIDinCombobox(cmbModHersteller, value.ManufacturerID);
-			if (num >= 0)
+			index = SDesignGlobal.CheckIDinCombobox(cmbModHersteller, value.ManufacturerID);
+			if (index >= 0)
 			{
-				cmbModHersteller.SelectedIndex = num;
+				cmbModHersteller.SelectedIndex = index;
 			}
 			else
 			{
 				// If the stored manufacturer ID is not in the list, fall back to the base ID of
 				// the manufacturer object.
-				ModuleManufacturerData value2 = ((SDDataBaseObject<ModuleManufacturerData>)_sdAccesslayer.GetSDObject(SDObjectNo.DATAcurrentManufacturerDataA)).Value;
-				num = SDesignGlobal.CheckIDinCombobox(cmbModHersteller, value2.ManufacturerBaseID);
-				if (num >= 0)
+				ModuleManufacturerData manufacturer = ((SDDataBaseObject<ModuleManufacturerData>)_sdAccesslayer.GetSDObject(SDObjectNo.DATAcurrentManufacturerDataA)).Value;
+				index = SDesignGlobal.CheckIDinCombobox(cmbModHersteller, manufacturer.ManufacturerBaseID);
+				if (index >= 0)
 				{
-					cmbModHersteller.SelectedIndex = num;
+					cmbModHersteller.SelectedIndex = index;
 				}
 			}
 			SDesignGlobal.SetValue(tbModTyp, value.ModuleName);
@@ -538,16 +538,16 @@ namespace GUI1Main.Panel
 			// sees zero.
 			if (nudModPeakleistungStabil.Value > 0m && nudModLaenge.Value > 0m && nudModBreite.Value > 0m)
 			{
-				decimal num = nudModPeakleistungStabil.Value / (nudModLaenge.Value * nudModBreite.Value / 1000000m) / 10m;
+				decimal efficiency = nudModPeakleistungStabil.Value / (nudModLaenge.Value * nudModBreite.Value / 1000000m) / 10m;
 				// Values above the control's Maximum (50) would throw on assignment, so they are
 				// capped.
-				if (num > nudModWirkSTC.Maximum)
+				if (efficiency > nudModWirkSTC.Maximum)
 				{
 					nudModWirkSTC.Value = nudModWirkSTC.Maximum;
 				}
 				else
 				{
-					nudModWirkSTC.Value = Math.Round(num, 2);
+					nudModWirkSTC.Value = Math.Round(efficiency, 2);
 				}
 				// Once the efficiency is derived it stays read-only.
 				nudModWirkSTC.Enabled = false;

@@ -1286,8 +1286,7 @@ namespace GUI1Main.Panel
 			{
 				_sdAccessLayer.SetValue(SDObjectNo.PowerFactor, 0, (double)numBlindleistung.Value * -1);
 
-				var temp = numBlindleistung.Value * -1;
-				factor = temp.ToString();
+				factor = (numBlindleistung.Value * -1).ToString();
 			}
 			else
 			{
@@ -1808,8 +1807,7 @@ namespace GUI1Main.Panel
             {
                 if (reactivePwrObj.Value(0) < 0)
                 {
-                    var temp = reactivePwrObj.Value(0) * -1;
-                    value = temp.ToString();
+                    value = (reactivePwrObj.Value(0) * -1).ToString();
                     _sdAccessLayer.SetValue(SDObjectNo.PowerFactor, 0, reactivePwrObj.Value(0) * -1);
                 }
             }

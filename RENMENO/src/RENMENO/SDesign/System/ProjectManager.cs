@@ -502,15 +502,15 @@ namespace RENMENO.SDesign.System
                     // The inverter number goes into column 0, module counts into column 1 and
                     // strings into column 2 of the config results. Only the last of those calls
                     // passes true.
-                    double temp1 = br.ReadDouble();
-                    _rememberInvertNumber = temp1;
-                    _accessLayer.SetValueForTableItem(SDObjectNo.InverterSelectedConfigResults, 0, temp1, null, false);
+                    double inverterNumber = br.ReadDouble();
+                    _rememberInvertNumber = inverterNumber;
+                    _accessLayer.SetValueForTableItem(SDObjectNo.InverterSelectedConfigResults, 0, inverterNumber, null, false);
 
                     br.ReadBoolean();
                     // The strings and modules-per-string values for input 0 are stored here, ahead
                     // of the multi-input block, and placed at index 0 below.
-                    double temp2 = br.ReadDouble();
-                    double temp3 = br.ReadDouble();
+                    double strings = br.ReadDouble();
+                    double modulesPerString = br.ReadDouble();
                     br.ReadInt32(); br.ReadInt32(); br.ReadBoolean(); //veraltet
 
                     _accessLayer.SetValue(SDObjectNo.DCConnectionBoolean, 0, br.ReadBoolean());
@@ -532,10 +532,10 @@ namespace RENMENO.SDesign.System
                     _rememberStrings = new double[_anzahlMultiEingaenge];
                     double[] reModule = new double[_anzahlMultiEingaenge];
                     _rememberModulePerString = new double[_anzahlMultiEingaenge];
-                    reStrings[0] = temp2;
-                    _rememberStrings[0] = temp2;
-                    reModule[0] = temp3;
-                    _rememberModulePerString[0] = temp3;
+                    reStrings[0] = strings;
+                    _rememberStrings[0] = strings;
+                    reModule[0] = modulesPerString;
+                    _rememberModulePerString[0] = modulesPerString;
 
                     string[] manus = new string[_anzahlMultiEingaenge];
                     manus[0] = manu;

@@ -141,10 +141,10 @@ namespace RENMENO.SDesign.CalculationLib.Functions
           out double[] v_MPP, out double[] eta_PV,
           out double[] temp_PV)
         {
-            // num3 is the irradiance-to-temperature rise factor in K per W/m². For example, 800
+            // tempRiseFactor is the irradiance-to-temperature rise factor in K per W/m². For example, 800
             // W/m² heats the module by 0.035*800 = 28 K above ambient.
-            var num2 = 0.0;
-            var num3 = 0.035;
+            var current = 0.0;
+            var tempRiseFactor = 0.035;
             i_MPP = new double[_wetter.Temp.Length];
             v_MPP = new double[_wetter.Temp.Length];
             eta_PV = new double[_wetter.Temp.Length];
@@ -153,14 +153,14 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             _ergebnis.CountMPP = _wetter.Temp.Length;
             temp_PV = new double[_wetter.Temp.Length];
             eta_PV_STC = 0.0;
-            var num4 = 0.0;
-            var num5 = 0.0;
+            var photoCurrent = 0.0;
+            var maxPower = 0.0;
             // This is the ideality factor of the one-diode model, derived from the STC MPP point.
             // With Vmpp/Voc = 0.8 and Impp/Isc = 0.94 it gives (0.8-1)/ln(0.06) ≈ 0.071, in units
             // of Voc.
-            var num6 = ((s_Mod.MppSpannung / s_Mod.LlSpg_inclTol) - 1.0) /
+            var idealityFactor = ((s_Mod.MppSpannung / s_Mod.LlSpg_inclTol) - 1.0) /
                        Math.Log(1.0 - (s_Mod.MppStrom / ModuleKurzschlussstrom));
-            modul_coeff = num6;
+            modul_coeff = idealityFactor;
 
             // The dark saturation current is chosen so the curve passes through (Vmpp, Impp) at
             // STC: I0 = (Isc-Impp)*exp(-Vmpp/(m*Voc)).
@@ -192,7 +192,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
                 i_MPP[i] = 0;
                 v_MPP[i] = 0;
-                double num8 = 0.0;
+                double moduleTemp = 0.0;
                 // -99.9 is the marker for an unknown STC efficiency. In that case 12 % is stored,
                 // as the value is elsewhere used as a percentage divided by 100.
                 if (s_Mod.StcWirkungsgrad == -99.9)
@@ -210,38 +210,38 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         // Without ambient data, the module temperature is estimated from 25 °C
                         // plus an irradiance-dependent rise. The rise is reduced by the share of
                         // light converted to electricity.
-                        num8 = 25.0 + (.01*s_MultiAngles.Rad_PV_surface[i]) +
+                        moduleTemp = 25.0 + (.01*s_MultiAngles.Rad_PV_surface[i]) +
                                ((1.0 - (s_Mod.StcWirkungsgrad/100))*
-                                s_MultiAngles.Rad_PV_surface[i]*num3);
+                                s_MultiAngles.Rad_PV_surface[i]*tempRiseFactor);
                     }
                     else
                     {
                         // For example, Temp 20000 (20 °C) at 800 W/m² gives 20 + 28 = 48 °C module
                         // temperature.
-                        num8 = (_wetter.Temp[i]/1000) + s_MultiAngles.Rad_PV_surface[i]*num3;
+                        moduleTemp = (_wetter.Temp[i]/1000) + s_MultiAngles.Rad_PV_surface[i]*tempRiseFactor;
                     }
                 }
 
                 eta_PV_STC = s_Mod.StcWirkungsgrad;
-                temp_PV[i] = num8;
-                var num9 = 0.0;
+                temp_PV[i] = moduleTemp;
+                var openCircuitVoltage = 0.0;
 
                 // This is the open-circuit voltage at the module temperature for this step. It is
                 // the upper end of the voltage sweep below.
-                num9 = s_Mod.LlSpg_inclTol*
-                       (1.0 + ((s_Mod.TemperaturkoeffizientLeerlaufspannung/100)*(num8 - 25.0)));
+                openCircuitVoltage = s_Mod.LlSpg_inclTol*
+                       (1.0 + ((s_Mod.TemperaturkoeffizientLeerlaufspannung/100)*(moduleTemp - 25.0)));
                 // The photocurrent is proportional to irradiance relative to 1000 W/m².
-                num4 = ModuleKurzschlussstrom*(s_MultiAngles.Rad_PV_surface[i]/1000.0);
+                photoCurrent = ModuleKurzschlussstrom*(s_MultiAngles.Rad_PV_surface[i]/1000.0);
                 //// first loop, find maximum of MPP-Leistung
                 for (var j = 1; j <= 50; j++)
                 {
-                    var num11 = (num9*j)/50.0;
-                    num2 = num4 - (i_0*(Math.Exp(num11/(num6*num9)) - 1.0));
-                    if ((num11*num2) > num5)
+                    var voltage = (openCircuitVoltage*j)/50.0;
+                    current = photoCurrent - (i_0*(Math.Exp(voltage/(idealityFactor*openCircuitVoltage)) - 1.0));
+                    if ((voltage*current) > maxPower)
                     {
-                        num5 = num2*num11;
-                        i_MPP[i] = num2;
-                        v_MPP[i] = num11;
+                        maxPower = current*voltage;
+                        i_MPP[i] = current;
+                        v_MPP[i] = voltage;
                     }
                     else
                     {
@@ -251,7 +251,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
                 // The running maximum must be reset before the next weather step, otherwise later
                 // steps could never exceed an earlier peak.
-                num5 = 0.0;
+                maxPower = 0.0;
                 eta_PV[i] = i_MPP[i]*v_MPP[i];
                 // The efficiency is MPP power divided by irradiance times module area; dimensions
                 // are in mm and converted to m.
@@ -358,37 +358,37 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// <returns>Auto execute functions index</returns>
         public ValIndex SetValue(ValIndex inputindex, int valueindex, object val)
         {
-            var index = inputindex;
-            double num;
+            var autoExecuteIndex = inputindex;
+            double temperature;
             double neigung;
-            double num5;
-            double num6;
-            int num7;
+            double gridVoltage;
+            double powerFactor;
+            int oldInputCount;
             switch (inputindex)
             {
                 case ValIndex.GUI_Temperature:
-                    num = (double) val;
+                    temperature = (double) val;
                     // For temperature, valueindex selects 0 = minimum expected, 1 = working, 2 =
                     // maximum expected temperature, always stored on module 0.
                     if (valueindex == 0)
                     {
-                        _mod[0].minerwarteteTemp = num;
+                        _mod[0].minerwarteteTemp = temperature;
                     }
                     else
                     {
                         if (valueindex == 1)
                         {
-                            _mod[0].ArbeitsTemp = num;
+                            _mod[0].ArbeitsTemp = temperature;
                         }
                         else
                         {
                             if (valueindex == 2)
                             {
-                                _mod[0].maxerwarteteTemp = num;
+                                _mod[0].maxerwarteteTemp = temperature;
                             }
                             else
                             {
-                                index = ValIndex.UNKNOWN;
+                                autoExecuteIndex = ValIndex.UNKNOWN;
                             }
                         }
                     }
@@ -425,7 +425,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         }
                         else
                         {
-                            index = ValIndex.UNKNOWN;
+                            autoExecuteIndex = ValIndex.UNKNOWN;
                         }
                     }
                     else if (val is double)
@@ -442,7 +442,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         }
                         else
                         {
-                            index = ValIndex.UNKNOWN;
+                            autoExecuteIndex = ValIndex.UNKNOWN;
                         }
                     }
 
@@ -450,7 +450,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     // layout are no longer recalculated by the library.
                     if (valueindex == 1)
                     {
-                        index = ValIndex.UNKNOWN;
+                        autoExecuteIndex = ValIndex.UNKNOWN;
                         _ergebnis.AnzWRisFromCalcLib = false;
                         _ergebnis.AnzStringModuleIsFromCalcLib = false;
                     }
@@ -464,7 +464,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 }
 
                 case ValIndex.GUI_NumberOfInverter:
-                    index = ValIndex.Func5bAndNumberOfInv;
+                    autoExecuteIndex = ValIndex.Func5bAndNumberOfInv;
                     // Only a real change counts as a manual override. Once set, CalcFunction5B and
                     // CalcFunction4 stop replacing the user's inverter count and layout.
                     if (_ergebnis.AnzahlDerWechselrichter != ((double) val))
@@ -490,7 +490,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN;// index out of range, negative or unchanged
+                        autoExecuteIndex = ValIndex.UNKNOWN;// index out of range, negative or unchanged
                     }
                     break;
                 }
@@ -506,7 +506,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN; // index out of range, negative or unchanged
+                        autoExecuteIndex = ValIndex.UNKNOWN; // index out of range, negative or unchanged
                     }
 
                     break;
@@ -552,11 +552,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         (_kabelDC[valueindex].Resistivity != ((double) val)))
                     {
                         _kabelDC[valueindex].Resistivity = (double) val;
-                        index = ValIndex.GUI_CableDC;
+                        autoExecuteIndex = ValIndex.GUI_CableDC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN; // index out of range
+                        autoExecuteIndex = ValIndex.UNKNOWN; // index out of range
                     }
 
                     break;
@@ -567,11 +567,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         (_kabelDC[valueindex].Length != ((double) val)))
                     {
                         _kabelDC[valueindex].Length = (double) val;
-                        index = ValIndex.GUI_CableDC;
+                        autoExecuteIndex = ValIndex.GUI_CableDC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN; // index out of range
+                        autoExecuteIndex = ValIndex.UNKNOWN; // index out of range
                     }
 
                     break;
@@ -582,11 +582,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         (_kabelDC[valueindex].CrossSection != ((double) val)))
                     {
                         _kabelDC[valueindex].CrossSection = (double) val;
-                        index = ValIndex.GUI_CableDC;
+                        autoExecuteIndex = ValIndex.GUI_CableDC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN; // index out of range
+                        autoExecuteIndex = ValIndex.UNKNOWN; // index out of range
                     }
 
                     break;
@@ -597,18 +597,18 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     _kabelDC[0].RelevantForCalc = (bool) val;
                     _kabelDC[1].RelevantForCalc = (bool) val;
                     _kabelDC[2].RelevantForCalc = (bool) val;
-                    index = ValIndex.Func9AndCableRelevant;
+                    autoExecuteIndex = ValIndex.Func9AndCableRelevant;
                     break;
 
                 case ValIndex.GUI_CableACResistivity:
                     if (_kabelAC.Resistivity != ((double) val))
                     {
                         _kabelAC.Resistivity = (double) val;
-                        index = ValIndex.GUI_CableAC;
+                        autoExecuteIndex = ValIndex.GUI_CableAC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN;
+                        autoExecuteIndex = ValIndex.UNKNOWN;
                     }
                     break;
 
@@ -616,11 +616,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     if (_kabelAC.Length != ((double) val))
                     {
                         _kabelAC.Length = (double) val;
-                        index = ValIndex.GUI_CableAC;
+                        autoExecuteIndex = ValIndex.GUI_CableAC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN;
+                        autoExecuteIndex = ValIndex.UNKNOWN;
                     }
                     break;
 
@@ -628,17 +628,17 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     if (_kabelAC.CrossSection != ((double) val))
                     {
                         _kabelAC.CrossSection = (double) val;
-                        index = ValIndex.GUI_CableAC;
+                        autoExecuteIndex = ValIndex.GUI_CableAC;
                     }
                     else
                     {
-                        index = ValIndex.UNKNOWN;
+                        autoExecuteIndex = ValIndex.UNKNOWN;
                     }
                     break;
 
                 case ValIndex.GUI_CableACRelevant:
                     _kabelAC.RelevantForCalc = (bool) val;
-                    index = ValIndex.Func9AndCableRelevant;
+                    autoExecuteIndex = ValIndex.Func9AndCableRelevant;
                     break;
 
                 case ValIndex.DB_Wetter:
@@ -660,7 +660,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         break;
                     }
 
-                    index = ValIndex.UNKNOWN;
+                    autoExecuteIndex = ValIndex.UNKNOWN;
                     break;
                 }
                 case ValIndex.DB_Module:
@@ -670,64 +670,64 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     // temperatures survive only for input 0, since they live there.
                     if (((StructModule) val).ID >= 0)
                     {
-                        var num14 = 0.0;
-                        var num15 = 0.0;
-                        var num16 = 0.0;
-                        var num17 = 0.0;
-                        var num18 = 0.0;
+                        var power = 0.0;
+                        var moduleCount = 0.0;
+                        var minExpectedTemp = 0.0;
+                        var workingTemp = 0.0;
+                        var maxExpectedTemp = 0.0;
                         var modulNennleistungUnit = 0;
                         var vorgabeAuslegung = VorgabeAuslegung.V_Modulanzahl;
                         if (valueindex == 0)
                         {
-                            num15 = _mod[0].Modulanzahl;
-                            num14 = _mod[0].Leistung;
+                            moduleCount = _mod[0].Modulanzahl;
+                            power = _mod[0].Leistung;
                             modulNennleistungUnit = _mod[0].LeistungEinheitFaktor;
                             vorgabeAuslegung = _mod[0].Vorgabe_Auslegung;
-                            num16 = _mod[0].minerwarteteTemp;
-                            num17 = _mod[0].ArbeitsTemp;
-                            num18 = _mod[0].maxerwarteteTemp;
+                            minExpectedTemp = _mod[0].minerwarteteTemp;
+                            workingTemp = _mod[0].ArbeitsTemp;
+                            maxExpectedTemp = _mod[0].maxerwarteteTemp;
                         }
 
-                        var num20 = _mod[valueindex].Neigung;
-                        var num21 = _mod[valueindex].Azimut;
-                        var num22 = _mod[valueindex].Nachfuehrung;
+                        var tilt = _mod[valueindex].Neigung;
+                        var azimuth = _mod[valueindex].Azimut;
+                        var tracking = _mod[valueindex].Nachfuehrung;
                         _mod[valueindex] = (StructModule) val;
                         if (valueindex == 0)
                         {
-                            _mod[0].Modulanzahl = num15;
-                            _mod[0].Leistung = num14;
+                            _mod[0].Modulanzahl = moduleCount;
+                            _mod[0].Leistung = power;
                             _mod[0].LeistungEinheitFaktor = modulNennleistungUnit;
                             _mod[0].Vorgabe_Auslegung = vorgabeAuslegung;
-                            _mod[0].minerwarteteTemp = num16;
-                            _mod[0].ArbeitsTemp = num17;
-                            _mod[0].maxerwarteteTemp = num18;
+                            _mod[0].minerwarteteTemp = minExpectedTemp;
+                            _mod[0].ArbeitsTemp = workingTemp;
+                            _mod[0].maxerwarteteTemp = maxExpectedTemp;
                         }
 
-                        _mod[valueindex].Neigung = num20;
-                        _mod[valueindex].Azimut = num21;
-                        _mod[valueindex].Nachfuehrung = num22;
+                        _mod[valueindex].Neigung = tilt;
+                        _mod[valueindex].Azimut = azimuth;
+                        _mod[valueindex].Nachfuehrung = tracking;
                         _ergebnis.AnzWRisFromCalcLib = true;
                         _ergebnis.AnzStringModuleIsFromCalcLib = true; // because of nominal-power
                         break;
                     }
 
-                    index = ValIndex.UNKNOWN;
+                    autoExecuteIndex = ValIndex.UNKNOWN;
                     break;
                 }
                 case ValIndex.DB_WR:
                     // Grid voltage, power factor and the old input count are user or system
                     // settings, not database data. They are saved before the inverter record is
                     // overwritten.
-                    num5 = _wr.Netzspannung;
-                    num6 = _wr.VerschiebungsfaktorAktuell;
-                    num7 = _wr.GetrennteEingaenge;
+                    gridVoltage = _wr.Netzspannung;
+                    powerFactor = _wr.VerschiebungsfaktorAktuell;
+                    oldInputCount = _wr.GetrennteEingaenge;
                     _wr = (StructWR) val;
 
-                    _wr.Netzspannung = num5;
-                    _wr.VerschiebungsfaktorAktuell = num6;
+                    _wr.Netzspannung = gridVoltage;
+                    _wr.VerschiebungsfaktorAktuell = powerFactor;
                     // Resizes the per-input result arrays to the new inverter's input count before
                     // any calculation uses them.
-                    InitCalcLib(num7, _wr.GetrennteEingaenge);
+                    InitCalcLib(oldInputCount, _wr.GetrennteEingaenge);
                     if (((StructWR) val).ID > 0)
                     {
                         _ergebnis.AnzWRisFromCalcLib = true;
@@ -736,11 +736,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     break;
 
                 default:
-                    index = ValIndex.UNKNOWN;
+                    autoExecuteIndex = ValIndex.UNKNOWN;
                     break;
             }
 
-            return index;
+            return autoExecuteIndex;
         }
 
         /// <summary>
@@ -773,7 +773,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _ergebnis = new StructErgebnis {figureOutputValues = new double[] {-1}};
             }
 
-            var num = 0;
+            var keptCount = 0;
             if (countInputNew > countInputOld)
             {
                 for (var i = countInputOld; i < countInputNew; i++)
@@ -784,14 +784,14 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     _multiAngles[i].Init_MultiRadCalc();
                 }
 
-                num = countInputOld;
+                keptCount = countInputOld;
             }
             else if (countInputNew < countInputOld)
             {
-                num = countInputNew;
+                keptCount = countInputNew;
             }
 
-            for (var j = 0; j < num; j++)
+            for (var j = 0; j < keptCount; j++)
             {
                 _ergebnis.Multi[j] = oldErg[j];
                 _multiAngles[j] = oldMulti[j];
@@ -1031,30 +1031,30 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 throw new CalcException("Fehler: 3.3.2");
             }
 
-            var num = (_location.Breitengrad*Math.PI)/180.0;
-            var array = new double[_wetter.Monat.Length];
-            var index = 0;
-            var collection = 3;
+            var latitudeRadians = (_location.Breitengrad*Math.PI)/180.0;
+            var unroundedDeclination = new double[_wetter.Monat.Length];
+            var dayIndex = 0;
+            var declinationDecimals = 3;
             _angles.n_D = new double[_wetter.Monat.Length];
             _angles.delta = new double[_wetter.Monat.Length];
             // delta_day holds one entry per day. Integer division drops any partial last day.
             _angles.delta_day = new double[_wetter.Monat.Length/_angles.zs];
-            int num4;
-            for (num4 = 0; num4 < _wetter.Monat.Length; num4++)
+            int step;
+            for (step = 0; step < _wetter.Monat.Length; step++)
             {
                 // Approximate day of year using 30.3 days per month.
-                _angles.n_D[num4] = ((30.3*(_wetter.Monat[num4] - 1)) + _wetter.Tag[num4]);
+                _angles.n_D[step] = ((30.3*(_wetter.Monat[step] - 1)) + _wetter.Tag[step]);
                 // Cooper's declination formula: 23.45° (in rad) times sin(360°/365 * (284 + n)),
                 // with 0.0172 being 2π/365.
-                array[num4] = (0.40927970959267024*Math.Sin(0.01721420632103996*(284.0 + _angles.n_D[num4])));
+                unroundedDeclination[step] = (0.40927970959267024*Math.Sin(0.01721420632103996*(284.0 + _angles.n_D[step])));
                 // Declination is rounded to 3 decimals (in rad).
-                _angles.delta[num4] = Math.Round(array[num4], collection);
-                if (double.IsNaN(_angles.delta[num4]))
+                _angles.delta[step] = Math.Round(unroundedDeclination[step], declinationDecimals);
+                if (double.IsNaN(_angles.delta[step]))
                 {
                     throw new CalcException("Fehler: 1.3.1");
                 }
 
-                if (double.IsInfinity(_angles.delta[num4]))
+                if (double.IsInfinity(_angles.delta[step]))
                 {
                     throw new CalcException("Fehler: 2.3.1");
                 }
@@ -1064,17 +1064,17 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             {
                 // Checked once per day at the first sample. delta_day is 1 where |-tan δ / tan
                 // φ|-like term exceeds 1, meaning polar day or night.
-                var num5 = -Math.Sin(_angles.delta[i])/Math.Cos(num);
-                if (Math.Abs(num5) > 1.0)
+                var polarDayOrNightTerm = -Math.Sin(_angles.delta[i])/Math.Cos(latitudeRadians);
+                if (Math.Abs(polarDayOrNightTerm) > 1.0)
                 {
-                    _angles.delta_day[index] = 1.0;
+                    _angles.delta_day[dayIndex] = 1.0;
                 }
                 else
                 {
-                    _angles.delta_day[index] = 0.0;
+                    _angles.delta_day[dayIndex] = 0.0;
                 }
 
-                index++;
+                dayIndex++;
             }
         }
 
@@ -1091,15 +1091,15 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             {
                 // Converts to solar time: local clock hours plus longitude in hours (15° per
                 // hour). Longitude must already carry the sign convention the correction expects.
-                var num2 = (_wetter.Minute[i]/60.0) + ((_location.Laengengrad + _location.Laengengrad_Korrektur)*
+                var solarTime = (_wetter.Minute[i]/60.0) + ((_location.Laengengrad + _location.Laengengrad_Korrektur)*
                                                        (1.0/15.0));
                 // Equation-of-time correction in hours. Note these trig arguments are degree
                 // values passed to radian functions.
-                var num3 = num2 +
+                var correctedSolarTime = solarTime +
                            ((0.123*Math.Cos(((360.0*(88.0 + _angles.n_D[i]))/365.0))) -
                             (0.167*Math.Sin(((720.0*(10.0 + _angles.n_D[i]))/365.0))));
                 // Hour angle: 0 at solar noon, 15° per hour, negative in the morning.
-                _angles.omega[i] = ((num3 - 12.0)*15.0*Math.PI)/180.0;
+                _angles.omega[i] = ((correctedSolarTime - 12.0)*15.0*Math.PI)/180.0;
                 if (double.IsNaN(_angles.omega[i]))
                 {
                     throw new CalcException("Fehler: 1.5.1");
@@ -1117,14 +1117,14 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void calc_H()
         {
-            var num = (_location.Breitengrad*Math.PI)/180.0;
+            var latitudeRadians = (_location.Breitengrad*Math.PI)/180.0;
             _angles.h = new double[_angles.omega.Length];
 
             for (var i = 0; i < _angles.omega.Length; i++)
             {
                 // Sun elevation from latitude, declination and hour angle.
-                _angles.h[i] = Math.Asin((((Math.Sin(num)*Math.Sin(_angles.delta[i])) +
-                                           ((Math.Cos(num)*Math.Cos(_angles.delta[i]))*Math.Cos(_angles.omega[i])))));
+                _angles.h[i] = Math.Asin((((Math.Sin(latitudeRadians)*Math.Sin(_angles.delta[i])) +
+                                           ((Math.Cos(latitudeRadians)*Math.Cos(_angles.delta[i]))*Math.Cos(_angles.omega[i])))));
                 if (double.IsNaN(_angles.h[i]))
                 {
                     throw new CalcException("Fehler: 1.4.1");
@@ -1142,65 +1142,65 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void calc_A()
         {
-            var num = (_location.Breitengrad*Math.PI)/180.0;
+            var latitudeRadians = (_location.Breitengrad*Math.PI)/180.0;
             _angles.a = new double[_angles.n_D.Length];
             for (var i = 0; i < _angles.n_D.Length; i++)
             {
                 // At exactly the poles the azimuth formula degenerates (cos φ = 0), so the hour
                 // angle is used instead.
-                if (num == 1.5707963267948966)
+                if (latitudeRadians == 1.5707963267948966)
                 {
                     _angles.a[i] = _angles.omega[i];
                 }
-                else if (num == -1.5707963267948966)
+                else if (latitudeRadians == -1.5707963267948966)
                 {
                     _angles.a[i] = 3.1415926535897931 + _angles.omega[i];
                 }
                 else
                 {
-                    var d = (Math.Sin(_angles.h[i])*Math.Sin(num)) - Math.Sin(_angles.delta[i]);
-                    var num4 = (Math.Cos(_angles.h[i])*Math.Cos(num));
-                    double num3;
-                    // acos needs an argument in [-1,1]. Rounding can push d/num4 slightly out of
+                    var numerator = (Math.Sin(_angles.h[i])*Math.Sin(latitudeRadians)) - Math.Sin(_angles.delta[i]);
+                    var denominator = (Math.Cos(_angles.h[i])*Math.Cos(latitudeRadians));
+                    double cosAzimuth;
+                    // acos needs an argument in [-1,1]. Rounding can push numerator/denominator slightly out of
                     // range, so the ratio is clamped to ±1 and 0/0 becomes 0.
-                    if (num4 == 0.0 && d == 0.0)
+                    if (denominator == 0.0 && numerator == 0.0)
                     {
-                        num3 = 0.0;
+                        cosAzimuth = 0.0;
                     }
-                    else if (Math.Abs(d) > num4)
+                    else if (Math.Abs(numerator) > denominator)
                     {
-                        if (d < 0)
+                        if (numerator < 0)
                         {
-                            num3 = -1.0;
+                            cosAzimuth = -1.0;
                         }
-                        else if (d == 0)
+                        else if (numerator == 0)
                         {
-                            num3 = 0;
+                            cosAzimuth = 0;
                         }
                         else
                         {
-                            num3 = 1.0;
+                            cosAzimuth = 1.0;
                         }
                     }
                     else
                     {
-                        num3 = d/num4;
+                        cosAzimuth = numerator/denominator;
                     }
 
                     // Picks the azimuth quadrant from hour angle and hemisphere, because acos
                     // alone cannot tell morning from afternoon.
-                    if (((_angles.omega[i] >= 0.0) && (num >= 0.0)) || ((_angles.omega[i] <= 0.0) &&
-                                                                        (num < 0.0)))
+                    if (((_angles.omega[i] >= 0.0) && (latitudeRadians >= 0.0)) || ((_angles.omega[i] <= 0.0) &&
+                                                                        (latitudeRadians < 0.0)))
                     {
-                        _angles.a[i] = Math.Acos(num3);
+                        _angles.a[i] = Math.Acos(cosAzimuth);
                     }
-                    else if ((_angles.omega[i] > 0.0) && (num < 0.0))
+                    else if ((_angles.omega[i] > 0.0) && (latitudeRadians < 0.0))
                     {
-                        _angles.a[i] = (2.0*Math.PI) - Math.Acos(num3);
+                        _angles.a[i] = (2.0*Math.PI) - Math.Acos(cosAzimuth);
                     }
                     else
                     {
-                        _angles.a[i] = -Math.Acos(num3);
+                        _angles.a[i] = -Math.Acos(cosAzimuth);
                     }
                 }
             }
@@ -1224,27 +1224,27 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void calc_Cospsi()
         {
-            var num = (_location.Breitengrad*Math.PI)/180.0;
+            var latitudeRadians = (_location.Breitengrad*Math.PI)/180.0;
             var t_au = new double[_angles.omega.Length];
             // t_au is the sunset hour angle for each step. 0 means the sun never rises that day, π
             // means it never sets.
             for (var i = 0; i < _angles.h.Length; i++)
             {
-                var num3 = -(Math.Sin(num))*Math.Sin(_angles.delta[i]);
-                var num4 = (Math.Cos(num)*Math.Cos(_angles.delta[i]));
-                if (num3 > num4)
+                var numerator = -(Math.Sin(latitudeRadians))*Math.Sin(_angles.delta[i]);
+                var denominator = (Math.Cos(latitudeRadians)*Math.Cos(_angles.delta[i]));
+                if (numerator > denominator)
                 {
                     t_au[i] = 0;
                     continue;
                 }
 
-                if ((-num3) > num4)
+                if ((-numerator) > denominator)
                 {
                     t_au[i] = Math.PI;
                     continue;
                 }
 
-                t_au[i] = Math.Acos((num3/num4));
+                t_au[i] = Math.Acos((numerator/denominator));
             }
 
             _angles.t_au = t_au;
@@ -1260,8 +1260,8 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             else
             {
                 // A single input uses module 0. The info argument is not used by help_cospsi.
-                var index = 9;
-                help_cospsi(_mod[0], _angles, t_au, index, out _multiAngles[0].cospsi);
+                var unusedInfo = 9;
+                help_cospsi(_mod[0], _angles, t_au, unusedInfo, out _multiAngles[0].cospsi);
             }
         }
 
@@ -1273,15 +1273,15 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             out double[] cospsi)
         {
             cospsi = new double[s_Angles.omega.Length];
-            var num = (s_Mod.Neigung*Math.PI)/180.0; // <0  -  90 - 90> >0
-            var num2 = (s_Mod.Azimut*Math.PI)/180.0; //konvention Süden 0°, Westen 90°, Norden 180°, Osten 270°
+            var tiltRadians = (s_Mod.Neigung*Math.PI)/180.0; // <0  -  90 - 90> >0
+            var azimuthRadians = (s_Mod.Azimut*Math.PI)/180.0; //konvention Süden 0°, Westen 90°, Norden 180°, Osten 270°
             for (var i = 0; i < s_Angles.h.Length; i++)
             {
                 if (s_Mod.Nachfuehrung)
                 {
                     // Tracked modules follow the sun's azimuth, so the module azimuth is replaced
                     // per step.
-                    num2 = s_Angles.a[i];
+                    azimuthRadians = s_Angles.a[i];
                 }
 
                 cospsi[i] = 0.0;
@@ -1289,9 +1289,9 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 if ((Math.Abs(s_Angles.omega[i]) <= t_au[i]) && (t_au[i] > 0))
                 {
                     cospsi[i] = Math.Max(0,
-                        (((Math.Cos(s_Angles.h[i])*Math.Cos(s_Angles.a[i]))*Math.Sin(num))*Math.Cos(num2)) +
-                        (((Math.Cos(s_Angles.h[i])*Math.Sin(s_Angles.a[i]))*Math.Sin(num))*Math.Sin(num2)) +
-                        (Math.Sin(s_Angles.h[i])*Math.Cos(num)));
+                        (((Math.Cos(s_Angles.h[i])*Math.Cos(s_Angles.a[i]))*Math.Sin(tiltRadians))*Math.Cos(azimuthRadians)) +
+                        (((Math.Cos(s_Angles.h[i])*Math.Sin(s_Angles.a[i]))*Math.Sin(tiltRadians))*Math.Sin(azimuthRadians)) +
+                        (Math.Sin(s_Angles.h[i])*Math.Cos(tiltRadians)));
                 }
                 else
                 {
@@ -1335,21 +1335,21 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             MultiRadCalc s_MultiAngles,
             out double[] rad_PV_surface)
         {
-            var num = (s_Mod.Neigung*Math.PI)/180;
-            var array = new double[s_Angles.h.Length];
-            var numArray2 = new double[s_Angles.h.Length];
-            var numArray3 = new double[s_Angles.h.Length];
-            var numArray4 = new double[s_Angles.h.Length];
-            var numArray5 = new double[s_Angles.h.Length];
+            var tiltRadians = (s_Mod.Neigung*Math.PI)/180;
+            var beamOnPlane = new double[s_Angles.h.Length];
+            var globalIrradiance = new double[s_Angles.h.Length];
+            var diffuseIrradiance = new double[s_Angles.h.Length];
+            var beamIrradiance = new double[s_Angles.h.Length];
+            var diffuseOnPlane = new double[s_Angles.h.Length];
             rad_PV_surface = new double[s_Angles.h.Length];
             for (var i = 0; i < s_Angles.h.Length; i++)
             {
                 // Global irradiance is divided by 1000 here.
-                numArray2[i] = (s_Wetter.Global[i]/1000);
-                if (numArray2[i] <= 0)
+                globalIrradiance[i] = (s_Wetter.Global[i]/1000);
+                if (globalIrradiance[i] <= 0)
                 {
-                    numArray3[i] = 0.0;
-                    numArray4[i] = 0.0;
+                    diffuseIrradiance[i] = 0.0;
+                    beamIrradiance[i] = 0.0;
                     continue;
                 }
 
@@ -1357,51 +1357,51 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 {
                     // Clearness index: global over extraterrestrial horizontal irradiance (1368
                     // W/m² solar constant).
-                    var num3 = numArray2[i]/(1368.0*Math.Sin(s_Angles.h[i]));
-                    if (num3 <= 0.22)
+                    var clearnessIndex = globalIrradiance[i]/(1368.0*Math.Sin(s_Angles.h[i]));
+                    if (clearnessIndex <= 0.22)
                     {
-                        numArray3[i] = numArray2[i]*(1.0 - (0.09*num3));
+                        diffuseIrradiance[i] = globalIrradiance[i]*(1.0 - (0.09*clearnessIndex));
                     }
-                    else if (num3 > 0.22 && num3 <= 0.8)
+                    else if (clearnessIndex > 0.22 && clearnessIndex <= 0.8)
                     {
-                        numArray3[i] = (numArray2[i]*
-                                        (((0.9511 - (0.1604*num3)) +
-                                          ((4.388*Math.Pow(num3, 2.0)) -
-                                           (16.638*Math.Pow(num3, 3.0))) + (12.336*Math.Pow(num3, 4.0)))));
+                        diffuseIrradiance[i] = (globalIrradiance[i]*
+                                        (((0.9511 - (0.1604*clearnessIndex)) +
+                                          ((4.388*Math.Pow(clearnessIndex, 2.0)) -
+                                           (16.638*Math.Pow(clearnessIndex, 3.0))) + (12.336*Math.Pow(clearnessIndex, 4.0)))));
                     }
                     else
                     {
-                        numArray3[i] = numArray2[i]*0.165;
+                        diffuseIrradiance[i] = globalIrradiance[i]*0.165;
                     }
 
-                    numArray4[i] = numArray2[i] - numArray3[i];
+                    beamIrradiance[i] = globalIrradiance[i] - diffuseIrradiance[i];
                 }
                 else
                 {
-                    numArray3[i] = 0.0;
-                    numArray4[i] = 0.0;
+                    diffuseIrradiance[i] = 0.0;
+                    beamIrradiance[i] = 0.0;
                 }
 
                 // Direct-beam transposition factor. It is capped at 13 because near sunrise and
                 // sunset sin h → 0 would make it explode.
-                var num2 = s_MultiAngles.cospsi[i]/Math.Sin(s_Angles.h[i]);
-                if (num2 > 13.0)
+                var beamFactor = s_MultiAngles.cospsi[i]/Math.Sin(s_Angles.h[i]);
+                if (beamFactor > 13.0)
                 {
-                    num2 = 13.0;
+                    beamFactor = 13.0;
                 }
 
-                array[i] = numArray4[i]*num2;
-                if (numArray2[i] > 0.0)
+                beamOnPlane[i] = beamIrradiance[i]*beamFactor;
+                if (globalIrradiance[i] > 0.0)
                 {
                     // The modulating factor is 1 - (diffuse/global)², which lies between 0 (all
                     // diffuse) and 1 (all direct).
-                    var num4 = 1.0 - (Math.Pow(numArray3[i]/numArray2[i], 2.0));
-                    numArray5[i] = ((numArray3[i]*0.5)*(1.0 + Math.Cos(num)))*
-                                   (1.0 + (num4*Math.Pow(Math.Sin(num/2.0), 3.0)))*
+                    var modulatingFactor = 1.0 - (Math.Pow(diffuseIrradiance[i]/globalIrradiance[i], 2.0));
+                    diffuseOnPlane[i] = ((diffuseIrradiance[i]*0.5)*(1.0 + Math.Cos(tiltRadians)))*
+                                   (1.0 + (modulatingFactor*Math.Pow(Math.Sin(tiltRadians/2.0), 3.0)))*
                                    (1.0 +
-                                    ((num4*Math.Pow(s_MultiAngles.cospsi[i], 2.0))*
+                                    ((modulatingFactor*Math.Pow(s_MultiAngles.cospsi[i], 2.0))*
                                      Math.Pow(Math.Cos(s_Angles.h[i]), 3.0)));
-                    rad_PV_surface[i] = (array[i] + numArray5[i])*s_Angles.Rad_Factor;
+                    rad_PV_surface[i] = (beamOnPlane[i] + diffuseOnPlane[i])*s_Angles.Rad_Factor;
                 }
                 else
                 {
@@ -1431,7 +1431,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void CalcFunction10DC()
         {
-            double num2 = 0;
+            double designVoltage = 0;
             for (var i = 0; i < _wr.GetrennteEingaenge; i++)
             {
                 // Without strings, modules, design voltage or current there is nothing to size, so
@@ -1445,7 +1445,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     continue;
                 }
 
-                num2 = _ergebnis.Multi[i].StringMPPSpannungDesign;
+                designVoltage = _ergebnis.Multi[i].StringMPPSpannungDesign;
                 var maxMoeglGeneratorstrom = _ergebnis.Multi[i].MaxMoeglGeneratorstrom;
                 var wR_DCLeistung = _ergebnis.WR_DCLeistung;
                 if (_wr.IsMultistring)
@@ -1455,11 +1455,11 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     wR_DCLeistung = (_ergebnis.WR_DCLeistung*(_ergebnis.Multi[i].LoadingRatio_Input/100.0));
                 }
 
-                var num4 = wR_DCLeistung/num2;
+                var currentFromDcPower = wR_DCLeistung/designVoltage;
                 // This is current divided by 0.01. The result is passed as the current argument of
                 // the proposal.
-                var rMax = (Math.Min(maxMoeglGeneratorstrom, num4)/0.01);
-                CreateProposalForCableDC(i, num2, rMax);
+                var rMax = (Math.Min(maxMoeglGeneratorstrom, currentFromDcPower)/0.01);
+                CreateProposalForCableDC(i, designVoltage, rMax);
             }
         }
 
@@ -1544,13 +1544,13 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         {
             // A single-phase line needs the return conductor, so length is doubled; three-phase
             // uses one-way length.
-            var num = _kabelAC.LengthProposal;
+            var cableLength = _kabelAC.LengthProposal;
             if (_wr.AnzahlPhasen == 1)
             {
-                num = 2.0*_kabelAC.LengthProposal;
+                cableLength = 2.0*_kabelAC.LengthProposal;
             }
 
-            _kabelAC.CrossSectionProposal = CC_Formula.CalcCableCrossSectionVP(_kabelAC.ResistivityProposal, num,
+            _kabelAC.CrossSectionProposal = CC_Formula.CalcCableCrossSectionVP(_kabelAC.ResistivityProposal, cableLength,
                 acSpannung,
                 acLeistung);
         }
@@ -1560,13 +1560,13 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         private void CreateProposalForCableAC(double rMax)
         {
-            var num = _kabelAC.LengthProposal;
+            var cableLength = _kabelAC.LengthProposal;
             if (_wr.AnzahlPhasen == 1)
             {
-                num = 2.0*_kabelAC.LengthProposal;
+                cableLength = 2.0*_kabelAC.LengthProposal;
             }
 
-            _kabelAC.CrossSectionProposal = CC_Formula.CalcCableCrossSection(_kabelAC.Resistivity, num, rMax);
+            _kabelAC.CrossSectionProposal = CC_Formula.CalcCableCrossSection(_kabelAC.Resistivity, cableLength, rMax);
         }
 
         /// <summary>
@@ -1574,7 +1574,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void CalcFunction9DC()
         {
-            double num2 = 0; //dcSpg
+            double designVoltage = 0; //dcSpg
 
             for (var i = 0; i < _wr.GetrennteEingaenge; i++)
             {
@@ -1604,7 +1604,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     continue;
                 }
 
-                num2 = _ergebnis.Multi[i].StringMPPSpannungDesign;
+                designVoltage = _ergebnis.Multi[i].StringMPPSpannungDesign;
                 var maxMoeglGeneratorstrom = _ergebnis.Multi[i].MaxMoeglGeneratorstrom;
                 var wR_DCLeistung = _ergebnis.WR_DCLeistung;
                 if (_wr.IsMultistring)
@@ -1612,9 +1612,9 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     wR_DCLeistung = (_ergebnis.WR_DCLeistung*(_ergebnis.Multi[i].LoadingRatio_Input/100.0));
                 }
 
-                var num4 = wR_DCLeistung/num2;
+                var currentFromDcPower = wR_DCLeistung/designVoltage;
 
-                CalcResultForDCCable(i, Math.Min(maxMoeglGeneratorstrom, num4), wR_DCLeistung);
+                CalcResultForDCCable(i, Math.Min(maxMoeglGeneratorstrom, currentFromDcPower), wR_DCLeistung);
             }
         }
 
@@ -1715,13 +1715,13 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// <param name="acSpannung">voltage of AC cable</param>
         private void CalcResultForACCable(double acLeistung, double acSpannung)
         {
-            var num = _kabelAC.Length;
+            var cableLength = _kabelAC.Length;
             if (_wr.AnzahlPhasen == 1)
             {
-                num = 2.0*_kabelAC.Length;
+                cableLength = 2.0*_kabelAC.Length;
             }
 
-            _kabelAC.R_Loss = CC_Formula.CalcCableResistance(_kabelAC.Resistivity, num, _kabelAC.CrossSection);
+            _kabelAC.R_Loss = CC_Formula.CalcCableResistance(_kabelAC.Resistivity, cableLength, _kabelAC.CrossSection);
             _kabelAC.R_Loss_Check = Check.CHECK_HINT;
             if (_kabelAC.R_Loss > 0.5)
             {
@@ -1732,8 +1732,8 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _kabelAC.R_Loss_Check = Check.CHECK_OK;
             }
 
-            var num2 = CC_Formula.CalcCurrentVP(acSpannung, acLeistung);
-            _kabelAC.P_Loss = CC_Formula.CalcPowerRC(_kabelAC.R_Loss, num2);
+            var acCurrent = CC_Formula.CalcCurrentVP(acSpannung, acLeistung);
+            _kabelAC.P_Loss = CC_Formula.CalcPowerRC(_kabelAC.R_Loss, acCurrent);
             _kabelAC.PP_Loss = ((_kabelAC.P_Loss*100.0)/
                                 acLeistung);
             _kabelAC.PP_Loss_Check = Check.CHECK_HINT;
@@ -1747,7 +1747,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _kabelAC.PP_Loss_Check = Check.CHECK_OK;
             }
 
-            _kabelAC.V_Drop = CC_Formula.CalcVoltageRC(_kabelAC.R_Loss, num2);
+            _kabelAC.V_Drop = CC_Formula.CalcVoltageRC(_kabelAC.R_Loss, acCurrent);
         }
 
         /// <summary>
@@ -1781,8 +1781,8 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 throw new CalcException("Fehler: 2.12.2");
             }
 
-            var num5 = 0.0;
-            var num6 = 0.0;
+            var totalStringPower = 0.0;
+            var totalGeneratorArea = 0.0;
             _ergebnis.AnzahPVModulen_berechnet = 0;
             // alle WR sind gleich -> es reichen die werte von WR_A
             for (var i = 0; i < _wr.GetrennteEingaenge; i++)
@@ -1800,26 +1800,26 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 }
 
                 help_Function_6(i);
-                num5 += (_ergebnis.Multi[i].Stringleistung*1000.0);
-                num6 += _ergebnis.Multi[i].PVGenArea;
+                totalStringPower += (_ergebnis.Multi[i].Stringleistung*1000.0);
+                totalGeneratorArea += _ergebnis.Multi[i].PVGenArea;
             }
 
             // With no string power, the ratio, nominal PV power and area keep their previous
             // values.
-            if (num5 != 0.0)
+            if (totalStringPower != 0.0)
             {
                 _ergebnis.Nennleistungsverhaeltnis =
-                    (int) Math.Round((100.0*_ergebnis.WR_DCLeistung)/num5, 0);
+                    (int) Math.Round((100.0*_ergebnis.WR_DCLeistung)/totalStringPower, 0);
                 _ergebnis.NennleistungPV =
-                    Math.Round(((_ergebnis.AnzahlDerWechselrichter*num5)/1000.0), 3);
-                _ergebnis.GesamtPVGenArea = num6*_ergebnis.AnzahlDerWechselrichter;
+                    Math.Round(((_ergebnis.AnzahlDerWechselrichter*totalStringPower)/1000.0), 3);
+                _ergebnis.GesamtPVGenArea = totalGeneratorArea*_ergebnis.AnzahlDerWechselrichter;
             }
 
             for (var i = 0; i < _wr.GetrennteEingaenge; i++)
             {
-                // Each input's share of total string power. This divides by zero when num5 is 0.
-                var num8 = (((_ergebnis.Multi[i].Stringleistung*1000.0)/num5));
-                _ergebnis.Multi[i].LoadingRatio_Input = (int) Math.Round((100.0*num8), 0);
+                // Each input's share of total string power. This divides by zero when totalStringPower is 0.
+                var powerShare = (((_ergebnis.Multi[i].Stringleistung*1000.0)/totalStringPower));
+                _ergebnis.Multi[i].LoadingRatio_Input = (int) Math.Round((100.0*powerShare), 0);
                 if ((_ergebnis.Multi[i].StringMPPSpannungDesign != 0.0) &&
                     (_ergebnis.Multi[i].AnzahlStrings_berechnet != 0.0))
                 {
@@ -1859,18 +1859,18 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             {
                 for (var i = 0; i < _wr.GetrennteEingaenge; i++)
                 {
-                    var index = GetPictureNumber(i);
+                    var pictureNumber = GetPictureNumber(i);
                     if (i <= 0)
                     {
-                        _ergebnis.Figure_output = index;
+                        _ergebnis.Figure_output = pictureNumber;
                         continue;
                     }
 
                     // The worst figure wins. A figure 12 from a later input does not override an
                     // earlier figure above 2.
-                    if (index != 12 || _ergebnis.Figure_output <= 2)
+                    if (pictureNumber != 12 || _ergebnis.Figure_output <= 2)
                     {
-                        _ergebnis.Figure_output = Math.Max(index, _ergebnis.Figure_output);
+                        _ergebnis.Figure_output = Math.Max(pictureNumber, _ergebnis.Figure_output);
                     }
                 }
 
@@ -1902,15 +1902,15 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             // Computes string voltages, checks them against the system voltage and the inverter
             // MPP minimum, and derives string power and area. Module dimensions are in mm, plus 10
             // mm spacing for the area.
-            var num = _ergebnis.Multi[index].AnzahlModuleproString_berechnet;
-            var num2 = _ergebnis.Multi[index].AnzahlStrings_berechnet;
-            var num3 = Math.Round(_ergebnis.V_Inv_MPP_min, 0);
-            var num4 = (((_mod[index].Nennleistung*num)*num2));
+            var modulesPerString = _ergebnis.Multi[index].AnzahlModuleproString_berechnet;
+            var stringCount = _ergebnis.Multi[index].AnzahlStrings_berechnet;
+            var inverterMinMppVoltage = Math.Round(_ergebnis.V_Inv_MPP_min, 0);
+            var nominalPower = (((_mod[index].Nennleistung*modulesPerString)*stringCount));
             // Open-circuit voltage is rounded up, so a string at the limit counts as too high.
-            var num5 = (Math.Ceiling((_multiAngles[index].ModuleLeerlaufSpannung*num)));
-            var num6 = Math.Round((_multiAngles[index].ModuleMPPSpannung_min*num), 0);
-            var num7 = Math.Round((_multiAngles[index].ModuleMPPSpannung_max*num), 0);
-            var num8 = Math.Round((_multiAngles[index].ModuleMPPSpannung_Design*num), 0);
+            var stringOpenCircuitVoltage = (Math.Ceiling((_multiAngles[index].ModuleLeerlaufSpannung*modulesPerString)));
+            var stringMppVoltageMin = Math.Round((_multiAngles[index].ModuleMPPSpannung_min*modulesPerString), 0);
+            var stringMppVoltageMax = Math.Round((_multiAngles[index].ModuleMPPSpannung_max*modulesPerString), 0);
+            var stringMppVoltageDesign = Math.Round((_multiAngles[index].ModuleMPPSpannung_Design*modulesPerString), 0);
             _ergebnis.Multi[index].Max_system_Spannung = _wr.MaxDcSpannung;
             _ergebnis.Multi[index].MaxSystemSpgIsWR = true;
             // The system voltage limit is the lower of the inverter's DC maximum and the module's
@@ -1921,70 +1921,70 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _ergebnis.Multi[index].MaxSystemSpgIsWR = false;
             }
 
-            var check = Check.CHECK_NONE;
-            if ((num5 > 0.0))
+            var openCircuitCheck = Check.CHECK_NONE;
+            if ((stringOpenCircuitVoltage > 0.0))
             {
-                if (num5 <= _ergebnis.Multi[index].Max_system_Spannung)
+                if (stringOpenCircuitVoltage <= _ergebnis.Multi[index].Max_system_Spannung)
                 {
-                    check = Check.CHECK_OK;
+                    openCircuitCheck = Check.CHECK_OK;
                 }
                 else
                 {
-                    check = Check.CHECK_NOK;
+                    openCircuitCheck = Check.CHECK_NOK;
                 }
             }
 
-            _ergebnis.Multi[index].StringLeerlaufSpannungMax = Math.Round(num5, 0);
-            _ergebnis.Multi[index].StringLeerlaufSpannungMax_Check = check;
-            var check2 = Check.CHECK_NONE;
-            if (num6 > 0.0)
+            _ergebnis.Multi[index].StringLeerlaufSpannungMax = Math.Round(stringOpenCircuitVoltage, 0);
+            _ergebnis.Multi[index].StringLeerlaufSpannungMax_Check = openCircuitCheck;
+            var mppMinCheck = Check.CHECK_NONE;
+            if (stringMppVoltageMin > 0.0)
             {
-                if (num6 < num3)
+                if (stringMppVoltageMin < inverterMinMppVoltage)
                 {
-                    check2 = Check.CHECK_HINT;
+                    mppMinCheck = Check.CHECK_HINT;
                 }
                 else
                 {
-                    check2 = Check.CHECK_OK;
+                    mppMinCheck = Check.CHECK_OK;
                 }
             }
 
-            _ergebnis.Multi[index].StringMPPSpannungMin = num6;
-            _ergebnis.Multi[index].StringMPPSpannungMin_Check = check2;
-            var check3 = Check.CHECK_NONE;
-            if (num7 > 0.0)
+            _ergebnis.Multi[index].StringMPPSpannungMin = stringMppVoltageMin;
+            _ergebnis.Multi[index].StringMPPSpannungMin_Check = mppMinCheck;
+            var mppMaxCheck = Check.CHECK_NONE;
+            if (stringMppVoltageMax > 0.0)
             {
-                if (num7 < num3)
+                if (stringMppVoltageMax < inverterMinMppVoltage)
                 {
-                    check3 = Check.CHECK_HINT;
+                    mppMaxCheck = Check.CHECK_HINT;
                 }
                 else
                 {
-                    check3 = Check.CHECK_OK;
+                    mppMaxCheck = Check.CHECK_OK;
                 }
             }
 
-            _ergebnis.Multi[index].StringMPPSpannungMax = num7;
-            _ergebnis.Multi[index].StringMPPSpannungMax_Check = check3;
-            var check4 = Check.CHECK_NONE;
-            if (num8 > 0.0)
+            _ergebnis.Multi[index].StringMPPSpannungMax = stringMppVoltageMax;
+            _ergebnis.Multi[index].StringMPPSpannungMax_Check = mppMaxCheck;
+            var mppDesignCheck = Check.CHECK_NONE;
+            if (stringMppVoltageDesign > 0.0)
             {
-                if (num8 < num3)
+                if (stringMppVoltageDesign < inverterMinMppVoltage)
                 {
-                    check4 = Check.CHECK_HINT;
+                    mppDesignCheck = Check.CHECK_HINT;
                 }
                 else
                 {
-                    check4 = Check.CHECK_OK;
+                    mppDesignCheck = Check.CHECK_OK;
                 }
             }
 
-            _ergebnis.Multi[index].StringMPPSpannungDesign = num8;
-            _ergebnis.Multi[index].StringMPPSpannungDesign_Check = check4;
-            _ergebnis.Multi[index].MaxMoeglGeneratorstrom = num2*_mod[index].MppStrom;
-            _ergebnis.Multi[index].Stringleistung = num4/1000.0;
+            _ergebnis.Multi[index].StringMPPSpannungDesign = stringMppVoltageDesign;
+            _ergebnis.Multi[index].StringMPPSpannungDesign_Check = mppDesignCheck;
+            _ergebnis.Multi[index].MaxMoeglGeneratorstrom = stringCount*_mod[index].MppStrom;
+            _ergebnis.Multi[index].Stringleistung = nominalPower/1000.0;
             _ergebnis.Multi[index].PVGenArea = Math.Round((((_mod[index].ModulLaenge + 10) / 1000.0) *
-                                                           ((_mod[index].ModulBreite + 10)/1000.0)*num)*num2, 1);
+                                                           ((_mod[index].ModulBreite + 10)/1000.0)*modulesPerString)*stringCount, 1);
             // Only if both counts are zero are all voltage checks cleared.
             if ((_ergebnis.Multi[index].AnzahlModuleproString_berechnet != 0.0) ||
                 (_ergebnis.Multi[index].AnzahlStrings_berechnet != 0.0))
@@ -2006,79 +2006,79 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         private int GetPictureNumber(int index)
         {
-            var num2 = 0;
+            var pictureNumber = 0;
             var values = new ArrayList();
             if (_ergebnis.Multi[index].StringLeerlaufSpannungMax <= _ergebnis.Multi[index].Max_system_Spannung)
             {
-                num2 = 0;
+                pictureNumber = 0;
             }
             else
             {
-                num2 = 6;
+                pictureNumber = 6;
             }
 
             if (_wr.MinMppSpannungVon != _wr.MinMppSpannungBis)
             {
-                double num;
+                double raisedGridVoltage;
                 // Grid voltage is raised by 10 %, capped at the top of the working range, and the
                 // minimum MPP voltage is interpolated there.
                 if ((_wr.Netzspannung*1.1) > _wr.ArbeitsbereichNetzspannungBis)
                 {
-                    num = _wr.ArbeitsbereichNetzspannungBis;
+                    raisedGridVoltage = _wr.ArbeitsbereichNetzspannungBis;
                 }
                 else
                 {
-                    num = (_wr.Netzspannung*1.1);
+                    raisedGridVoltage = (_wr.Netzspannung*1.1);
                 }
 
-                var num3 = _wr.MinMppSpannungVon +
-                           ((num - _wr.ArbeitsbereichNetzspannungVon)*
+                var minMppVoltageAtRaisedGrid = _wr.MinMppSpannungVon +
+                           ((raisedGridVoltage - _wr.ArbeitsbereichNetzspannungVon)*
                             (_wr.MinMppSpannungBis - _wr.MinMppSpannungVon)/
                             (_wr.ArbeitsbereichNetzspannungBis - _wr.ArbeitsbereichNetzspannungVon));
-                if (_ergebnis.Multi[index].StringMPPSpannungMin < num3 && num2 != 6)
+                if (_ergebnis.Multi[index].StringMPPSpannungMin < minMppVoltageAtRaisedGrid && pictureNumber != 6)
                 {
-                    num2 = 12;
+                    pictureNumber = 12;
                 }
             }
 
             if ((_ergebnis.Multi[index].StringMPPSpannungMin > 0.0) &&
-                (_ergebnis.Multi[index].StringMPPSpannungMin < _ergebnis.V_Inv_MPP_min) && num2 != 6)
+                (_ergebnis.Multi[index].StringMPPSpannungMin < _ergebnis.V_Inv_MPP_min) && pictureNumber != 6)
             {
-                num2 = 3;
+                pictureNumber = 3;
             }
 
             if ((_ergebnis.Multi[index].StringMPPSpannungDesign > 0.0) &&
-                (_ergebnis.Multi[index].StringMPPSpannungDesign < _ergebnis.V_Inv_MPP_min) && num2 != 6)
+                (_ergebnis.Multi[index].StringMPPSpannungDesign < _ergebnis.V_Inv_MPP_min) && pictureNumber != 6)
             {
-                num2 = 3;
+                pictureNumber = 3;
             }
 
             if (_ergebnis.Multi[index].MaxMoeglGeneratorstrom > _ergebnis.Multi[index].MaxDcStromWR)
             {
-                switch (num2)
+                switch (pictureNumber)
                 {
                     case 6:
-                        num2 = 7;
+                        pictureNumber = 7;
                         break;
 
                     case 3:
-                        num2 = 5;
+                        pictureNumber = 5;
                         break;
 
                     default:
-                        num2 = 4;
+                        pictureNumber = 4;
                         break;
                 }
             }
 
-            if ((_ergebnis.Multi[index].Max_system_Spannung < _wr.MaxDcSpannung) && (num2 == 6))
+            if ((_ergebnis.Multi[index].Max_system_Spannung < _wr.MaxDcSpannung) && (pictureNumber == 6))
             {
-                num2 = 8;
+                pictureNumber = 8;
             }
 
-            if ((_ergebnis.Multi[index].Max_system_Spannung < _wr.MaxDcSpannung) && (num2 == 7))
+            if ((_ergebnis.Multi[index].Max_system_Spannung < _wr.MaxDcSpannung) && (pictureNumber == 7))
             {
-                num2 = 9;
+                pictureNumber = 9;
             }
 
             // The tripower check scans all inputs, not just this one, and stops at the first
@@ -2092,7 +2092,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         if ((_mod[i].Kurzschlussstrom*_ergebnis.Multi[i].AnzahlStrings_berechnet) >
                             _wr.MaxDcStromKurzschluss[i])
                         {
-                            num2 = 11;
+                            pictureNumber = 11;
                             values.Add((double) i);
                             values.Add(_mod[i].Kurzschlussstrom*_ergebnis.Multi[i].AnzahlStrings_berechnet);
                             values.Add(_wr.MaxDcStromKurzschluss[i]);
@@ -2102,29 +2102,29 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 }
             }
 
-            double num5 = _location.Nennleistungsverhaeltnis_von;
+            double lowerRatioLimit = _location.Nennleistungsverhaeltnis_von;
             if (_wr.DeltaNennleistungverhaeltnisVon != -999d)
             {
-                num5 += _wr.DeltaNennleistungverhaeltnisVon;
+                lowerRatioLimit += _wr.DeltaNennleistungverhaeltnisVon;
             }
 
             // The site's lower ratio limit may be shifted by an inverter-specific delta; -999
             // means no delta.
-            if (_ergebnis.Nennleistungsverhaeltnis < num5)
+            if (_ergebnis.Nennleistungsverhaeltnis < lowerRatioLimit)
             {
-                if (num2 == 0)
+                if (pictureNumber == 0)
                 {
-                    num2 = 2;
+                    pictureNumber = 2;
                 }
 
                 _ergebnis.Nennleistungsverhaeltnis_Check = Check.CHECK_HINT;
-                values.Add((double) num5);
+                values.Add((double) lowerRatioLimit);
             }
             else if (_ergebnis.Nennleistungsverhaeltnis > _location.Nennleistungsverhaeltnis_bis)
             {
-                if (num2 == 0)
+                if (pictureNumber == 0)
                 {
-                    num2 = 1;
+                    pictureNumber = 1;
                 }
 
                 _ergebnis.Nennleistungsverhaeltnis_Check = Check.CHECK_HINT;
@@ -2133,22 +2133,22 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             else
             {
                 _ergebnis.Nennleistungsverhaeltnis_Check = Check.CHECK_OK;
-                values.Add((double) num5);
+                values.Add((double) lowerRatioLimit);
                 values.Add((double) _location.Nennleistungsverhaeltnis_bis);
             }
 
             if (values.Count == 0)
             {
-                values.Add((double) num2);
+                values.Add((double) pictureNumber);
             }
             else
             {
-                values.Insert(0, (double) num2);
+                values.Insert(0, (double) pictureNumber);
             }
 
             _ergebnis.figureOutputValues = new double[values.Count];
             values.CopyTo(_ergebnis.figureOutputValues);
-            return num2;
+            return pictureNumber;
         }
 
         /// <summary>
@@ -2174,25 +2174,25 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 return;
             }
 
-            var num = 1;
-            var num2 = 0;
+            var dcCableRelevance = 1;
+            var acCableRelevance = 0;
             // The relevance flags make cable losses count as 1 or drop out as 0 in the sums below.
             if (S_KabelDC[0].RelevantForCalc)
             {
-                num = 1;
+                dcCableRelevance = 1;
             }
             else
             {
-                num = 0;
+                dcCableRelevance = 0;
             }
 
             if (S_KabelAC.RelevantForCalc)
             {
-                num2 = 1;
+                acCableRelevance = 1;
             }
             else
             {
-                num2 = 0;
+                acCableRelevance = 0;
             }
 
 
@@ -2207,40 +2207,40 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
 
             // String-Values
-            var num4 = 0.0;
-            var num5 = 0.0;
-            var num6 = 0.0;
+            var mppCurrent = 0.0;
+            var mppVoltage = 0.0;
+            var moduleEfficiency = 0.0;
             var leerlaufspg = new double[_multiAngles[0].Rad_PV_surface.Length];
             leerlaufspg[0] = 0;
             var inverter = new double[_multiAngles[0].Rad_PV_surface.Length];
-            var num10 = 0.0;
+            var availableDcEnergy = 0.0;
             var inverter2 = new double[_multiAngles[0].Rad_PV_surface.Length];
-            var num11 = 0.0;
-            var num3 = 0.0;
+            var acceptedDcEnergy = 0.0;
+            var cableLossEnergy = 0.0;
             var res = new double[_multiAngles[0].Rad_PV_surface.Length];
-            var num8 = 0.0;
-            var num16 = 0.0;
+            var moduleEfficiencySum = 0.0;
+            var activeStepCount = 0.0;
             // nominal DC power of the inverter
-            var num15 = _wr.AcNennLeistung/(_wr.WirkungsgradNen/100.0);
-            var num9 = 0.0;
-            var num7 = 0.0;
+            var nominalDcPower = _wr.AcNennLeistung/(_wr.WirkungsgradNen/100.0);
+            var inverterAcEnergy = 0.0;
+            var inverterDcEnergy = 0.0;
             var pV = new double[_multiAngles[0].Rad_PV_surface.Length];
             var lossAC = new double[_multiAngles[0].Rad_PV_surface.Length];
             _angles.Rad_PV_surface_year = 0.0;
-            var num13 = 1.0;
-            var num17 = 0.0;
-            var num18 = 0.0;
-            var num19 = 0.0;
-            var num12 = 0.0;
-            var num20 = 0.0;
-            var num21 = 0.0;
-            var num22 = 0.0;
-            var num24 = 0.0;
-            var num26 = 0.0;
+            var lowLoadFactor = 1.0;
+            var dcCablePowerLoss = 0.0;
+            var dcCableVoltageDrop = 0.0;
+            var averageStringVoltage = 0.0;
+            var stepIrradiance = 0.0;
+            var irradianceSum = 0.0;
+            var mppPower = 0.0;
+            var modulesPerString = 0.0;
+            var stringCount = 0.0;
+            var stcReferenceEnergy = 0.0;
             // Delta_time is the step length in minutes. Multiplying power by ar/60 gives energy in
             // Wh.
             double ar = _location.Delta_time;
-            var num27 = 0.0;
+            var relativeLoad = 0.0;
             for (var i = 0; i < _wetter.Temp.Length; i++)
             {
                 if (_abortFunc8)
@@ -2249,10 +2249,10 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     break;
                 }
 
-                num17 = 0.0;
-                num19 = 0.0;
-                num12 = 0.0;
-                num18 = 0.0;
+                dcCablePowerLoss = 0.0;
+                averageStringVoltage = 0.0;
+                stepIrradiance = 0.0;
+                dcCableVoltageDrop = 0.0;
                 if (_wr.IsMultistring)
                 {
                     var v = 0;
@@ -2267,52 +2267,52 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     for (var j = 0; j < _wr.GetrennteEingaenge; j++)
                     {
                         //current MPP
-                        num4 = _multiAngles[j].I_MPP[i];
+                        mppCurrent = _multiAngles[j].I_MPP[i];
                         // Voltage MPP
-                        num5 = _multiAngles[j].V_MPP[i];
+                        mppVoltage = _multiAngles[j].V_MPP[i];
                         // Efficiency modul
-                        num6 = _multiAngles[j].eta_PV[i];
-                        num22 = _ergebnis.Multi[j].AnzahlModuleproString_berechnet;
-                        num24 = _ergebnis.Multi[j].AnzahlStrings_berechnet;
-                        leerlaufspg[i] += (num4*num5*num22*num24);
-                        // num18 is the voltage drop on the DC cables and num17 the power loss I²R.
+                        moduleEfficiency = _multiAngles[j].eta_PV[i];
+                        modulesPerString = _ergebnis.Multi[j].AnzahlModuleproString_berechnet;
+                        stringCount = _ergebnis.Multi[j].AnzahlStrings_berechnet;
+                        leerlaufspg[i] += (mppCurrent*mppVoltage*modulesPerString*stringCount);
+                        // dcCableVoltageDrop is the voltage drop on the DC cables and dcCablePowerLoss the power loss I²R.
                         // Both are multiplied by 0 when DC cables are not relevant.
-                        num18 += (((num*_kabelDC[j].R_Loss*num4)*num24)/v);
-                        num17 += ((num*Math.Pow((num4*num24), 2.0))*_kabelDC[j].R_Loss);
-                        num19 += ((num5*num22)/v);
-                        num12 += _multiAngles[j].Rad_PV_surface[i];
+                        dcCableVoltageDrop += (((dcCableRelevance*_kabelDC[j].R_Loss*mppCurrent)*stringCount)/v);
+                        dcCablePowerLoss += ((dcCableRelevance*Math.Pow((mppCurrent*stringCount), 2.0))*_kabelDC[j].R_Loss);
+                        averageStringVoltage += ((mppVoltage*modulesPerString)/v);
+                        stepIrradiance += _multiAngles[j].Rad_PV_surface[i];
 
                         // STC reference energy for the performance ratio: irradiance × area × STC
                         // efficiency × time.
-                        num26 += _multiAngles[j].Rad_PV_surface[i]*
+                        stcReferenceEnergy += _multiAngles[j].Rad_PV_surface[i]*
                                  (_mod[j].ModulBreite/1000.0)*(_mod[j].ModulLaenge/1000.0)*
-                                 num22*num24 // Module/str. * str. A
+                                 modulesPerString*stringCount // Module/str. * str. A
                                  * (_mod[j].StcWirkungsgrad/100.0) // Modul-Effizienz für STC in % zu %
                                  * (ar/60.0); // average minutes of measure period
 
-                        num8 += (_multiAngles[j].eta_PV[i]/v);
+                        moduleEfficiencySum += (_multiAngles[j].eta_PV[i]/v);
                     } // close loop multi-input
 
-                    num10 += (leerlaufspg[i]*(ar/60.0));
-                    num20 += num12;
+                    availableDcEnergy += (leerlaufspg[i]*(ar/60.0));
+                    irradianceSum += stepIrradiance;
                     // The inverter only runs once DC power after cable losses exceeds its own
                     // consumption.
-                    if (leerlaufspg[i] - num17 > _wr.EigenverbrauchBeiBetrieb)
+                    if (leerlaufspg[i] - dcCablePowerLoss > _wr.EigenverbrauchBeiBetrieb)
                     {
                         inverter[i] = leerlaufspg[i];
                         for (var x = 0; x < _wr.GetrennteEingaenge; x++)
                         {
-                            num4 = _multiAngles[x].I_MPP[i];
-                            num5 = _multiAngles[x].V_MPP[i];
-                            num6 = _multiAngles[x].eta_PV[i];
-                            var num29 = _mod[x].LlSpg_inclTol*(1.0 +
+                            mppCurrent = _multiAngles[x].I_MPP[i];
+                            mppVoltage = _multiAngles[x].V_MPP[i];
+                            moduleEfficiency = _multiAngles[x].eta_PV[i];
+                            var openCircuitVoltage = _mod[x].LlSpg_inclTol*(1.0 +
                                                                ((_mod[x].TemperaturkoeffizientLeerlaufspannung/100)*
                                                                 ((_multiAngles[x].Temp_PV[i] - 25.0))));
-                            num22 = _ergebnis.Multi[x].AnzahlModuleproString_berechnet;
-                            num24 = _ergebnis.Multi[x].AnzahlStrings_berechnet;
+                            modulesPerString = _ergebnis.Multi[x].AnzahlModuleproString_berechnet;
+                            stringCount = _ergebnis.Multi[x].AnzahlStrings_berechnet;
                             // If the temperature-corrected open-circuit voltage exceeds the
                             // inverter maximum, the inverter shuts down for this step.
-                            if ((num29*num22) - num18 > _wr.MaxDcSpannung)
+                            if ((openCircuitVoltage*modulesPerString) - dcCableVoltageDrop > _wr.MaxDcSpannung)
                             {
                                 // WR wird abgeschaltet, wenn die PV Spannung überschritten wird
                                 _multiAngles[x].eta_PV[i] = 0.0;
@@ -2321,37 +2321,37 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                                 res[i] = 0.0;
                                 inverter[i] = 0.0;
                                 lossAC[i] = 0.0;
-                                num17 = 0.0;
+                                dcCablePowerLoss = 0.0;
                             }
-                            else if ((num5*num22) - num18 < _ergebnis.V_Inv_MPP_min && num22 > 0.0 && num24 > 0.0)
+                            else if ((mppVoltage*modulesPerString) - dcCableVoltageDrop < _ergebnis.V_Inv_MPP_min && modulesPerString > 0.0 && stringCount > 0.0)
                             {
                                 // fixe MPP-punkte sind zu kühl: 
-                                num21 = num4*num5*num22*num24;
-                                num5 = (_ergebnis.V_Inv_MPP_min + num18)/num22;
-                                calc_PVPowerNew(x, i, num5, out num4, out num6);
-                                inverter[i] += -num21 + (num4*num5*num22*num24);
+                                mppPower = mppCurrent*mppVoltage*modulesPerString*stringCount;
+                                mppVoltage = (_ergebnis.V_Inv_MPP_min + dcCableVoltageDrop)/modulesPerString;
+                                calc_PVPowerNew(x, i, mppVoltage, out mppCurrent, out moduleEfficiency);
+                                inverter[i] += -mppPower + (mppCurrent*mppVoltage*modulesPerString*stringCount);
                             }
                             // fixe MPP-punke sind zu warm:
-                            else if ((num5*num22) - num18 > _wr.MaxMppSpannung && num22 > 0.0 && num24 > 0.0)
+                            else if ((mppVoltage*modulesPerString) - dcCableVoltageDrop > _wr.MaxMppSpannung && modulesPerString > 0.0 && stringCount > 0.0)
                             {
-                                num21 = num4*num5*num22*num24;
-                                num5 = (_wr.MaxMppSpannung + num18)/num22;
-                                calc_PVPowerNew(x, i, num5, out num4, out num6);
-                                inverter[i] += -num21 + (num4*num5*num22*num24);
+                                mppPower = mppCurrent*mppVoltage*modulesPerString*stringCount;
+                                mppVoltage = (_wr.MaxMppSpannung + dcCableVoltageDrop)/modulesPerString;
+                                calc_PVPowerNew(x, i, mppVoltage, out mppCurrent, out moduleEfficiency);
+                                inverter[i] += -mppPower + (mppCurrent*mppVoltage*modulesPerString*stringCount);
                             }
                         }
 
                         // Leistung nach DC-verkabelung - liegt die Leistung im MPP-Bereich des WR's???
-                        if ((inverter[i] - num17 > 0.0) && (inverter[i] - num17 <= _wr.MaxDcLeistung))
+                        if ((inverter[i] - dcCablePowerLoss > 0.0) && (inverter[i] - dcCablePowerLoss <= _wr.MaxDcLeistung))
                         {
-                            inverter2[i] = inverter[i] - num17;
-                            num11 += (inverter[i]*(ar/60.0));
+                            inverter2[i] = inverter[i] - dcCablePowerLoss;
+                            acceptedDcEnergy += (inverter[i]*(ar/60.0));
                         }
-                        else if (inverter[i] - num17 > _wr.MaxDcLeistung)
+                        else if (inverter[i] - dcCablePowerLoss > _wr.MaxDcLeistung)
                         {
                             inverter2[i] = _wr.MaxDcLeistung;
-                            inverter[i] = num17 + _wr.MaxDcLeistung;
-                            num11 += ((num17 + _wr.MaxDcLeistung)*(ar/60.0));
+                            inverter[i] = dcCablePowerLoss + _wr.MaxDcLeistung;
+                            acceptedDcEnergy += ((dcCablePowerLoss + _wr.MaxDcLeistung)*(ar/60.0));
                         }
                         else // WR ist im standby - keine leistung vorhanden
                         {
@@ -2361,20 +2361,20 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                             pV[i] = 0.0;
                             res[i] = 0.0;
                             lossAC[i] = 0.0;
-                            num17 = 0.0;
-                            num19 = 0.0;
+                            dcCablePowerLoss = 0.0;
+                            averageStringVoltage = 0.0;
                         }
 
                         /* WR-Nutzungsgrad */
-                        num27 = inverter2[i]/num15;
+                        relativeLoad = inverter2[i]/nominalDcPower;
                         // Below 20 % of nominal load, an extra 3 % efficiency penalty is applied.
-                        if (num27 < 0.2)
+                        if (relativeLoad < 0.2)
                         {
-                            num13 = 0.97;
+                            lowLoadFactor = 0.97;
                         }
                         else
                         {
-                            num13 = 1.0;
+                            lowLoadFactor = 1.0;
                         }
 
                         // k0 ≤ -998 marks missing loss coefficients, so the euro efficiency is
@@ -2386,12 +2386,12 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         }
                         else
                         {
-                            res[i] = (num27 - _wr.k0 - (_wr.k1*num27) - (_wr.k2*Math.Pow(num27, 2.0)))/num27;
+                            res[i] = (relativeLoad - _wr.k0 - (_wr.k1*relativeLoad) - (_wr.k2*Math.Pow(relativeLoad, 2.0)))/relativeLoad;
                         }
 
                         // Efficiency falls by 0.005 % per volt of deviation from the nominal DC
                         // operating voltage.
-                        res[i] = res[i] - ((Math.Abs(_wr.DCNennbetriebsspannung - num19 - num18)*0.005)/100.0);
+                        res[i] = res[i] - ((Math.Abs(_wr.DCNennbetriebsspannung - averageStringVoltage - dcCableVoltageDrop)*0.005)/100.0);
 
                         if (res[i] <= 0.0)
                         {
@@ -2402,18 +2402,18 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                             inverter2[i] = 0.0;
                             pV[i] = 0.0;
                             lossAC[i] = 0.0;
-                            num17 = 0.0;
+                            dcCablePowerLoss = 0.0;
                         }
 
                         if (res[i] > 0.0)
                         {
-                            num16++;
+                            activeStepCount++;
                         }
 
-                        pV[i] = inverter2[i]*res[i]*num13;
+                        pV[i] = inverter2[i]*res[i]*lowLoadFactor;
                         // AC cable loss is R·I² with I = P/U_grid. It is 0 when AC cables are not
                         // relevant.
-                        lossAC[i] = num2*_kabelAC.R_Loss*Math.Pow(pV[i]/_wr.Netzspannung, 2.0);
+                        lossAC[i] = acCableRelevance*_kabelAC.R_Loss*Math.Pow(pV[i]/_wr.Netzspannung, 2.0);
                     }
                     else
                     {
@@ -2423,98 +2423,98 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         pV[i] = 0.0;
                         res[i] = 0.0;
                         lossAC[i] = 0.0;
-                        num17 = 0.0;
+                        dcCablePowerLoss = 0.0;
                     }
                 } // END MULTI INPUT
                 else
                 {
-                    num4 = _multiAngles[0].I_MPP[i];
-                    num5 = _multiAngles[0].V_MPP[i];
-                    num6 = _multiAngles[0].eta_PV[i];
+                    mppCurrent = _multiAngles[0].I_MPP[i];
+                    mppVoltage = _multiAngles[0].V_MPP[i];
+                    moduleEfficiency = _multiAngles[0].eta_PV[i];
 
-                    num22 = _ergebnis.Multi[0].AnzahlModuleproString_berechnet;
-                    num24 = _ergebnis.Multi[0].AnzahlStrings_berechnet;
-                    leerlaufspg[i] = (num4*num5*num22*num24);
+                    modulesPerString = _ergebnis.Multi[0].AnzahlModuleproString_berechnet;
+                    stringCount = _ergebnis.Multi[0].AnzahlStrings_berechnet;
+                    leerlaufspg[i] = (mppCurrent*mppVoltage*modulesPerString*stringCount);
 
-                    num26 += _multiAngles[0].Rad_PV_surface[i]*
+                    stcReferenceEnergy += _multiAngles[0].Rad_PV_surface[i]*
                              (_mod[0].ModulBreite/1000.0)*(_mod[0].ModulLaenge/1000.0)*
-                             num22*num24
+                             modulesPerString*stringCount
                              * (_mod[0].StcWirkungsgrad/100.0)
                              * (ar/60.0); // average minutes of measure period
 
-                    num10 += (leerlaufspg[i]*ar/60.0);
-                    num20 += _multiAngles[0].Rad_PV_surface[i];
+                    availableDcEnergy += (leerlaufspg[i]*ar/60.0);
+                    irradianceSum += _multiAngles[0].Rad_PV_surface[i];
                     if (leerlaufspg[i] > _wr.EigenverbrauchBeiBetrieb)
                     {
-                        num18 = num*_kabelDC[0].R_Loss*num4*num24;
-                        var num29 = _mod[0].LlSpg_inclTol*(1.0 +
+                        dcCableVoltageDrop = dcCableRelevance*_kabelDC[0].R_Loss*mppCurrent*stringCount;
+                        var openCircuitVoltage = _mod[0].LlSpg_inclTol*(1.0 +
                                                            ((_mod[0].TemperaturkoeffizientLeerlaufspannung/100)*
                                                             ((_multiAngles[0].Temp_PV[i] - 25.0))));
 
-                        if ((num29*num22) - num18 > _wr.MaxDcSpannung)
+                        if ((openCircuitVoltage*modulesPerString) - dcCableVoltageDrop > _wr.MaxDcSpannung)
                         {
                             // WR wird abgeschaltet, wenn die PV Spannung überschritten wird
-                            num4 = 0.0;
-                            num5 = 0.0;
+                            mppCurrent = 0.0;
+                            mppVoltage = 0.0;
                             _multiAngles[0].eta_PV[i] = 0.0;
                             inverter2[i] = 0.0;
                             pV[i] = 0.0;
                             res[i] = 0.0;
                             lossAC[i] = 0.0;
-                            num17 = 0.0;
+                            dcCablePowerLoss = 0.0;
                         }
-                        else if ((num5*num22) - num18 < _ergebnis.V_Inv_MPP_min)
+                        else if ((mppVoltage*modulesPerString) - dcCableVoltageDrop < _ergebnis.V_Inv_MPP_min)
                         {
                             // fixe MPP-punkte sind zu kühl: 
-                            num5 = (_ergebnis.V_Inv_MPP_min + num18)/num22;
-                            calc_PVPowerNew(0, i, num5, out num4, out num6);
+                            mppVoltage = (_ergebnis.V_Inv_MPP_min + dcCableVoltageDrop)/modulesPerString;
+                            calc_PVPowerNew(0, i, mppVoltage, out mppCurrent, out moduleEfficiency);
                         }
                         // fixe MPP-punke sind zu warm:
-                        else if ((num5*num22) - num18 > _wr.MaxMppSpannung)
+                        else if ((mppVoltage*modulesPerString) - dcCableVoltageDrop > _wr.MaxMppSpannung)
                         {
-                            num5 = (_wr.MaxMppSpannung + num18)/num22;
-                            calc_PVPowerNew(0, i, num5, out num4, out num6);
+                            mppVoltage = (_wr.MaxMppSpannung + dcCableVoltageDrop)/modulesPerString;
+                            calc_PVPowerNew(0, i, mppVoltage, out mppCurrent, out moduleEfficiency);
                         }
 
-                        inverter[i] = (num4*num5*num22*num24);
+                        inverter[i] = (mppCurrent*mppVoltage*modulesPerString*stringCount);
 
                         // Verluste in den Zuleitungen
-                        num17 = num*Math.Pow((num4*num24), 2.0)*_kabelDC[0].R_Loss;
+                        dcCablePowerLoss = dcCableRelevance*Math.Pow((mppCurrent*stringCount), 2.0)*_kabelDC[0].R_Loss;
 
                         // Leistung nach DC-verkabelung - liegt die Leistung im MPP-Bereich des WR's???
-                        if ((inverter[i] - num17 > 0.0) && (inverter[i] - num17 <= _wr.MaxDcLeistung))
+                        if ((inverter[i] - dcCablePowerLoss > 0.0) && (inverter[i] - dcCablePowerLoss <= _wr.MaxDcLeistung))
                         {
-                            inverter2[i] = inverter[i] - num17;
-                            num11 += (inverter[i]*(ar/60.0));
+                            inverter2[i] = inverter[i] - dcCablePowerLoss;
+                            acceptedDcEnergy += (inverter[i]*(ar/60.0));
                         }
-                        else if (inverter[i] - num17 > _wr.MaxDcLeistung)
+                        else if (inverter[i] - dcCablePowerLoss > _wr.MaxDcLeistung)
                         {
                             inverter2[i] = _wr.MaxDcLeistung;
-                            inverter[i] = num17 + _wr.MaxDcLeistung;
-                            num11 += ((num17 + _wr.MaxDcLeistung)*(ar/60.0));
+                            inverter[i] = dcCablePowerLoss + _wr.MaxDcLeistung;
+                            acceptedDcEnergy += ((dcCablePowerLoss + _wr.MaxDcLeistung)*(ar/60.0));
                         }
                         else // WR ist im standby - keine leistung vorhanden
                         {
-                            num4 = 0.0;
-                            num5 = 0.0;
+                            mppCurrent = 0.0;
+                            mppVoltage = 0.0;
                             _multiAngles[0].eta_PV[i] = 0.0;
                             inverter[i] = 0.0;
                             inverter2[i] = 0.0;
                             pV[i] = 0.0;
                             res[i] = 0.0;
                             lossAC[i] = 0.0;
-                            num17 = 0.0;
+                            dcCablePowerLoss = 0.0;
                         }
 
                         /* WR-Nutzungsgrad */
-                        num27 = inverter2[i]/num15;
-                        if (num27 < 0.2)
+                        relativeLoad = inverter2[i]/nominalDcPower;
+                        if (relativeLoad < 0.2)
                         {
-                            num13 = 0.97;
+                            lowLoadFactor = 0.97;
                         }
                         else
                         {
-                            num13 = 1.0;
+                            lowLoadFactor = 1.0;
                         }
 
                         if (_wr.k0 <= -998)
@@ -2523,13 +2523,13 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         }
                         else
                         {
-                            res[i] = (num27 - _wr.k0 - (_wr.k1*num27) - (_wr.k2*Math.Pow(num27, 2.0)))/num27;
+                            res[i] = (relativeLoad - _wr.k0 - (_wr.k1*relativeLoad) - (_wr.k2*Math.Pow(relativeLoad, 2.0)))/relativeLoad;
                         }
 
                         // Single-input version of the voltage penalty, using the actual string
                         // voltage after the cable drop.
                         res[i] = res[i] -
-                                 ((Math.Abs(_wr.DCNennbetriebsspannung - num5*num22 - num18)*0.005)/100.0);
+                                 ((Math.Abs(_wr.DCNennbetriebsspannung - mppVoltage*modulesPerString - dcCableVoltageDrop)*0.005)/100.0);
 
                         if (res[i] < 0.0)
                         {
@@ -2540,17 +2540,17 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                             inverter2[i] = 0.0;
                             pV[i] = 0.0;
                             lossAC[i] = 0.0;
-                            num17 = 0.0;
+                            dcCablePowerLoss = 0.0;
                         }
 
                         if (res[i] > 0.0)
                         {
-                            num16++;
+                            activeStepCount++;
                         }
 
-                        pV[i] = inverter2[i]*res[i]*num13;
-                        lossAC[i] = num2*_kabelAC.R_Loss*Math.Pow(pV[i]/_wr.Netzspannung, 2.0);
-                        num8 += _multiAngles[0].eta_PV[i];
+                        pV[i] = inverter2[i]*res[i]*lowLoadFactor;
+                        lossAC[i] = acCableRelevance*_kabelAC.R_Loss*Math.Pow(pV[i]/_wr.Netzspannung, 2.0);
+                        moduleEfficiencySum += _multiAngles[0].eta_PV[i];
                     }
                     else
                     {
@@ -2560,25 +2560,25 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                         pV[i] = 0.0;
                         res[i] = 0.0;
                         lossAC[i] = 0.0;
-                        num17 = 0.0;
+                        dcCablePowerLoss = 0.0;
                     }
                 } // END single String
 
-                num7 += inverter2[i]*ar/60.0;
-                num9 += pV[i]*ar/60.0;
-                num3 += (lossAC[i] + num17)*ar/60.0;
+                inverterDcEnergy += inverter2[i]*ar/60.0;
+                inverterAcEnergy += pV[i]*ar/60.0;
+                cableLossEnergy += (lossAC[i] + dcCablePowerLoss)*ar/60.0;
 
-                _angles.Rad_PV_surface_year = num20;
+                _angles.Rad_PV_surface_year = irradianceSum;
             }
 
-            // num16 counts steps with positive inverter efficiency; if none, this divides by zero.
-            _ergebnis.PV_Nutzungsgrad = Math.Round(((num8*100.0)/num16), 1);
-            _ergebnis.WR_Nutzungsgrad = Math.Round(100.0*num9/num7, 1);
+            // activeStepCount counts steps with positive inverter efficiency; if none, this divides by zero.
+            _ergebnis.PV_Nutzungsgrad = Math.Round(((moduleEfficiencySum*100.0)/activeStepCount), 1);
+            _ergebnis.WR_Nutzungsgrad = Math.Round(100.0*inverterAcEnergy/inverterDcEnergy, 1);
 
             var check = Check.CHECK_NONE;
             // Share of DC energy the inverter could take; below 99.8 % counts as a hint.
-            var num31 = Math.Round(((num11/num10)*100.0), 1);
-            if (num31 >= 99.8)
+            var energyUsageFactor = Math.Round(((acceptedDcEnergy/availableDcEnergy)*100.0), 1);
+            if (energyUsageFactor >= 99.8)
             {
                 check = Check.CHECK_OK;
             }
@@ -2588,25 +2588,25 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             }
 
             // Energienutzungsfaktor: Rechengenauigkeit
-            _ergebnis.Energienutzungsfaktor = num31;
+            _ergebnis.Energienutzungsfaktor = energyUsageFactor;
             _ergebnis.Energienutzungsfaktor_Check = check;
 
             _ergebnis.WR_GesamtDCPowerkW = (_ergebnis.WR_DCLeistung*_ergebnis.AnzahlDerWechselrichter);
             _ergebnis.WR_GesamtACPowerkW = (_ergebnis.WR_ACLeistung*_ergebnis.AnzahlDerWechselrichter);
             // 0.97 is applied as the reference factor against STC energy.
-            _ergebnis.PerformanceRatio = Math.Round(((97.0*num9)/((num26))),
+            _ergebnis.PerformanceRatio = Math.Round(((97.0*inverterAcEnergy)/((stcReferenceEnergy))),
                 1);
             // Fed-in energy in kWh: inverter output minus cable losses × 0.95 × inverter count.
-            _ergebnis.EnergyFeedIntoGrid = Math.Round(((0.95*(num9 - num3)*
+            _ergebnis.EnergyFeedIntoGrid = Math.Round(((0.95*(inverterAcEnergy - cableLossEnergy)*
                                                         _ergebnis.AnzahlDerWechselrichter)/
                                                        1000.0), 1);
 
             // Specific yield in kWh per kWp, using NennleistungPV from CalcFunction6.
-            _ergebnis.Energieertrag = Math.Round(((0.95*(num9 - num3)*
+            _ergebnis.Energieertrag = Math.Round(((0.95*(inverterAcEnergy - cableLossEnergy)*
                                                    _ergebnis.AnzahlDerWechselrichter)/
                                                   (_ergebnis.NennleistungPV*1000.0)), 0);
 
-            _ergebnis.Cablelosses = Math.Round((100.0*num3)/num11
+            _ergebnis.Cablelosses = Math.Round((100.0*cableLossEnergy)/acceptedDcEnergy
                 , 1);
 
             if (_ergebnis.WR_Nutzungsgrad < 0.0)
@@ -2662,12 +2662,12 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         private double calcNewISolar(double I_PV, double I_MPP, double U_PV, double U_MPP, double U_0)
         {
             var result = I_PV;
-            var num6 = I_PV*U_PV;
-            var num7 =
+            var pvPower = I_PV*U_PV;
+            var mppPower =
                 (I_MPP*U_MPP);
-            if (num6 > num7)
+            if (pvPower > mppPower)
             {
-                result = (((num7/U_PV)*
+                result = (((mppPower/U_PV)*
                            (1.0 - ((U_PV - U_MPP)/(U_0 - U_MPP)))));
             }
 
@@ -2692,19 +2692,19 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
             // The photocurrent scales linearly with irradiance on the module surface. For example,
             // Isc 8 A at 500 W/m² gives 4 A.
-            var num = _ergebnis.Multi[modindex].ModuleKurzschlussstrom*
+            var photoCurrent = _ergebnis.Multi[modindex].ModuleKurzschlussstrom*
                       (_multiAngles[modindex].Rad_PV_surface[weatherindex]/1000.0);
-            var num2 = 0.0;
+            var openCircuitVoltage = 0.0;
             // This is the temperature-corrected open-circuit voltage, with the coefficient given
             // in %/K relative to 25 °C. For example, 40 V at -0.3 %/K and 45 °C gives 40*(1-0.06)
             // = 37.6 V.
-            num2 = (_mod[modindex].LlSpg_inclTol*
+            openCircuitVoltage = (_mod[modindex].LlSpg_inclTol*
                     (1.0 +
                      (((_mod[modindex].TemperaturkoeffizientLeerlaufspannung/100)*
                        ((_multiAngles[modindex].Temp_PV[weatherindex] - 25.0))))));
 
-            I_PV = (num - (_multiAngles[modindex].I_0)*
-                    (Math.Exp(V_PV/(_multiAngles[modindex].Modul_coeff*num2)) - 1.0));
+            I_PV = (photoCurrent - (_multiAngles[modindex].I_0)*
+                    (Math.Exp(V_PV/(_multiAngles[modindex].Modul_coeff*openCircuitVoltage)) - 1.0));
 
             // A negative current or voltage means the forced point is beyond open circuit, so the
             // module is treated as delivering nothing.
@@ -2715,8 +2715,8 @@ namespace RENMENO.SDesign.CalculationLib.Functions
             }
             else if (I_PV*V_PV > I_mpp*v_MPP)
             {
-                var num3 = I_mpp*v_MPP;
-                I_PV = ((num3 - (num3*((V_PV - v_MPP)/(num2 - v_MPP))))/V_PV);
+                var mppPower = I_mpp*v_MPP;
+                I_PV = ((mppPower - (mppPower*((V_PV - v_MPP)/(openCircuitVoltage - v_MPP))))/V_PV);
             }
 
             // No point on the curve may carry more current than the MPP current. Above v_MPP the
@@ -2772,10 +2772,10 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _ergebnis.AnzahlDerWechselrichter == 0)
                 return;
 
-            var array0 = new int[_wr.GetrennteEingaenge];
+            var maxStringCounts = new int[_wr.GetrennteEingaenge];
             for (var i = 0; i < _wr.GetrennteEingaenge; i++)
             {
-                array0[i] = CC_Formula.calcMaxCountStrings(
+                maxStringCounts[i] = CC_Formula.calcMaxCountStrings(
                     _wr.MaxDcStrom[i] != -999 ? _wr.MaxDcStrom[i] : _wr.MaxDcStrom[0],
                     _wr.MaxDcStromKurzschluss[i],
                     _mod[i].MppStrom, _mod[i].Kurzschlussstrom);
@@ -2784,30 +2784,30 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 _ergebnis.Multi[i].AnzahlStrings_berechnet = 0.0;
             }
 
-            var array1 = new int[_wr.GetrennteEingaenge]; // Anzahl an Strings
-            var array2 = new int[_wr.GetrennteEingaenge]; // Anzahl an Modulen pro String
+            var stringCounts = new int[_wr.GetrennteEingaenge]; // Anzahl an Strings
+            var modulesPerString = new int[_wr.GetrennteEingaenge]; // Anzahl an Modulen pro String
             int differences;
-            // num3 is the best deviation so far, from the per-inverter module target.
-            var num3 = (int) (_angles.N_PV_Module/_ergebnis.AnzahlDerWechselrichter);
+            // bestDeviation is the best deviation so far, from the per-inverter module target.
+            var bestDeviation = (int) (_angles.N_PV_Module/_ergebnis.AnzahlDerWechselrichter);
             _ergebnis.AnzahPVModulen_berechnet = 0.0;
-            int num4;
-            var num5 = array0[0];
+            int placedModules;
+            var maxStrings = maxStringCounts[0];
             // Each pass lets input A use one string fewer than before, to leave modules for later
             // inputs. It stops at an exact hit, when A runs out of strings, or with only one
             // input.
             do
             {
-                num4 = 0;
+                placedModules = 0;
                 differences = (int) (_angles.N_PV_Module/_ergebnis.AnzahlDerWechselrichter);
                 for (var i = 0; i < _wr.GetrennteEingaenge; i++)
                 {
                     if (i > 0)
                     {
-                        num5 = array0[i];
+                        maxStrings = maxStringCounts[i];
                     }
 
-                    array1[i] = 0;
-                    array2[i] = 0;
+                    stringCounts[i] = 0;
+                    modulesPerString[i] = 0;
                     // An input gets an optimised layout only if more modules remain than the
                     // minimum string length. Otherwise only input A takes the remainder as one
                     // string.
@@ -2815,55 +2815,55 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     {
                         var maxDCStromWR = (_wr.MaxDcStrom[i] != -999 ? _wr.MaxDcStrom[i] : _wr.MaxDcStrom[0]);
                         FindOptimumForStrings(differences, _ergebnis.AnzahlModuleproStringMin,
-                            _ergebnis.AnzahlModuleproStringMax, num5,
+                            _ergebnis.AnzahlModuleproStringMax, maxStrings,
                             _mod[i].MppStrom, maxDCStromWR, _ergebnis.WR_DCLeistung,
                             _multiAngles[i].ModuleMPPSpannung_Design, _wr.DCNennbetriebsspannung, true,
-                            ref array2[i], ref array1[i]);
+                            ref modulesPerString[i], ref stringCounts[i]);
                     }
                     else if (i == 0)
                     {
                         // only if Input A shall get power
-                        array1[i] = 1;
+                        stringCounts[i] = 1;
                         if (differences != 0)
-                            array2[i] = differences;
+                            modulesPerString[i] = differences;
                         else
-                            array2[i] = 1;
+                            modulesPerString[i] = 1;
                     }
                     else
                     {
-                        array1[i] = 0;
-                        array2[i] = 0;
+                        stringCounts[i] = 0;
+                        modulesPerString[i] = 0;
                     }
 
-                    num4 += (array2[i]*array1[i])*
+                    placedModules += (modulesPerString[i]*stringCounts[i])*
                             (int) _ergebnis.AnzahlDerWechselrichter;
-                    differences -= (array2[i]*array1[i]);
+                    differences -= (modulesPerString[i]*stringCounts[i]);
                 }
 
                 // save results for better results than others before
                 if ((_ergebnis.AnzahPVModulen_berechnet == 0) ||
-                    Math.Abs(_angles.N_PV_Module - num4) < num3)
+                    Math.Abs(_angles.N_PV_Module - placedModules) < bestDeviation)
                 {
-                    num3 = (int) Math.Abs(_angles.N_PV_Module - num4);
-                    _ergebnis.AnzahPVModulen_berechnet = num4;
+                    bestDeviation = (int) Math.Abs(_angles.N_PV_Module - placedModules);
+                    _ergebnis.AnzahPVModulen_berechnet = placedModules;
                     for (var j = 0; j < _wr.GetrennteEingaenge; j++)
                     {
-                        _ergebnis.Multi[j].AnzahlModuleproString_berechnet = array2[j];
-                        _ergebnis.Multi[j].AnzahlStrings_berechnet = array1[j];
+                        _ergebnis.Multi[j].AnzahlModuleproString_berechnet = modulesPerString[j];
+                        _ergebnis.Multi[j].AnzahlStrings_berechnet = stringCounts[j];
                     }
                 }
 
-                num5 = array1[0] - 1;
-                array1[0] = 0;
-                array2[0] = 0;
+                maxStrings = stringCounts[0] - 1;
+                stringCounts[0] = 0;
+                modulesPerString[0] = 0;
             } // end while
-            while (num5 > 0 && (num3 != 0 && (S_WR.GetrennteEingaenge > 1))); // mit weniger Strings einen eintrag!
+            while (maxStrings > 0 && (bestDeviation != 0 && (S_WR.GetrennteEingaenge > 1))); // mit weniger Strings einen eintrag!
 
 
             // if the position selection code above delivers no resonable results (one input gets no power) than try another possibility
-            if (num3 > 0 && _ergebnis.Multi[S_WR.GetrennteEingaenge - 1].AnzahlStrings_berechnet == 0)
+            if (bestDeviation > 0 && _ergebnis.Multi[S_WR.GetrennteEingaenge - 1].AnzahlStrings_berechnet == 0)
             {
-                num4 = 0;
+                placedModules = 0;
                 differences = ((int) (_angles.N_PV_Module/_ergebnis.AnzahlDerWechselrichter)) -
                               (_ergebnis.AnzahlModuleproStringMin*(_wr.GetrennteEingaenge - 1));
                 if (differences >= _ergebnis.AnzahlModuleproStringMin)
@@ -2872,30 +2872,30 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                     {
                         for (var i = 0; i < _wr.GetrennteEingaenge; i++)
                         {
-                            array1[i] = 0;
-                            array2[i] = 0;
+                            stringCounts[i] = 0;
+                            modulesPerString[i] = 0;
                             // check if enougth modules for second and following Multi-Inputs are present
                             if (differences >= _ergebnis.AnzahlModuleproStringMin)
                             {
                                 var maxDCStromWR = (_wr.MaxDcStrom[i] != -999 ? _wr.MaxDcStrom[i] : _wr.MaxDcStrom[0]);
                                 FindOptimumForStrings(differences, _ergebnis.AnzahlModuleproStringMin,
-                                    _ergebnis.AnzahlModuleproStringMax, array0[i],
+                                    _ergebnis.AnzahlModuleproStringMax, maxStringCounts[i],
                                     _mod[i].MppStrom, maxDCStromWR, _ergebnis.WR_DCLeistung,
                                     _multiAngles[i].ModuleMPPSpannung_Design, _wr.DCNennbetriebsspannung, true,
-                                    ref array2[i], ref array1[i]);
+                                    ref modulesPerString[i], ref stringCounts[i]);
                             }
                             else
                             {
                                 if (differences == 0)
-                                    array1[i] = 0;
+                                    stringCounts[i] = 0;
                                 else
-                                    array1[i] = 1;
-                                array2[i] = differences;
+                                    stringCounts[i] = 1;
+                                modulesPerString[i] = differences;
                             }
 
-                            num4 += (array2[i]*array1[i])*
+                            placedModules += (modulesPerString[i]*stringCounts[i])*
                                     (int) _ergebnis.AnzahlDerWechselrichter;
-                            differences -= (array2[i]*array1[i]);
+                            differences -= (modulesPerString[i]*stringCounts[i]);
                             if (i == 0)
                             {
                                 // give first input minimum count of needed modules
@@ -2905,19 +2905,19 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
                         // save results for better results than others before
                         if ((_ergebnis.AnzahPVModulen_berechnet == 0) ||
-                            Math.Abs(_angles.N_PV_Module - num4) < num3)
+                            Math.Abs(_angles.N_PV_Module - placedModules) < bestDeviation)
                         {
-                            num3 = (int) Math.Abs(_angles.N_PV_Module - num4);
-                            _ergebnis.AnzahPVModulen_berechnet = num4;
+                            bestDeviation = (int) Math.Abs(_angles.N_PV_Module - placedModules);
+                            _ergebnis.AnzahPVModulen_berechnet = placedModules;
                             for (var j = 0; j < _wr.GetrennteEingaenge; j++)
                             {
-                                _ergebnis.Multi[j].AnzahlModuleproString_berechnet = array2[j];
-                                _ergebnis.Multi[j].AnzahlStrings_berechnet = array1[j];
+                                _ergebnis.Multi[j].AnzahlModuleproString_berechnet = modulesPerString[j];
+                                _ergebnis.Multi[j].AnzahlStrings_berechnet = stringCounts[j];
                             }
                         }
 
                         differences--;
-                    } while (differences > 0 && (num3 != 0 && (S_WR.GetrennteEingaenge > 1)));
+                    } while (differences > 0 && (bestDeviation != 0 && (S_WR.GetrennteEingaenge > 1)));
                 }
 
                 _ergebnis.AnzStringModuleIsFromCalcLib = true;
@@ -2964,18 +2964,18 @@ namespace RENMENO.SDesign.CalculationLib.Functions
         /// </summary>
         public void CalcFunction5A()
         {
-            var num = 1000.0;
+            var wattsPerKilowatt = 1000.0;
 
             if (_mod[0].Vorgabe_Auslegung == VorgabeAuslegung.V_Leistung)
             {
                 _mod[0].Modulanzahl =
-                    Math.Round(((_mod[0].Leistung*num)/
+                    Math.Round(((_mod[0].Leistung*wattsPerKilowatt)/
                                 _mod[0].Nennleistung), 0);
             }
 
             if (_mod[0].Vorgabe_Auslegung == VorgabeAuslegung.V_Modulanzahl)
             {
-                _mod[0].Leistung = ((_mod[0].Nennleistung*_mod[0].Modulanzahl)/num);
+                _mod[0].Leistung = ((_mod[0].Nennleistung*_mod[0].Modulanzahl)/wattsPerKilowatt);
             }
 
             // At least one module is always planned, so later divisions and layouts have something
@@ -3008,7 +3008,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
 
                 // Target ratio lowered by 0.5 percentage points, so a result right at the limit
                 // still counts as too much power. For example, 74 % gives 0.735.
-                var num = ((location_Nennleistungsverhaeltnis_von/100.0) -
+                var targetRatio = ((location_Nennleistungsverhaeltnis_von/100.0) -
                            0.005 /*Workaround Trotz/Einfachheit: 
                            Nennleistungsverh. von 73.5% ist schon an der Grenze u.
                            erfordert deshalb Leistungsreduktion*/
@@ -3016,7 +3016,7 @@ namespace RENMENO.SDesign.CalculationLib.Functions
                 // For example, 100 modules × 250 W × 0.735 / 5000 W gives 3.675, rounded up to 4
                 // inverters.
                 _ergebnis.AnzahlDerWechselrichter =
-                    Math.Ceiling(((_angles.N_PV_Module*_mod[0].Nennleistung*num)/
+                    Math.Ceiling(((_angles.N_PV_Module*_mod[0].Nennleistung*targetRatio)/
                                   _ergebnis.WR_DCLeistung));
             }
 

@@ -1036,7 +1036,6 @@ namespace RENMENO.SDesign.Data
         InverterNumber = GUIinverterNumber,
         NumberOfInverter = GUIinverterNumber,
         SDUNetzAWR = GUIcurrentGridVoltage,
-        AirPressure = GUIstringNumber,
         PvStringCount = GUIstringNumber,
         StringNumber = GUIstringNumber,
         ModulePerString = GUImodulesPerStringNumber,

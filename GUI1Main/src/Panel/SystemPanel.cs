@@ -101,8 +101,8 @@ namespace GUI1Main.Panel
             _sdAccessLayer.RegisterValueHandler(this.SetInverterDataSheet, SDObjectNo.InverterTypeHead);
             _sdAccessLayer.RegisterValueHandler(this.SetInverterNumber, SDObjectNo.NumberOfInverter, false, true);
             _sdAccessLayer.RegisterValueHandler(this.SetInverterTooltip, SDObjectNo.InverterTooltip);
-            _sdAccessLayer.RegisterValueHandler(this.SetModuleStrings, SDObjectNo.StringLenght, false, true);
-            _sdAccessLayer.RegisterValueHandler(this.SetModuleStrings, SDObjectNo.AirPressure, false, true);
+            _sdAccessLayer.RegisterValueHandler(this.SetModuleStrings, SDObjectNo.GUImodulesPerStringNumber, false, true);
+            _sdAccessLayer.RegisterValueHandler(this.SetModuleStrings, SDObjectNo.GUIstringNumber, false, true);
 
             _sdAccessLayer.RegisterDescriptionHandler(this.SetModuleDescription, SDObjectNo.ModuleTypeA);
             _sdAccessLayer.RegisterDescriptionHandler(this.SetModuleDescription, SDObjectNo.ModuleTypeB);
@@ -564,8 +564,8 @@ namespace GUI1Main.Panel
                 cellNo = new int[] { 5, 9, 13 };
             }
 
-            SDNumericObject torsionspannung = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.AirPressure);
-            SDNumericObject strings = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.StringLenght);
+            SDNumericObject stringCount = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUIstringNumber);
+            SDNumericObject modulesPerString = (SDNumericObject)_sdAccessLayer.GetSDObject(SDObjectNo.GUImodulesPerStringNumber);
             
             // Same shift as for tilt: the string line moves to row 9.
             if (!_isMulti & _sdAccessLayer.IsValid(SDObjectNo.ModuleTypeA))
@@ -575,13 +575,13 @@ namespace GUI1Main.Panel
 
             if (_sdAccessLayer.IsValid(SDObjectNo.IsMultistring))
             {
-                // Each line reads "<DruckTxt10 text>: <StringLenght value> x <AirPressure value>".
+                // Each line reads "<DruckTxt10 text>: <modules per string> x <string count>".
                 // For example, values 2 and 12 give "…: 2 x 12".
                 for (int i = 0; i < _inputStrings; i++)
                 {
-                    if (i < torsionspannung.Count & i < strings.Count & i < cellNo.Length)
+                    if (i < stringCount.Count & i < modulesPerString.Count & i < cellNo.Length)
                     {
-                        SDesignGlobal.SetValue(_lblSystemInfo[cellNo[i]],_translator.GetString("DruckTxt10") + ": " + strings.ValueToString (i) + " x " + torsionspannung.ValueToString (i));
+                        SDesignGlobal.SetValue(_lblSystemInfo[cellNo[i]],_translator.GetString("DruckTxt10") + ": " + modulesPerString.ValueToString (i) + " x " + stringCount.ValueToString (i));
                     }
                 }
             }

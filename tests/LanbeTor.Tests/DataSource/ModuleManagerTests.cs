@@ -35,9 +35,11 @@ namespace LanbeTor.Tests.DataSource
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        object Call(string name, params object[] args)
+        object Call(string name, params object[] args) { return CallOn(_man, name, args); }
+
+        static object CallOn(object man, string name, params object[] args)
         {
-            try { return ManagerType.GetMethods().Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(_man, args); }
+            try { return ManagerType.GetMethods().Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(man, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
@@ -136,10 +138,9 @@ namespace LanbeTor.Tests.DataSource
             File.WriteAllText(modules, "<Module_Benutzer Version=\"V1.5\">" + module("Alpha", "A-1") + module("Beta", "B-1") + module("Alpha", "A-2") + "</Module_Benutzer>");
 
             object man = New(_db.Settings);
-            var makers = ((ModuleManufacturerList)ManagerType.GetMethod("GetModuleManufacturerList").Invoke(man, new object[] { true }))
+            var makers = ((ModuleManufacturerList)CallOn(man, "GetModuleManufacturerList", true))
                 .Where(m => m.ManufacturerId >= GLOBAL.FIRSTUSERDATAID).ToDictionary(m => m.ManufacturerName, m => m.ManufacturerId);
-            Func<string, string[]> names = maker => ((ModuleList)ManagerType.GetMethods().Single(m => m.Name == "GetModuleList" && m.GetParameters().Length == 1)
-                .Invoke(man, new object[] { makers[maker] })).Select(m => m.ModuleName).ToArray();
+            Func<string, string[]> names = maker => ((ModuleList)CallOn(man, "GetModuleList", makers[maker])).Select(m => m.ModuleName).ToArray();
             Assert.Equal(new[] { "A-1", "A-2" }, names("Alpha"));
             Assert.Equal(new[] { "B-1" }, names("Beta"));
         }

@@ -100,15 +100,18 @@ namespace RENMENO.SDesign.Data.ObjectList
         /// <exception cref="ArgumentException">Index should be less than Capacity!</exception>
         public void SetValue(int index, T value)
         {
-            // Index must be below Capacity; index at or beyond Count appends at the end, not at
-            // that index.
+            // Index must be below Capacity; slots up to an index at or beyond Count are filled
+            // with default values first.
             if (index >= 0 && index < Capacity)
             {
                 bool equal = true;
 
                 if (index >= Count)
+                {
+                    while (Count < index) _value.Add(default(T));
                     _value.Add(value);
-                else if (!IsValid || !_value[index].Equals(value))
+                }
+                else if (!IsValid || !Equals(_value[index], value))
                 {
                     _value[index] = value;
                 }
@@ -170,10 +173,10 @@ namespace RENMENO.SDesign.Data.ObjectList
         {
             T[] array = _value.ToArray();
 
-            // The sort starts at position 1, so element 0 keeps its place, and pos > 0 means a
-            // match at position 0 is never returned.
+            // Sort and search start at position 1, so element 0 (the start entry) keeps its place
+            // and is never returned.
             Array.Sort(array, 1, array.Length - 1, comp);
-            int pos = Array.BinarySearch(array, searchFor, comp);
+            int pos = Array.BinarySearch(array, 1, array.Length - 1, searchFor, comp);
             if (pos > 0)
                 return array[pos];
             else

@@ -30,6 +30,11 @@ namespace LanbeTor.Tests.Data
             Assert.Equal(new[] { true }, once);
             Assert.Equal(new[] { true, true, false }, cyclic);
             Assert.Equal(new[] { true, true }, onlyValid);
+
+            // A later input's value lands at its own index, also while the ones before it are empty.
+            var inputs = new SDNumericObject(SDObjectNo.GUIinclination, 3, 0, "lblNeigung", string.Empty, new FixTranslate(), SDUnit.Degree);
+            inputs.SetValue(2, 20.0);
+            Assert.Equal(20.0, inputs.Value(2));
         }
 
         [Fact]
@@ -49,6 +54,8 @@ namespace LanbeTor.Tests.Data
             Assert.Equal(new[] { 3, 1, 2 }, System.Array.ConvertAll(list.ListItems(false), i => i.ID));
             Assert.Equal(2, list.Search(new SDListStringTableItem { Text = "Phoenix" }, new SDStringTableComparer()).ID);
             Assert.Equal(0, list.Search(new SDListStringTableItem { Text = "Berlin" }, new SDStringTableComparer()).ID);
+            list.SetValue(new[] { new SDListStringTableItem { ID = 4, Text = "Agadir" } });
+            Assert.Equal(4, list.Search(new SDListStringTableItem { Text = "Agadir" }, new SDStringTableComparer()).ID);
 
             list.SetValue(new SDListStringTableItem[0]);
             Assert.Equal("STRKEINORT", list.ValueToString(0));

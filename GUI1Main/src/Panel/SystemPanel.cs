@@ -285,7 +285,7 @@ namespace GUI1Main.Panel
                     SDesignGlobal.SetValue(_lblSystemInfo[cellNo[0]], dataObject.Description);
                     SDesignGlobal.SetValue(_lblSystemInfo[cellNo[1]], dataString[0]);
                 }
-                else if (e.ObjectNo == SDObjectNo.ModuleTypeC & e.IsValid  & _isMulti)
+                else if (e.ObjectNo == SDObjectNo.ModuleTypeC & e.IsValid  & _isStringC)
                 {
                     _lblSystemInfo[10].Font = SDesignGlobal.HeaderHelpFont;
                     _lblSystemInfo[10].Size = new System.Drawing.Size(160, 26);

@@ -519,13 +519,13 @@ namespace RENMENO.SDesign.Data.Source
         }
 
         /// <summary>
-        /// Always returns true: the second source's result is discarded.
+        /// Returns the second source's result, or true when there is no second source.
         /// </summary>
         public virtual bool UpdateModuleManufacturerData(ModuleManufacturerList list, string version)
         {
             if (SecondSource != null)
             {
-                SecondSource.UpdateModuleManufacturerDataMainSource(list, version);
+                return SecondSource.UpdateModuleManufacturerDataMainSource(list, version);
             }
 
             return true;

@@ -124,6 +124,12 @@ namespace LanbeTor.Tests.DataSource
             Assert.Null(Module(saved.ModuleId));
             Assert.Empty((ModuleList)Call("GetModuleList", saved.ManufacturerID));
             Assert.Equal(240, Module(2).Nennleistung);
+
+            // A manufacturer list the user source cannot write is not reported as saved.
+            string makers = _db.Settings.ModuleDBInfo.UserDataSourceFiles[0];
+            File.Delete(makers);
+            Directory.CreateDirectory(makers);
+            Assert.False(adapter.UpdateModuleManufacturerData(new ModuleManufacturerList(0), "V1.56"));
         }
 
         // An older user database holds only modules, each naming its manufacturer; the import gives

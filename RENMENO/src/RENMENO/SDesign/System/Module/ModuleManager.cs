@@ -265,7 +265,7 @@ namespace RENMENO.SDesign.System.Module
         #region private Methods
         /// <summary>
         /// Rebuilds the user store from the older database. Returns true on success, and false when
-        /// there are no modules or when any step throws.
+        /// there are no modules, when a write fails or when any step throws.
         /// </summary>
         private bool ImportOldDB()
         {
@@ -338,9 +338,8 @@ namespace RENMENO.SDesign.System.Module
                 }
                 // Modules are written first, then manufacturers, both tagged with the old database
                 // version.
-                _moduleAdapter.UpdateModuleData(moduleList, oldDBversion);
-                _moduleAdapter.UpdateModuleManufacturerData(manufacturerList, oldDBversion);
-                return true;
+                bool modulesWritten = _moduleAdapter.UpdateModuleData(moduleList, oldDBversion);
+                return _moduleAdapter.UpdateModuleManufacturerData(manufacturerList, oldDBversion) && modulesWritten;
             }
             catch (Exception ex)
             {
